@@ -1,0 +1,33 @@
+using System.Threading.Tasks;
+using BrideRia.Common.Globals;
+using BrideRia.Common.ViewModels.Clubs;
+using BrideRia.Models.Clubs;
+using FenraLio.ServiceInterface.POSCustomerSegments.DataContracts;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.ViewModels;
+
+namespace BrideRia.Common.Services.Clubs
+{
+    public class FilterGuiService : BaseGuiService
+    {
+        #region Properties
+
+        public FilterViewModel ViewModel;
+
+        #endregion
+
+        #region GUI Services
+        public override async Task<BaseViewModel> PrepareViewModel()
+        {
+            var viewModel = new FilterViewModel();
+
+            if (ViewModel != null)
+            {
+                viewModel = ViewModel;
+            }
+
+            return viewModel;
+        }
+        #endregion
+    }
+}

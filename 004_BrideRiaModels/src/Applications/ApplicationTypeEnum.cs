@@ -1,0 +1,19 @@
+using System.Runtime.Serialization;
+
+namespace BrideRia.Models.Applications
+{
+    /// <summary>
+    /// Point is 0, so default(ApplicationTypeEnum) is Point.
+    /// </summary>
+    [DataContract]
+    public enum ApplicationTypeEnum
+    {
+        [EnumMember]
+        Point = 0,
+        /// <summary>
+        /// WHITE LABEL
+        /// </summary>
+        [EnumMember]
+        WhiteLabel = 1,
+    }
+}

@@ -1,0 +1,21 @@
+using System.Runtime.Serialization;
+namespace BrideRia.Models.Payments
+{
+    /// <summary>
+    /// Implicit values from Debit 0 to ConvertToToken 4. Debit is the default.
+    /// </summary>
+    [DataContract]
+    public enum ThirdPartyPaymentOperationTypeEnum
+    {
+        [DataMember]
+        Debit,
+        [DataMember]
+        Cancel,
+        [DataMember]
+        Load,
+        [DataMember]
+        Authorize,
+        [DataMember]
+        ConvertToToken
+    }
+}

@@ -1,0 +1,30 @@
+using System.Runtime.Serialization;
+using System;
+using FenraLio.ServiceInterface.MessageContracts;
+
+namespace FenraLio.ServiceInterface.ItemKinds.MessageContracts
+{
+    /// <summary>
+    /// Request for item kinds from a date. It carries no DataContract attribute, and the only
+    /// constructor requires a date, so there is no parameterless constructor.
+    /// </summary>
+    public class GetItemKindsRequest : BaseApiRequest
+    {
+        private int fromdate;
+
+        public GetItemKindsRequest(DateTime fromDate)
+        {
+            FromDate = fromDate;
+        }
+        /// <summary>
+        /// The date is kept in its internal integer form, so reading it back returns the converted
+        /// value, not necessarily the instance assigned.
+        /// </summary>
+        [DataMember]
+        public DateTime FromDate
+        {
+            get { return PrioriPOSDateTime.ConvertToDateValue(fromdate); }
+            set { fromdate = PrioriPOSDateTime.ConvertToInternalValue(value); }
+        }
+    }
+}

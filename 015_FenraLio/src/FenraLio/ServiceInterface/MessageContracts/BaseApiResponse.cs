@@ -1,0 +1,48 @@
+using System.Runtime.Serialization;
+using Jalnerio.Infrastructure.ServiceInterface.ErrorHandling;
+using Jalnerio.Infrastructure.ServiceInterface.ErrorHandling.DataContracts;
+
+namespace FenraLio.ServiceInterface.MessageContracts
+{
+    [DataContract]
+    public class BaseApiResponse : IBaseApiResponse
+    {
+        /// <summary>
+        /// For OperationResultEnum
+        /// </summary>
+        private int errorCode;
+
+        /// <summary>
+        /// The error object has to exist before ErrorCode is set, because that setter writes to it.
+        /// </summary>
+        public BaseApiResponse()
+        {
+            // During deserialization constructors do not run, so this object comes only from the
+            // message itself.
+            JalnerioError = new JalnerioError();
+        }
+
+        /// <summary>
+        /// The Jalnerio Error Summary
+        /// </summary>
+        [DataMember]
+        public JalnerioError JalnerioError { get; set; }
+        /// <summary>
+        /// For OperationResultEnum
+        /// </summary>
+        [DataMember]
+        public int ErrorCode
+        {
+            get { return errorCode; }
+            set
+            {
+                // Setting the code back to 0 does not reset ErrorSource; it stays Server once any
+                // nonzero code has been set.
+                errorCode = value;
+
+                if (errorCode != 0)
+                    JalnerioError.ErrorSource = JalnerioErrorSourceEnum.Server;
+            }
+        }
+    }
+}

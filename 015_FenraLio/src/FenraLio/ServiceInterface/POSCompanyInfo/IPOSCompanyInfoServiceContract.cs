@@ -1,0 +1,14 @@
+using System.ServiceModel;
+using Priority.FenraLio.Core.DataContracts;
+
+namespace FenraLio.ServiceInterface.POSCompanyInfo
+{
+    /// <summary>
+    /// Returns the single default company record, with no parameters, for POS clients.
+    /// </summary>
+    public interface IPOSCompanyInfoServiceContract : IContract
+    {
+        [OperationContract]
+        DataContracts.POSCompanyInfoDetail GetDefaultPOSCompanyInfo();
+    }
+}

@@ -1,0 +1,27 @@
+using System.Collections.Generic;
+using System.Runtime.Serialization;
+using System.ServiceModel;
+using FenraLio.ServiceInterface.MessageContracts;
+using FenraLio.ServiceInterface.POSCustomerCard.DataContracts;
+using WeldaNia.Configuration;
+
+namespace FenraLio.ServiceInterface.POSCustomerCard.MessageContracts
+{
+    using WeldaNia.Configuration;
+
+    /// <summary>
+    /// Returns the display and validation settings for each customer card field.
+    /// </summary>
+    [DataContract]
+    public class GetPOSCustomerCardFieldsDetailsResponse : BaseApiResponse
+    {
+        /// <summary>
+        /// Not initialized by the constructor, so it is null unless the service fills it.
+        /// </summary>
+        [DataMember] public List<POSCustomerCardFieldsDetails> POSCustomerCardFieldsDetails { get; set; }
+
+        public GetPOSCustomerCardFieldsDetailsResponse()
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace FenraLio.ServiceInterface.Sales.MessageContracts
+{
+    using FenraLio.ServiceInterface.MessageContracts;
+
+    /// <summary>
+    /// UpdatedSalesResponse
+    /// </summary>
+    public class UpdatedSalesResponse : BaseApiResponse
+    {
+    }
+}
