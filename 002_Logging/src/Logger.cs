@@ -149,7 +149,13 @@ namespace Logging
             BrideRia,
             MobileVerificationRequests,
             MobileMailing,
-            MobileMetadata
+            MobileMetadata,
+            ObjectManipulation,
+            PerforManceTimer,
+            POS,
+            HardwareManager,
+            DevicesManager,
+            Shva
         }
 
 

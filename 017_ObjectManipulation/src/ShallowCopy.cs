@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
-using SoltaLix.ExceptionHandling;
 using SoltaLix.Reflection;
 
 // ReSharper disable once CheckNamespace

@@ -1,6 +1,5 @@
 using BrideRia.Models.POSCustomers;
 using FenraLio.ServiceInterface;
-using Jalnerio.Core.Models.Localizations.Tables;
 using System.Runtime.Serialization;
 
 namespace BrideRia.Models.Clubs
@@ -11,11 +10,11 @@ namespace BrideRia.Models.Clubs
     [DataContract]
     public enum ClubMemberShipTransactionTypeEnum
     {
-        [DataMember]
+        [EnumMember]
         Purchase = 0,
-        [DataMember]
+        [EnumMember]
         Renew = 1,
-        [DataMember]
+        [EnumMember]
         ExtendValidity = 2,
     }
 }

@@ -7,11 +7,11 @@ namespace BrideRia.Models.CrosPay
     [DataContract]
     public enum CrossPayCardStatusEnum
     {
-        [DataMember]
+        [EnumMember]
         Unassigned = 0,
-        [DataMember]
+        [EnumMember]
         Active = 1,
-        [DataMember]
+        [EnumMember]
         Locked = 2,
     }
 }

@@ -2,6 +2,7 @@ using BrideRia.Models.Clubs;
 using FenraLio.ServiceInterface.POSCustomerCard.DataContracts;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using GenderDTO = BrideRia.Models.Clubs.GenderDTO;
 
 namespace BrideRia.Models.POSCustomers
 {

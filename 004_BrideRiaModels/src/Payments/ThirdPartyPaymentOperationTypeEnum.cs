@@ -7,15 +7,15 @@ namespace BrideRia.Models.Payments
     [DataContract]
     public enum ThirdPartyPaymentOperationTypeEnum
     {
-        [DataMember]
+        [EnumMember]
         Debit,
-        [DataMember]
+        [EnumMember]
         Cancel,
-        [DataMember]
+        [EnumMember]
         Load,
-        [DataMember]
+        [EnumMember]
         Authorize,
-        [DataMember]
+        [EnumMember]
         ConvertToToken
     }
 }

@@ -256,7 +256,7 @@ namespace SoltaLix.Helpers
             return itemIsEqual;
         }
 
-        public static bool IsAnyOf<T>(T requestedListItem, IList<T> list)
+        public static bool IsAnyOf<T>(this T requestedListItem, IList<T> list)
         {
             // Copies to an array only to reuse the params overload; the list itself is not
             // changed.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Logging;
-using DotNetFrameworkExtentions;
 
 namespace SoltaLix.Performance
 {

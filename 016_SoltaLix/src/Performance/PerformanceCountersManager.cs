@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Logging;
-using DotNetFrameworkExtentions;
 
 namespace SoltaLix.Performance
 {

@@ -3,7 +3,6 @@ using System;
 using System.Runtime.Serialization;
 using System.Globalization;
 using SoltaLix.Helpers;
-using DotNetFrameworkExtentions;
 
 
 namespace SoltaLix.Priority
@@ -140,7 +139,7 @@ namespace SoltaLix.Priority
         {
             int remainder = 0;
             // Example: 825 gives hours 13 with remainder 45.
-            int hoursPart = DotNetFrameworkExtentions.System.Math.DivRem(time, 60, ref remainder);
+            int hoursPart = System.Math.DivRem(time, 60, out remainder);
             return DateTimeHelper.GetTime(hoursPart, remainder);
         }
 

@@ -57,7 +57,7 @@ namespace SoltaLix.Reflection
             return wasFound;
         }
 
-        public static object GetPropertyValue(object entity, PropertyInfo propertyInfo)
+        public static object GetPropertyValue(this object entity, PropertyInfo propertyInfo)
         {
             return propertyInfo.GetValue(entity, null);
         }
@@ -173,7 +173,7 @@ namespace SoltaLix.Reflection
         /// <summary>
         /// A read-only property is skipped and false is returned instead of throwing.
         /// </summary>
-        public static bool TrySetPropertyValue(object entity, PropertyInfo propertyInfo, object value)
+        public static bool TrySetPropertyValue(this object entity, PropertyInfo propertyInfo, object value)
         {
             bool hasSetMethod = false;
             if (propertyInfo.SetMethod != null)
@@ -199,7 +199,7 @@ namespace SoltaLix.Reflection
                 .ToList();
         }
 
-        public static PropertyInfo[] GetProperties(object entity)
+        public static PropertyInfo[] GetProperties(this object entity)
         {
             return GetActualEntityType(entity).GetRuntimeProperties().ToArray();
         }
@@ -222,12 +222,12 @@ namespace SoltaLix.Reflection
             return res.Count < 1 ? null : (T)res[0];
         }
 
-        public static bool PropertyHasSetMethod(PropertyInfo property)
+        public static bool PropertyHasSetMethod(this PropertyInfo property)
         {
             return property.SetMethod != null;
         }
 
-        public static bool PropertyHasGetMethod(PropertyInfo property)
+        public static bool PropertyHasGetMethod(this PropertyInfo property)
         {
             return property.GetMethod != null;
         }

@@ -6,6 +6,7 @@ namespace SoltaLix.CreditTransactions.Shva
 	public enum ShvaCreditOperationModeEnum
 	{
 		Default = 0,
+		None = 0,
 		J1 = 1,
 		J2 = 2,
 		Ja2 = 12,

@@ -426,6 +426,23 @@ namespace SoltaLix.CreditTransactions.Shva
             {}
         }
 
+        public override bool IsBalanceCheck
+        {
+            get
+            {
+                return false;
+            }
+            set
+            {}
+        }
+
+        public override CreditPointsDetails CurrencyValues { get; set; }
+
+        public override bool IsCommunicationError
+        {
+            get { return NoContactWithThirdPartyPaymentCenter || ResponseErrorStatus == ThirdPartyTransactionResponseErrorStatusEnum.BadResponseFromShva; }
+        }
+
         public override string CreditCardCompanyName
         {
             get

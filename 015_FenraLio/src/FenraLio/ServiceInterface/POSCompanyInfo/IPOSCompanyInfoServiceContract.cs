@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using Priority.FenraLio.Core.DataContracts;
 
 namespace FenraLio.ServiceInterface.POSCompanyInfo
 {

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using Priority.FenraLio.Core.DataContracts;
 using FenraLio.ServiceInterface.POSCustomerAssets.MessageContracts;
 
 namespace FenraLio.ServiceInterface.POSCustomerAssets

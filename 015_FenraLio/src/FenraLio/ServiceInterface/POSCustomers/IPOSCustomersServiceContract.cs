@@ -3,7 +3,6 @@ using FenraLio.ServiceInterface.MessageContracts;
 using FenraLio.ServiceInterface.MobileUser.MessageContracts;
 using FenraLio.ServiceInterface.POSCustomers.DataContracts;
 using FenraLio.ServiceInterface.POSCustomers.MessageContracts;
-using Priority.FenraLio.Core.DataContracts;
 
 namespace FenraLio.ServiceInterface.POSCustomers
 {

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using Priority.FenraLio.Core.DataContracts;
 using FenraLio.ServiceInterface.POSCustomers.MessageContracts;
 
 namespace FenraLio.ServiceInterface.POSCustomers

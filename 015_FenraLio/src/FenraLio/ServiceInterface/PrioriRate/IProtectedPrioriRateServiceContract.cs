@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.ServiceModel;
 using FenraLio.ServiceInterface.PrioriRate.DataContracts;
+using FenraLio.ServiceInterface.FendadorRate.DataContracts;
+using PrioriRateScreenSetDTO = FenraLio.ServiceInterface.FendadorRate.DataContracts.FendadorRateScreenSetDTO;
 
 namespace FenraLio.ServiceInterface.PrioriRate
 {

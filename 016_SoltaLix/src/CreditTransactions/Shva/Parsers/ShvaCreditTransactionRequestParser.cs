@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using Jalnerio.aNative.Core.IO;
+using File = Jalnerio.aNative.Core.IO.File;
 using Logging;
 using SoltaLix.Helpers;
 
@@ -246,7 +247,7 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
         {
             // The club credit type is the table entry at index 4; only it adds the Q club code
             // field.
-            return (creditType == CreditTransactions.CreditType.CreditTypes[4].Index);
+            return (creditType == CreditTransactions.Shva.CreditType.CreditTypes[4].Index);
         }
 
         protected void ParseCreditCardClubCode(ShvaCreditTransactionRequest request, StringBuilder resultRequestParse)
@@ -464,8 +465,8 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
         {
             // Payment plans are table entries 8 and 9, fixed payments are 5 and 6; compared by
             // reference against the shared table.
-            return (creditTransactionCreditType == CreditTransactions.CreditType.CreditTypes[8] ||
-                    creditTransactionCreditType == CreditTransactions.CreditType.CreditTypes[9]);
+            return (creditTransactionCreditType == CreditTransactions.Shva.CreditType.CreditTypes[8] ||
+                    creditTransactionCreditType == CreditTransactions.Shva.CreditType.CreditTypes[9]);
         }
 
         /// <summary>
@@ -475,8 +476,8 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
         /// <returns></returns>
         public static bool IsCreditTransactionCreditTypeDefinedAsFixedPayments(CreditTypeInfo type)
         {
-            return (type == CreditTransactions.CreditType.CreditTypes[6] ||
-                    type == CreditTransactions.CreditType.CreditTypes[5]);
+            return (type == CreditTransactions.Shva.CreditType.CreditTypes[6] ||
+                    type == CreditTransactions.Shva.CreditType.CreditTypes[5]);
         }
     }
 }

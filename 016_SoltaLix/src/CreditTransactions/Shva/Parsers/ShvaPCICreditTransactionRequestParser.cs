@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text;
 using Logging;
-using SoltaLix.CreditTransactions.Shva.PCI;
 using SoltaLix.Helpers;
 
 namespace SoltaLix.CreditTransactions.Shva.Parsers

@@ -2,6 +2,7 @@ using System.Runtime.Serialization;
 using System.Collections.Generic;
 using System;
 using WeldaNia.Common;
+using FendadorPOSDateTime = FenraLio.ServiceInterface.PrioriPOSDateTime;
 
 namespace FenraLio.ServiceInterface.FendadorRate.DataContracts
 {

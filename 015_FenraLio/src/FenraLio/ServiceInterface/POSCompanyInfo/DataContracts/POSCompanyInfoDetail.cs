@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using WeldaNia.Common.Helpers;
 
 namespace FenraLio.ServiceInterface.POSCompanyInfo.DataContracts
 {

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using FenraLio.ServiceInterface.MessageContracts;
 using FenraLio.ServiceInterface.POSCustomerAssets.DataContracts;
-using WeldaNia.Configuration;
 
 namespace FenraLio.ServiceInterface.POSCustomerAssets.MessageContracts
 {

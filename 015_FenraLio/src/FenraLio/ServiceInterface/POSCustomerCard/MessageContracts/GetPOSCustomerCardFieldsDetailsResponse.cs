@@ -3,11 +3,9 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using FenraLio.ServiceInterface.MessageContracts;
 using FenraLio.ServiceInterface.POSCustomerCard.DataContracts;
-using WeldaNia.Configuration;
 
 namespace FenraLio.ServiceInterface.POSCustomerCard.MessageContracts
 {
-    using WeldaNia.Configuration;
 
     /// <summary>
     /// Returns the display and validation settings for each customer card field.

@@ -2,6 +2,7 @@ using WeldaNia.Common;
 using FenraLio.ServiceInterface;
 using System;
 using System.Runtime.Serialization;
+using FendadorPOSDateTime = FenraLio.ServiceInterface.PrioriPOSDateTime;
 
 namespace FenraLio.ServiceInterface.POSCustomerSegments.DataContracts
 {

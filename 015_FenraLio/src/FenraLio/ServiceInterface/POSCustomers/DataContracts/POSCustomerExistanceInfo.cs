@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using WeldaNia.Common.Helpers;
 
 namespace FenraLio.ServiceInterface.POSCustomers.DataContracts
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using FenraLio.ServiceInterface.POSCustomers.DataContracts;
-using WeldaNia.Common.Helpers;
 using FenraLio.ServiceInterface.Points.DataContracts;
 using FenraLio.ServiceInterface.ClubMembership.DataContracts;
 using FenraLio.ServiceInterface.Relatives.DataContracts;

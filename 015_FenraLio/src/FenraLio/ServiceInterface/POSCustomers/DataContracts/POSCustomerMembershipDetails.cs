@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using FenraLio.ServiceInterface.POSCustomers.DataContracts;
-using WeldaNia.Common.Helpers;
 using FenraLio.ServiceInterface.Points.DataContracts;
 using FenraLio.ServiceInterface.ClubMembership.DataContracts;
 

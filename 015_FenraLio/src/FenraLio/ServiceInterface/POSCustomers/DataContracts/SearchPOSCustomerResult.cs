@@ -3,7 +3,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Text;
 using FenraLio.ServiceInterface.POSCustomers.DataContracts;
-using WeldaNia.Common.Helpers;
 using FenraLio.ServiceInterface.Points.DataContracts;
 
 namespace FenraLio.ServiceInterface.POSCustomers.DataContracts

@@ -1,6 +1,5 @@
 using FenraLio.ServiceInterface.MessageContracts;
 using FenraLio.ServiceInterface.POSCustomerSegments.DataContracts;
-using FenraLio.ServiceInterface.POSTransaction.MessageContracts;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 

@@ -28,7 +28,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.MessageContracts
         public string POSCustomerNumber { get; set; }
 
         [DataMember]
-        public ClubMembership ClubMembership { get; set; }
+        public WeldaNia.Common.ClubMembership.ClubMembership ClubMembership { get; set; }
 
         [DataMember]
         public int CreateOrUpdatePOSCustomerErrorCode { get; set; }

@@ -4,7 +4,6 @@ using System.Runtime.Serialization;
 using System.ServiceModel;
 using FenraLio.ServiceInterface.Points.DataContracts;
 using FenraLio.ServiceInterface.MessageContracts;
-using WeldaNia.Configuration;
 using WeldaNia.Common;
 
 namespace FenraLio.ServiceInterface.Points.MessageContracts

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using PrioriRateCalculatorSDK;
 
 namespace FenraLio.ServiceInterface.PrioriRate.DataContracts
 {

@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 
 using WeldaNia.Common;
-using WeldaNia.Common.BrideRia.VoucherPayment;
 using WeldaNia.Common.Coupons;
 
 namespace FenraLio.ServiceInterface.Transactions.DataContracts

@@ -1,4 +1,3 @@
-using WeldaNia.Common.Payments; 
 using System;
 using System.Runtime.Serialization;
 using WeldaNia.Common;

@@ -155,7 +155,7 @@ namespace FenraLio.ServiceInterface.Transactions.MessageContracts
         /// Club Membership
         /// </summary>
         [DataMember]
-        public ClubMembership ClubMembership { get; set; }
+        public WeldaNia.Common.ClubMembership.ClubMembership ClubMembership { get; set; }
 
         /// <summary>
         /// Create Coupon Error Code

@@ -1,7 +1,6 @@
 using FenraLio.ServiceInterface.Transactions.DataContracts;
 using System.Runtime.Serialization;
 using WeldaNia.Common;
-using BrideRia.ServiceInterface.ClubMembership;
 using BrideRia.ServiceInterface.UserManagement;
 
 namespace FenraLio.ServiceInterface.Transactions.MessageContracts

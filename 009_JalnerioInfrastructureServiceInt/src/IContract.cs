@@ -1,0 +1,6 @@
+/// <summary>
+/// Marker base of every service-contract interface.
+/// </summary>
+public interface IContract
+{
+}
