@@ -86,14 +86,107 @@ namespace ValreZo
 			// aapt resource value: 0x7f090019
 			public const int abc_select_dialog_material = 2131296281;
 			
+			// aapt resource value: 0x7f0900f1
+			public const int AboutApp = 2131296497;
+			
+			// aapt resource value: 0x7f0900f2
+			public const int AboutAppLTR = 2131296498;
+			
+			// aapt resource value: 0x7f0900f3
+			public const int AboutRowItem = 2131296499;
+			
+			// aapt resource value: 0x7f0900f4
+			public const int AboutRowItemLTR = 2131296500;
+			
+			// aapt resource value: 0x7f0900f5
+			public const int activity_addgiftcard = 2131296501;
+			
+			// aapt resource value: 0x7f0900f6
+			public const int activity_addgiftcard_rtl = 2131296502;
+			
+			// aapt resource value: 0x7f0900f7
+			public const int activity_addgiftcard_srt_list_view = 2131296503;
+			
+			// aapt resource value: 0x7f0900f8
+			public const int activity_addgiftcard_srt_list_view_rtl = 2131296504;
+			
+			// aapt resource value: 0x7f0900f9
+			public const int activity_buygiftcard_srt_blessing = 2131296505;
+			
+			// aapt resource value: 0x7f0900fa
+			public const int activity_buygiftcard_srt_blessing_rtl = 2131296506;
+			
+			// aapt resource value: 0x7f0900fb
+			public const int activity_categorypicker = 2131296507;
+			
+			// aapt resource value: 0x7f0900fc
+			public const int activity_categorypicker_rtl = 2131296508;
+			
+			// aapt resource value: 0x7f0900fd
+			public const int activity_fake_hone = 2131296509;
+			
+			// aapt resource value: 0x7f0900fe
+			public const int activity_forgetpassword = 2131296510;
+			
+			// aapt resource value: 0x7f0900ff
+			public const int activity_forgetpassword_ltr = 2131296511;
+			
 			// aapt resource value: 0x7f09001a
 			public const int activity_fragment = 2131296282;
 			
 			// aapt resource value: 0x7f09001b
 			public const int activity_fragmentLTR = 2131296283;
 			
+			// aapt resource value: 0x7f090100
+			public const int activity_log_inLayout = 2131296512;
+			
+			// aapt resource value: 0x7f090101
+			public const int activity_log_inLayout_RTL = 2131296513;
+			
+			// aapt resource value: 0x7f090102
+			public const int activity_order_now_chain = 2131296514;
+			
+			// aapt resource value: 0x7f090103
+			public const int activity_order_now_chain_l = 2131296515;
+			
+			// aapt resource value: 0x7f090104
+			public const int activity_prepayment_paymant = 2131296516;
+			
+			// aapt resource value: 0x7f090105
+			public const int activity_prepayment_paymant_l = 2131296517;
+			
+			// aapt resource value: 0x7f090106
+			public const int activity_register_email = 2131296518;
+			
+			// aapt resource value: 0x7f090107
+			public const int activity_register_email_ltr = 2131296519;
+			
+			// aapt resource value: 0x7f090108
+			public const int activity_register_password = 2131296520;
+			
+			// aapt resource value: 0x7f090109
+			public const int activity_register_password_ltr = 2131296521;
+			
+			// aapt resource value: 0x7f09010a
+			public const int activity_succes_web_paymant = 2131296522;
+			
+			// aapt resource value: 0x7f09010b
+			public const int activity_succes_web_paymant_l = 2131296523;
+			
+			// aapt resource value: 0x7f09010c
+			public const int activity_web_paymant = 2131296524;
+			
+			// aapt resource value: 0x7f09010d
+			public const int activity_web_paymant_l = 2131296525;
+			
 			// aapt resource value: 0x7f09001c
 			public const int activity_webview = 2131296284;
+			
+			// aapt resource value: 0x7f09010e
+			public const int adapter_filter = 2131296526;
+			
+			// aapt resource value: 0x7f09010f
+			public const int adapter_filter_rtl = 2131296527;
 			
 			// aapt resource value: 0x7f09001d
 			public const int adapter_list_setting = 2131296285;
@@ -200,6 +293,12 @@ namespace ValreZo
 			// aapt resource value: 0x7f09003f
 			public const int AddClubDetailsLayoutLTR = 2131296319;
 			
+			// aapt resource value: 0x7f090110
+			public const int AddClubDetailsLTRPage = 2131296528;
+			
+			// aapt resource value: 0x7f090111
+			public const int AddClubDetailsPage = 2131296529;
+			
 			// aapt resource value: 0x7f090040
 			public const int AddGiftCardBranchesLayout = 2131296320;
 			
@@ -221,11 +320,23 @@ namespace ValreZo
 			// aapt resource value: 0x7f090046
 			public const int AppStudioLayoutLTR = 2131296326;
 			
+			// aapt resource value: 0x7f090112
+			public const int audio_advertising = 2131296530;
+			
 			// aapt resource value: 0x7f090047
 			public const int AudioAdvertisingLayout = 2131296327;
 			
 			// aapt resource value: 0x7f090048
 			public const int AudioAdvertisingLayoutLTR = 2131296328;
+			
+			// aapt resource value: 0x7f090113
+			public const int benefitgiftcard_page = 2131296531;
+			
+			// aapt resource value: 0x7f090114
+			public const int benefitgiftcard_page_rtl = 2131296532;
+			
+			// aapt resource value: 0x7f090115
+			public const int BottomToolBar = 2131296533;
 			
 			// aapt resource value: 0x7f090049
 			public const int BottomToolBatLayout = 2131296329;
@@ -233,11 +344,20 @@ namespace ValreZo
 			// aapt resource value: 0x7f09004a
 			public const int BottomToolBatLayoutLTR = 2131296330;
 			
+			// aapt resource value: 0x7f090116
+			public const int branches_row = 2131296534;
+			
+			// aapt resource value: 0x7f090117
+			public const int branches_row_l = 2131296535;
+			
 			// aapt resource value: 0x7f09004b
 			public const int BuyGiftCardBlessingLayout = 2131296331;
 			
 			// aapt resource value: 0x7f09004c
 			public const int BuyGiftCardBlessingLayoutLTR = 2131296332;
+			
+			// aapt resource value: 0x7f090118
+			public const int Cards = 2131296536;
 			
 			// aapt resource value: 0x7f09004d
 			public const int CardsLayout = 2131296333;
@@ -245,11 +365,44 @@ namespace ValreZo
 			// aapt resource value: 0x7f09004e
 			public const int CardsLayoutLTR = 2131296334;
 			
+			// aapt resource value: 0x7f090119
+			public const int CardsRtl = 2131296537;
+			
+			// aapt resource value: 0x7f09011a
+			public const int CarouselItemLayoutLTR = 2131296538;
+			
+			// aapt resource value: 0x7f09011b
+			public const int cell_cross_item = 2131296539;
+			
+			// aapt resource value: 0x7f09011c
+			public const int cell_sales = 2131296540;
+			
 			// aapt resource value: 0x7f09004f
 			public const int ClubPointsLayout = 2131296335;
 			
+			// aapt resource value: 0x7f09011d
+			public const int ClubPointsLayout_RTL = 2131296541;
+			
 			// aapt resource value: 0x7f090050
 			public const int ClubPointsLayoutLTR = 2131296336;
+			
+			// aapt resource value: 0x7f09011e
+			public const int ClubPointsListItem = 2131296542;
+			
+			// aapt resource value: 0x7f09011f
+			public const int ClubPointsListItem_RTL = 2131296543;
+			
+			// aapt resource value: 0x7f090120
+			public const int clubs_layout = 2131296544;
+			
+			// aapt resource value: 0x7f090121
+			public const int clubs_layout_rtl = 2131296545;
+			
+			// aapt resource value: 0x7f090122
+			public const int clubs_list_layout = 2131296546;
+			
+			// aapt resource value: 0x7f090123
+			public const int clubs_list_layout_rtl = 2131296547;
 			
 			// aapt resource value: 0x7f090051
 			public const int ClubsLayout = 2131296337;
@@ -278,6 +431,12 @@ namespace ValreZo
 			// aapt resource value: 0x7f090059
 			public const int ComboBoxDialogLayoutLTR = 2131296345;
 			
+			// aapt resource value: 0x7f090124
+			public const int ComboBoxDialogRowView = 2131296548;
+			
+			// aapt resource value: 0x7f090125
+			public const int ComboBoxDialogView = 2131296549;
+			
 			// aapt resource value: 0x7f09005a
 			public const int ComboBoxRowLayout = 2131296346;
 			
@@ -290,17 +449,38 @@ namespace ValreZo
 			// aapt resource value: 0x7f09005d
 			public const int ConnectClubLayoutLTR = 2131296349;
 			
+			// aapt resource value: 0x7f090126
+			public const int coupon_information_dialog = 2131296550;
+			
+			// aapt resource value: 0x7f090127
+			public const int coupon_list_view = 2131296551;
+			
+			// aapt resource value: 0x7f090128
+			public const int coupon_list_view_rtl = 2131296552;
+			
 			// aapt resource value: 0x7f09005e
 			public const int CouponDialog = 2131296350;
 			
 			// aapt resource value: 0x7f09005f
 			public const int CouponDialogLTR = 2131296351;
 			
+			// aapt resource value: 0x7f090129
+			public const int coupons_page = 2131296553;
+			
+			// aapt resource value: 0x7f09012a
+			public const int coupons_page_rtl = 2131296554;
+			
 			// aapt resource value: 0x7f090060
 			public const int CouponsLayout = 2131296352;
 			
 			// aapt resource value: 0x7f090061
 			public const int CouponsLayoutLTR = 2131296353;
+			
+			// aapt resource value: 0x7f09012b
+			public const int CreditCardListRow_LTR = 2131296555;
+			
+			// aapt resource value: 0x7f09012c
+			public const int CreditCardListRow_RTL = 2131296556;
 			
 			// aapt resource value: 0x7f090062
 			public const int CustomActionBar = 2131296354;
@@ -319,6 +499,15 @@ namespace ValreZo
 			
 			// aapt resource value: 0x7f090067
 			public const int CustomEditTextLTR = 2131296359;
+			
+			// aapt resource value: 0x7f09012d
+			public const int CustomEditTextRTL = 2131296557;
+			
+			// aapt resource value: 0x7f09012e
+			public const int details_clubs = 2131296558;
+			
+			// aapt resource value: 0x7f09012f
+			public const int details_clubs_rtl = 2131296559;
 			
 			// aapt resource value: 0x7f090068
 			public const int DetailsClubLayout = 2131296360;
@@ -353,6 +542,12 @@ namespace ValreZo
 			// aapt resource value: 0x7f090072
 			public const int DrawerListSectionLayoutLTR = 2131296370;
 			
+			// aapt resource value: 0x7f090130
+			public const int edit_details_user = 2131296560;
+			
+			// aapt resource value: 0x7f090131
+			public const int edit_details_user_rtl = 2131296561;
+			
 			// aapt resource value: 0x7f090073
 			public const int EditDetailsUserLayout = 2131296371;
 			
@@ -365,11 +560,26 @@ namespace ValreZo
 			// aapt resource value: 0x7f090076
 			public const int EditEmailUserLayoutLTR = 2131296374;
 			
+			// aapt resource value: 0x7f090132
+			public const int filter_adapter = 2131296562;
+			
+			// aapt resource value: 0x7f090133
+			public const int filter_adapter_rtl = 2131296563;
+			
 			// aapt resource value: 0x7f090077
 			public const int FilterLayout = 2131296375;
 			
+			// aapt resource value: 0x7f090134
+			public const int FilterLayout_RTL = 2131296564;
+			
 			// aapt resource value: 0x7f090078
 			public const int FilterLayoutLTR = 2131296376;
+			
+			// aapt resource value: 0x7f090135
+			public const int FilterListItem = 2131296565;
+			
+			// aapt resource value: 0x7f090136
+			public const int FilterListItem_RTL = 2131296566;
 			
 			// aapt resource value: 0x7f090079
 			public const int ForgetPasswordLayout = 2131296377;
@@ -383,11 +593,29 @@ namespace ValreZo
 			// aapt resource value: 0x7f09007c
 			public const int fragment_mainLTR = 2131296380;
 			
+			// aapt resource value: 0x7f090137
+			public const int fragment_sales = 2131296567;
+			
+			// aapt resource value: 0x7f090138
+			public const int fragment_sales_ltr = 2131296568;
+			
 			// aapt resource value: 0x7f09007d
 			public const int fragment_setting = 2131296381;
 			
 			// aapt resource value: 0x7f09007e
 			public const int fragment_settingLTR = 2131296382;
+			
+			// aapt resource value: 0x7f090139
+			public const int fragment_settings_user = 2131296569;
+			
+			// aapt resource value: 0x7f09013a
+			public const int fragment_settings_user_ltr = 2131296570;
+			
+			// aapt resource value: 0x7f09013b
+			public const int FragmentMain = 2131296571;
+			
+			// aapt resource value: 0x7f09013c
+			public const int FragmentMainRTL = 2131296572;
 			
 			// aapt resource value: 0x7f09007f
 			public const int GenericGridElementLayout = 2131296383;
@@ -395,23 +623,53 @@ namespace ValreZo
 			// aapt resource value: 0x7f090080
 			public const int GenericGridElementLayoutLTR = 2131296384;
 			
+			// aapt resource value: 0x7f09013d
+			public const int GenericMainNavigationBar = 2131296573;
+			
 			// aapt resource value: 0x7f090081
 			public const int HomeFragmentLayout = 2131296385;
 			
 			// aapt resource value: 0x7f090082
 			public const int HomeFragmentLayoutLTR = 2131296386;
 			
+			// aapt resource value: 0x7f09013e
+			public const int HomeLayoutLTR = 2131296574;
+			
+			// aapt resource value: 0x7f09013f
+			public const int HomeLayoutRTL = 2131296575;
+			
 			// aapt resource value: 0x7f090083
 			public const int HoorayLayout = 2131296387;
 			
+			// aapt resource value: 0x7f090140
+			public const int hoorayLayout = 2131296576;
+			
 			// aapt resource value: 0x7f090084
 			public const int HoorayLayoutLTR = 2131296388;
+			
+			// aapt resource value: 0x7f090141
+			public const int hoorayLayoutRTL = 2131296577;
+			
+			// aapt resource value: 0x7f090142
+			public const int IdentityNumberContentView = 2131296578;
 			
 			// aapt resource value: 0x7f090085
 			public const int IdentityNumberLayout = 2131296389;
 			
 			// aapt resource value: 0x7f090086
 			public const int IdentityNumberLayoutLTR = 2131296390;
+			
+			// aapt resource value: 0x7f090143
+			public const int IdentityNumberRTLContentView = 2131296579;
+			
+			// aapt resource value: 0x7f090144
+			public const int items_sales = 2131296580;
+			
+			// aapt resource value: 0x7f090145
+			public const int items_sales_ltr = 2131296581;
+			
+			// aapt resource value: 0x7f090146
+			public const int ListElementsDialog = 2131296582;
 			
 			// aapt resource value: 0x7f090087
 			public const int loading = 2131296391;
@@ -431,6 +689,9 @@ namespace ValreZo
 			// aapt resource value: 0x7f09008c
 			public const int Main = 2131296396;
 			
+			// aapt resource value: 0x7f090147
+			public const int Main_RTL = 2131296583;
+			
 			// aapt resource value: 0x7f09008d
 			public const int MainActivityLayout = 2131296397;
 			
@@ -446,11 +707,32 @@ namespace ValreZo
 			// aapt resource value: 0x7f090091
 			public const int MainLTR = 2131296401;
 			
+			// aapt resource value: 0x7f090148
+			public const int MainNavigationBar = 2131296584;
+			
+			// aapt resource value: 0x7f090149
+			public const int MessageCampaignDialog = 2131296585;
+			
 			// aapt resource value: 0x7f090092
 			public const int MessageLayout = 2131296402;
 			
 			// aapt resource value: 0x7f090093
 			public const int MessageLayoutLTR = 2131296403;
+			
+			// aapt resource value: 0x7f09014a
+			public const int messages_fragment = 2131296586;
+			
+			// aapt resource value: 0x7f09014b
+			public const int messages_fragment_rtl = 2131296587;
+			
+			// aapt resource value: 0x7f09014c
+			public const int messages_item_read = 2131296588;
+			
+			// aapt resource value: 0x7f09014d
+			public const int MessagesCell = 2131296589;
+			
+			// aapt resource value: 0x7f09014e
+			public const int MessagesCellHebrew = 2131296590;
 			
 			// aapt resource value: 0x7f090094
 			public const int messenger_button_send_blue_large = 2131296404;
@@ -469,6 +751,12 @@ namespace ValreZo
 			
 			// aapt resource value: 0x7f090099
 			public const int messenger_button_send_white_small = 2131296409;
+			
+			// aapt resource value: 0x7f09014f
+			public const int new_pincode = 2131296591;
+			
+			// aapt resource value: 0x7f090150
+			public const int new_pincode_rtl = 2131296592;
 			
 			// aapt resource value: 0x7f09009a
 			public const int notification_action = 2131296410;
@@ -527,6 +815,12 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900ac
 			public const int PayWebLayoutLTR = 2131296428;
 			
+			// aapt resource value: 0x7f090151
+			public const int pincode_dialog = 2131296593;
+			
+			// aapt resource value: 0x7f090152
+			public const int pincode_dialog_rtl = 2131296594;
+			
 			// aapt resource value: 0x7f0900ad
 			public const int PinCodeLayout = 2131296429;
 			
@@ -538,6 +832,18 @@ namespace ValreZo
 			
 			// aapt resource value: 0x7f0900b0
 			public const int PinCodeLayoutNewLTR = 2131296432;
+			
+			// aapt resource value: 0x7f090153
+			public const int point_of_sales_layout = 2131296595;
+			
+			// aapt resource value: 0x7f090154
+			public const int point_of_sales_layout_rtl = 2131296596;
+			
+			// aapt resource value: 0x7f090155
+			public const int prebuy_giftcard = 2131296597;
+			
+			// aapt resource value: 0x7f090156
+			public const int prebuy_giftcard_rtl = 2131296598;
 			
 			// aapt resource value: 0x7f0900b1
 			public const int PreBuyGiftCardLayout = 2131296433;
@@ -551,11 +857,23 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900b4
 			public const int PrePayLayoutLTR = 2131296436;
 			
+			// aapt resource value: 0x7f090157
+			public const int PrePaymentDescription = 2131296599;
+			
+			// aapt resource value: 0x7f090158
+			public const int PrePaymentDescriptionRTL = 2131296600;
+			
 			// aapt resource value: 0x7f0900b5
 			public const int QuestionDialogLayout = 2131296437;
 			
 			// aapt resource value: 0x7f0900b6
 			public const int QuestionDialogLayoutLTR = 2131296438;
+			
+			// aapt resource value: 0x7f090159
+			public const int register_layout = 2131296601;
+			
+			// aapt resource value: 0x7f09015a
+			public const int register_layout_rtl = 2131296602;
 			
 			// aapt resource value: 0x7f0900b7
 			public const int RegisterEmailLayout = 2131296439;
@@ -587,11 +905,35 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900c0
 			public const int RegisterSecretQuestionLayoutNewLTR = 2131296448;
 			
+			// aapt resource value: 0x7f09015b
+			public const int RegistrationRegulations = 2131296603;
+			
+			// aapt resource value: 0x7f09015c
+			public const int RegistrationRegulationsDetails = 2131296604;
+			
+			// aapt resource value: 0x7f09015d
+			public const int RegistrationRegulationsDetailsRTL = 2131296605;
+			
+			// aapt resource value: 0x7f09015e
+			public const int RegistrationRegulationsRTL = 2131296606;
+			
+			// aapt resource value: 0x7f09015f
+			public const int RegistrationSecretQuestion = 2131296607;
+			
+			// aapt resource value: 0x7f090160
+			public const int RegistrationSecretQuestionRTL = 2131296608;
+			
 			// aapt resource value: 0x7f0900c1
 			public const int RegulationLayout = 2131296449;
 			
 			// aapt resource value: 0x7f0900c2
 			public const int RegulationLayoutLTR = 2131296450;
+			
+			// aapt resource value: 0x7f090161
+			public const int restore_pincode = 2131296609;
+			
+			// aapt resource value: 0x7f090162
+			public const int restore_pincode_rtl = 2131296610;
 			
 			// aapt resource value: 0x7f0900c3
 			public const int RestorePassword = 2131296451;
@@ -605,11 +947,32 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900c6
 			public const int RestoreSecretQuestionLTR = 2131296454;
 			
+			// aapt resource value: 0x7f090163
+			public const int row_coupon = 2131296611;
+			
+			// aapt resource value: 0x7f090164
+			public const int row_coupon_rtl = 2131296612;
+			
 			// aapt resource value: 0x7f0900c7
 			public const int SalePromo = 2131296455;
 			
 			// aapt resource value: 0x7f0900c8
 			public const int SalePromoLTR = 2131296456;
+			
+			// aapt resource value: 0x7f090165
+			public const int sales = 2131296613;
+			
+			// aapt resource value: 0x7f090166
+			public const int sales_filter = 2131296614;
+			
+			// aapt resource value: 0x7f090167
+			public const int sales_filter_rtl = 2131296615;
+			
+			// aapt resource value: 0x7f090168
+			public const int sales_ltr = 2131296616;
+			
+			// aapt resource value: 0x7f090169
+			public const int SalesCellNew = 2131296617;
 			
 			// aapt resource value: 0x7f0900c9
 			public const int SalesFragmentLayout = 2131296457;
@@ -644,6 +1007,12 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900d3
 			public const int SettingsLayoutLTR = 2131296467;
 			
+			// aapt resource value: 0x7f09016a
+			public const int settingsListItem = 2131296618;
+			
+			// aapt resource value: 0x7f09016b
+			public const int settingsListItemLTR = 2131296619;
+			
 			// aapt resource value: 0x7f0900d4
 			public const int SettingsRowLayout = 2131296468;
 			
@@ -656,11 +1025,26 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900d7
 			public const int ShowDetailsCouponLTR = 2131296471;
 			
+			// aapt resource value: 0x7f09016c
+			public const int SlideMenuItem = 2131296620;
+			
+			// aapt resource value: 0x7f09016d
+			public const int SlideMenuItem_RTL = 2131296621;
+			
+			// aapt resource value: 0x7f09016e
+			public const int SlideMenuSectionItem = 2131296622;
+			
+			// aapt resource value: 0x7f09016f
+			public const int SlideMenuSectionItem_RTL = 2131296623;
+			
 			// aapt resource value: 0x7f0900d8
 			public const int SoundPreference = 2131296472;
 			
 			// aapt resource value: 0x7f0900d9
 			public const int SoundPreferenceLTR = 2131296473;
+			
+			// aapt resource value: 0x7f090170
+			public const int SpinnerItemDown = 2131296624;
 			
 			// aapt resource value: 0x7f0900da
 			public const int SpinnerTextView = 2131296474;
@@ -668,11 +1052,20 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900db
 			public const int SpinnerTextViewLTR = 2131296475;
 			
+			// aapt resource value: 0x7f090171
+			public const int SplashActivity = 2131296625;
+			
 			// aapt resource value: 0x7f0900dc
 			public const int SplashLayout = 2131296476;
 			
 			// aapt resource value: 0x7f0900dd
 			public const int SplashLayoutLTR = 2131296477;
+			
+			// aapt resource value: 0x7f090172
+			public const int successaddgiftcard = 2131296626;
+			
+			// aapt resource value: 0x7f090173
+			public const int successaddgiftcard_rtl = 2131296627;
 			
 			// aapt resource value: 0x7f0900de
 			public const int SuccessAddGiftCardLayout = 2131296478;
@@ -689,11 +1082,47 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900e2
 			public const int tooltip = 2131296482;
 			
+			// aapt resource value: 0x7f090174
+			public const int verification_request_dialog = 2131296628;
+			
+			// aapt resource value: 0x7f090175
+			public const int verification_request_dialog_rtl = 2131296629;
+			
 			// aapt resource value: 0x7f0900e3
 			public const int VerificationRequestLayout = 2131296483;
 			
 			// aapt resource value: 0x7f0900e4
 			public const int VerificationRequestLayoutLTR = 2131296484;
+			
+			// aapt resource value: 0x7f090176
+			public const int view_addgiftcard_srt_row_item = 2131296630;
+			
+			// aapt resource value: 0x7f090177
+			public const int view_addgiftcard_srt_row_item_rtl = 2131296631;
+			
+			// aapt resource value: 0x7f090178
+			public const int wallet_creditcards = 2131296632;
+			
+			// aapt resource value: 0x7f090179
+			public const int wallet_creditcards_rtl = 2131296633;
+			
+			// aapt resource value: 0x7f09017a
+			public const int wallet_sales_coupons = 2131296634;
+			
+			// aapt resource value: 0x7f09017b
+			public const int wallet_sales_coupons_adapter = 2131296635;
+			
+			// aapt resource value: 0x7f09017c
+			public const int wallet_sales_coupons_adapter_rtl = 2131296636;
+			
+			// aapt resource value: 0x7f09017d
+			public const int wallet_sales_coupons_rtl = 2131296637;
+			
+			// aapt resource value: 0x7f09017e
+			public const int walletClubPoints = 2131296638;
+			
+			// aapt resource value: 0x7f09017f
+			public const int walletClubPoints_RTL = 2131296639;
 			
 			// aapt resource value: 0x7f0900e5
 			public const int WalletClubPointsLayout = 2131296485;
@@ -701,17 +1130,41 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900e6
 			public const int WalletClubPointsLayoutLTR = 2131296486;
 			
+			// aapt resource value: 0x7f090180
+			public const int walletClubPointsLine = 2131296640;
+			
+			// aapt resource value: 0x7f090181
+			public const int walletClubPointsLine_RTL = 2131296641;
+			
 			// aapt resource value: 0x7f0900e7
 			public const int WalletCreditCardsLayout = 2131296487;
 			
 			// aapt resource value: 0x7f0900e8
 			public const int WalletCreditCardsLayoutLTR = 2131296488;
 			
+			// aapt resource value: 0x7f090182
+			public const int WalletCreditCardsLine = 2131296642;
+			
+			// aapt resource value: 0x7f090183
+			public const int WalletCreditCardsLine_RTL = 2131296643;
+			
+			// aapt resource value: 0x7f090184
+			public const int walletGiftCards = 2131296644;
+			
+			// aapt resource value: 0x7f090185
+			public const int walletGiftCards_RTL = 2131296645;
+			
 			// aapt resource value: 0x7f0900e9
 			public const int WalletGiftCardsLayout = 2131296489;
 			
 			// aapt resource value: 0x7f0900ea
 			public const int WalletGiftCardsLayoutLTR = 2131296490;
+			
+			// aapt resource value: 0x7f090186
+			public const int walletGiftCardsLine = 2131296646;
+			
+			// aapt resource value: 0x7f090187
+			public const int walletGiftCardsLine_RTL = 2131296647;
 			
 			// aapt resource value: 0x7f0900eb
 			public const int WalletGroupsButtonsLayout = 2131296491;
@@ -725,6 +1178,18 @@ namespace ValreZo
 			// aapt resource value: 0x7f0900ee
 			public const int WalletSalesCouponsLayoutLTR = 2131296494;
 			
+			// aapt resource value: 0x7f090188
+			public const int WebOrderNowView = 2131296648;
+			
+			// aapt resource value: 0x7f090189
+			public const int WebOrderNowViewLtr = 2131296649;
+			
+			// aapt resource value: 0x7f09018a
+			public const int WebViewContainer = 2131296650;
+			
+			// aapt resource value: 0x7f09018b
+			public const int WebViewContainer_RTL = 2131296651;
+			
 			// aapt resource value: 0x7f0900ef
 			public const int zxingscanneractivitylayout = 2131296495;
 			
@@ -737,6 +1202,25 @@ namespace ValreZo
 			}
 			
 			private Layout()
+			{
+			}
+		}
+		
+		public class Mipmap
+		{
+			
+			// aapt resource value: 0x7f0d0000
+			public const int addGiftCardBarcodeImageIcon = 2131558400;
+			
+			// aapt resource value: 0x7f0d0001
+			public const int addGiftCardCardNumberImageIcon = 2131558401;
+			
+			static Mipmap()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap()
 			{
 			}
 		}
@@ -1048,6 +1532,22 @@ namespace ValreZo
 			}
 			
 			private String()
+			{
+			}
+		}
+		
+		public class Style
+		{
+			
+			// aapt resource value: 0x7f0c0000
+			public const int ThemeOverlay_Material_Dialog_Alert = 2131492864;
+			
+			static Style()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Style()
 			{
 			}
 		}

@@ -532,6 +532,9 @@ namespace ValreZo {
 			// aapt resource value: 0x7f0e0000
 			public const int provider_paths = 2131623936;
 			
+			// aapt resource value: 0x7f0e0001
+			public const int sound_preferences = 2131623937;
+			
 			static Xml() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}

@@ -8,6 +8,96 @@ namespace ValreZo {
 	/// </summary>
 	public partial class Resource {
 		
+		public class Animation {
+			
+			public const int accountrightanimation = 2130771968;
+			
+			public const int activity_slide_out_down_animation = 2130771969;
+			
+			public const int activity_slide_up_animation = 2130771970;
+			
+			public const int anim_hide = 2130771971;
+			
+			public const int anim_show = 2130771972;
+			
+			public const int bottom_to_down_animation = 2130771973;
+			
+			public const int bounce2_in = 2130771974;
+			
+			public const int bounce2_out = 2130771975;
+			
+			public const int bounce3_out = 2130771976;
+			
+			public const int bounce4_out = 2130771977;
+			
+			public const int bounce5_out = 2130771978;
+			
+			public const int bounce_in = 2130771979;
+			
+			public const int down_to_bottom_animation = 2130771980;
+			
+			public const int fade_in = 2130771981;
+			
+			public const int fade_out = 2130771982;
+			
+			public const int left_to_right_back_animation = 2130771983;
+			
+			public const int left_to_right_enter_animation = 2130771984;
+			
+			public const int move_from_upside = 2130771985;
+			
+			public const int move_to_downside = 2130771986;
+			
+			public const int right_to_left_back_animation = 2130771987;
+			
+			public const int right_to_left_enter_animation = 2130771988;
+			
+			public const int right_to_left_exit_animation = 2130771989;
+			
+			public const int slide_from_right_enter = 2130771990;
+			
+			public const int slide_from_right_exit = 2130771991;
+			
+			public const int slide_in_left = 2130771992;
+			
+			public const int slide_in_right = 2130771993;
+			
+			public const int slide_out_left = 2130771994;
+			
+			public const int slide_out_right = 2130771995;
+			
+			static Animation() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Animation() {
+			}
+		}
+		
+		public class Color {
+			
+			public const int ColorGreen = 2130968576;
+			
+			public const int ColorRed = 2130968577;
+			
+			public const int light_teal = 2130968578;
+			
+			public const int no_information_coupon = 2130968579;
+			
+			public const int theme_color_red = 2130968580;
+			
+			public const int transparent = 2130968581;
+			
+			public const int White = 2130968582;
+			
+			static Color() {
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Color() {
+			}
+		}
+		
 		public class Dimension {
 			
 			public const int abc_action_bar_content_inset_material = 2131034112;
@@ -468,6 +558,8 @@ namespace ValreZo {
 			
 			public const int add_icon = 2131099735;
 			
+			public const int app_icon = 2131100108;
+			
 			public const int app_name = 2131099736;
 			
 			public const int arrow = 2131099737;
@@ -505,6 +597,8 @@ namespace ValreZo {
 			public const int basket = 2131099753;
 			
 			public const int bell = 2131099754;
+			
+			public const int blue_button_shape = 2131100109;
 			
 			public const int border_button = 2131099755;
 			
@@ -552,17 +646,25 @@ namespace ValreZo {
 			
 			public const int btn_account_login = 2131099777;
 			
+			public const int btn_clu_up_rounded = 2131100110;
+			
+			public const int btn_green_up_rounded = 2131100111;
+			
 			public const int btninbarcode = 2131099778;
 			
 			public const int buffer_icon = 2131099779;
 			
 			public const int button_background = 2131099780;
 			
+			public const int button_background_orange = 2131100112;
+			
 			public const int button_click_selector = 2131099781;
 			
 			public const int button_navigate_left = 2131099782;
 			
 			public const int button_navigate_right = 2131099783;
+			
+			public const int button_shape_gray = 2131100113;
 			
 			public const int buying = 2131099784;
 			
@@ -584,7 +686,13 @@ namespace ValreZo {
 			
 			public const int check_icon = 2131099793;
 			
+			public const int check_off = 2131100114;
+			
+			public const int check_on = 2131100115;
+			
 			public const int circle_message_icon = 2131099794;
+			
+			public const int city = 2131100116;
 			
 			public const int click_button = 2131099795;
 			
@@ -732,6 +840,8 @@ namespace ValreZo {
 			
 			public const int coupons_border = 2131099867;
 			
+			public const int coupons_pressed = 2131100117;
+			
 			public const int credit_card_gray = 2131099868;
 			
 			public const int credit_card_green = 2131099869;
@@ -739,6 +849,8 @@ namespace ValreZo {
 			public const int credit_card_selector = 2131099870;
 			
 			public const int cursor_edittext = 2131099871;
+			
+			public const int cylinderAdvertising = 2131100118;
 			
 			public const int dash_border = 2131099872;
 			
@@ -755,6 +867,32 @@ namespace ValreZo {
 			public const int details_club_relative = 2131099878;
 			
 			public const int disconnected = 2131099879;
+			
+			public const int ErrorBorder = 2131100119;
+			
+			public const int gray_ROUND = 2131100120;
+			
+			public const int gray_text_field_background = 2131100121;
+			
+			public const int green_button_background = 2131100122;
+			
+			public const int GreenButton = 2131100123;
+			
+			public const int ic_back_rtl_white = 2131100124;
+			
+			public const int ic_back_white = 2131100125;
+			
+			public const int ic_fav_clubs = 2131100126;
+			
+			public const int ic_fav_clubs_white = 2131100127;
+			
+			public const int ic_fav_galbemex = 2131100128;
+			
+			public const int ic_fav_galbemex_green = 2131100129;
+			
+			public const int indicator = 2131100130;
+			
+			public const int information_pressed = 2131100131;
 			
 			public const int jalnerio_new_logo_en = 2131099880;
 			
@@ -918,6 +1056,8 @@ namespace ValreZo {
 			
 			public const int line_success = 2131099960;
 			
+			public const int links_dark_blue = 2131100132;
+			
 			public const int list_item_bg_normal = 2131099961;
 			
 			public const int list_item_bg_pressed = 2131099962;
@@ -955,6 +1095,8 @@ namespace ValreZo {
 			public const int menu = 2131099978;
 			
 			public const int menua = 2131099979;
+			
+			public const int MenuIcon = 2131100133;
 			
 			public const int message = 2131099980;
 			
@@ -1030,11 +1172,15 @@ namespace ValreZo {
 			
 			public const int order_now = 2131100016;
 			
+			public const int pageIndicatorIndicator = 2131100134;
+			
 			public const int pass_icon = 2131100017;
 			
 			public const int phone_call = 2131100018;
 			
 			public const int phone_icon = 2131100019;
+			
+			public const int PhoneInputIcon = 2131100135;
 			
 			public const int play_icon = 2131100020;
 			
@@ -1058,9 +1204,17 @@ namespace ValreZo {
 			
 			public const int red_corner_club_right = 2131100030;
 			
+			public const int redButton = 2131100136;
+			
 			public const int refresh = 2131100031;
 			
 			public const int refresh_btn_bg = 2131100032;
+			
+			public const int RegisterEmailIcon = 2131100137;
+			
+			public const int RegisterIdCardIcon = 2131100138;
+			
+			public const int RegisterUserBulletIcon = 2131100139;
 			
 			public const int required_field = 2131100033;
 			
@@ -1077,6 +1231,8 @@ namespace ValreZo {
 			public const int roundedbg = 2131100039;
 			
 			public const int roundedbgdark = 2131100040;
+			
+			public const int S = 2131100140;
 			
 			public const int sales_border = 2131100041;
 			
@@ -1112,7 +1268,11 @@ namespace ValreZo {
 			
 			public const int selector_enable = 2131100057;
 			
+			public const int selector_wallet_background = 2131100141;
+			
 			public const int send_email = 2131100058;
+			
+			public const int SendEmailBox = 2131100142;
 			
 			public const int setting_title = 2131100059;
 			
@@ -1133,6 +1293,8 @@ namespace ValreZo {
 			public const int splash_background_small = 2131100067;
 			
 			public const int splash_icon = 2131100068;
+			
+			public const int square = 2131100143;
 			
 			public const int star = 2131100069;
 			
@@ -1168,6 +1330,10 @@ namespace ValreZo {
 			
 			public const int switch_yes_right = 2131100085;
 			
+			public const int tabbar_massage = 2131100144;
+			
+			public const int tabbar_massage_active = 2131100145;
+			
 			public const int toggle_off = 2131100086;
 			
 			public const int toggle_on = 2131100087;
@@ -1180,6 +1346,8 @@ namespace ValreZo {
 			
 			public const int tooltip_frame_light = 2131100091;
 			
+			public const int topCornerLeftRoundButton = 2131100146;
+			
 			public const int tshirt = 2131100092;
 			
 			public const int txt_input = 2131100093;
@@ -1191,6 +1359,8 @@ namespace ValreZo {
 			public const int user_icon = 2131100096;
 			
 			public const int user_id = 2131100097;
+			
+			public const int user_no_header = 2131100147;
 			
 			public const int usera = 2131100098;
 			
