@@ -52,7 +52,7 @@ namespace ValreZo
 
 			// The view model is restored from the launching Intent. It must be loaded before the
 			// title and the adapter read it.
-			viewModel = (SelectCardsViewModel)Global.AndroidGuiService.LoadViewModel(viewModel, Intent);
+			viewModel = (SelectCardsViewModel)Jalnerio.aNative.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, Intent);
 			this.SetNavigationBarTitle(viewModel.Title, false);
             listView = FindViewById<ListView>(Resource.Id.amountListView);
 

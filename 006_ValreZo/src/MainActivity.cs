@@ -12,7 +12,6 @@ using Android.Support.V4.Widget;
 using Jalnerio.Native.Core.UserInterface.Android.Ext;
 
 using Square.Picasso;
-using Jalnerio.aNative.Core.Global.AndroidHelper;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext;
 
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;

@@ -24,7 +24,6 @@ using System.Linq;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
-using BrideRia.Models.Carts;
 using ValreZo.Main;
 
 namespace ValreZo.Clubs

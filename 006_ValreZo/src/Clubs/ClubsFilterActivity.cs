@@ -5,7 +5,6 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using BrideRia.Common.Globals;
-using BrideRia.Common.Parameters.Clubs;
 using BrideRia.Common.ViewModels.Clubs;
 using Com.Androidquery;
 using Jalnerio.aNative.Core.Global;

@@ -4,7 +4,6 @@ using Android.Graphics;
 using Android.Views;
 using Android.Widget;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;
-using BrideRia.Common.Parameters.Clubs;
 using BrideRia.Common.ViewModels.Clubs;
 using Com.Androidquery;
 using Jalnerio.aNative.Core.Global;

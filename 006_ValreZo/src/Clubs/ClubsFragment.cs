@@ -10,7 +10,6 @@ using BrideRia.Common.Globals;
 using BrideRia.Common.Services.Clubs;
 using BrideRia.Common.ViewModels;
 using BrideRia.Common.ViewModels.Clubs;
-using BrideRia.Common.ViewModels.MessagesImages;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.BaseViews;

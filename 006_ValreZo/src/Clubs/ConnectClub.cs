@@ -14,7 +14,6 @@ using ValreZo.Main;
 
 using Android.Content;
 using Jalnerio.aNative.Core.AlertDialog;
-using BrideRia.Models.ExceptionsDetails;
 
 namespace ValreZo.Clubs
 {

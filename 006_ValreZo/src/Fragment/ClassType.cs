@@ -8,7 +8,6 @@ using Android.Widget;
 using BrideRia.Common.ViewModels;
 using Jalnerio.aNative.Core;
 using Jalnerio.aNative.Core.Global;
-using Jalnerio.aNative.Core.UserInterface.Android.Ext.ViewModels;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers;

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 using BrideRia.Common.ViewModels.LogIn;
 using Jalnerio.aNative.Core.AlertDialog;
-using Jalnerio.aNative.Core.Global.Enums;
 using Jalnerio.aNative.Core.IO;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
@@ -15,7 +14,6 @@ using BrideRia.Common.Globals.Helpers;
 using BrideRia.Common.Services.LogIn;
 using Jalnerio.aNative.Core.Global;
 using Android.Graphics;
-using BrideRia.Common.ViewModels.Layouts;
 
 namespace ValreZo.LogIn
 {
@@ -78,7 +76,7 @@ namespace ValreZo.LogIn
 
             privacyPolicy = FindViewById<TextView>(Resource.Id.privacyPolicy);
 
-            Global.SafeExecute.Action(async () =>
+            SafeExecute.Action(async () =>
             {
                 SetNavigationBarTitle(EditUserDetailsViewModel.EditEmailTitle.DisplayValue);
 
@@ -276,7 +274,7 @@ namespace ValreZo.LogIn
 
         void SelectGender(object senderObject, EventArgs eventArgs)
         {
-            Global.SafeExecute.Action(() =>
+            SafeExecute.Action(() =>
             {
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
 
@@ -297,7 +295,7 @@ namespace ValreZo.LogIn
 
         void SelectBirthYear(object senderObject, EventArgs eventArgs)
         {
-            Global.SafeExecute.Action(() =>
+            SafeExecute.Action(() =>
             {
                 Android.App.AlertDialog.Builder alert = new Android.App.AlertDialog.Builder(this);
 
@@ -329,7 +327,7 @@ namespace ValreZo.LogIn
 
         private void FinishButtonOnClick(object sender, EventArgs eventArgs)
         {
-            Global.SafeExecute.Action(() =>
+            SafeExecute.Action(() =>
             {
                 // Non-short-circuit & runs every Validate() so each field shows its own error; a
                 // checked fingerprint box lets the save go ahead even when a field fails
@@ -386,7 +384,7 @@ namespace ValreZo.LogIn
 
         private void ContinueEditUser()
         {
-            Global.SafeExecute.Action(() =>
+            SafeExecute.Action(() =>
             {
                 // An unchanged phone is sent as EditUserDetailsGuiService.EMPTY rather than left
                 // as is, so the service can tell it was not edited.
@@ -442,7 +440,7 @@ namespace ValreZo.LogIn
 
         private void AbortChangesButton_Click(object sender, EventArgs e)
         {
-            Global.SafeExecute.Action(() =>
+            SafeExecute.Action(() =>
             {
                 AppShell.Back(this);
             });
@@ -450,7 +448,7 @@ namespace ValreZo.LogIn
 
         private void ConfirmRemoveMeFromPointApp(object sender, EventArgs e)
         {
-            Global.SafeExecute.Action(() =>
+            SafeExecute.Action(() =>
             {
                 new EditUserDetailsGuiService().ConfirmRemoveMeFromPointApp();
             });

@@ -14,12 +14,7 @@ using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using ValreZo.Main;
 using BrideRia.Common.ViewModels.LogIn;
-using static BrideRia.Common.Globals.Constants.Constants;
-using BrideRia.Common.Managements.AppManagement;
-using BrideRia.Common.Service.Services.General;
 using System.Diagnostics;
-using BrideRia.Common.Services.MyTravelCard;
-using BrideRia.Common.ViewModels.MyTravelCard;
 using AlertDialog = Jalnerio.aNative.Core.AlertDialog.AlertDialog;
 
 namespace ValreZo.LogIn
@@ -78,7 +73,7 @@ namespace ValreZo.LogIn
 
                 SetStartBarButton(BACK_IMAGE, null);
 
-                viewModel = (RegisterViewModel)Global.AndroidGuiService.LoadViewModel(viewModel, Intent);
+                viewModel = (RegisterViewModel)Jalnerio.aNative.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, Intent);
 
                 // Puts the initial focus on the welcome text instead of an input field.
                 welcomeRegisterText.RequestFocus();

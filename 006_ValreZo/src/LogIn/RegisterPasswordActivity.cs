@@ -13,8 +13,6 @@ using BrideRia.Common.ViewModels.LogIn;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext;
 using Android.Graphics;
-using static BrideRia.Common.Globals.Constants.Constants;
-using static BrideRia.Common.Globals.Helpers.PageRoutesHelper;
 using AlertDialog = Jalnerio.aNative.Core.AlertDialog.AlertDialog;
 
 namespace ValreZo.LogIn
@@ -52,7 +50,7 @@ namespace ValreZo.LogIn
             SafeExecute.Action(() =>
             {
                 SetNavigationBarTitle(RegisterViewModel.PasswordTitle.DisplayValue, false);
-                viewModel = (RegisterViewModel)Global.AndroidGuiService.LoadViewModel(viewModel, Intent);
+                viewModel = (RegisterViewModel)Jalnerio.aNative.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, Intent);
                 password = FindViewById<EditText>(Resource.Id.password_edittext);
                 confirmPassword = FindViewById<EditText>(Resource.Id.confirm_password_edittext);
                 nextButton = FindViewById<Button>(Resource.Id.next_button);

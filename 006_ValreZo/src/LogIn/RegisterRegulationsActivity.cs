@@ -4,18 +4,16 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 using Android.Content.PM;
-using BrideRia.Common.Base.GuiServices;
 using BrideRia.Common.Services.LogIn;
 using BrideRia.Common.ViewModels.LogIn;
 using ValreZo.Main;
-using Jalnerio.Native.Core.UserInterface.Android.Ext;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.AlertDialog;
+using Jalnerio.aNative.Core.UserInterface.Android.Ext;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.AlertDialog;
 using Android.Content;
 using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
-using Jalnerio.Native.Core.Global;
-using Jalnerio.Native.Core.IO;
-using Jalnerio.Native.Core.Framework;
+using Jalnerio.aNative.Core.Global;
+using Jalnerio.aNative.Core.IO;
 
 
 namespace ValreZo.LogIn
@@ -68,7 +66,7 @@ namespace ValreZo.LogIn
             regulationCheckBox=FindViewById<CheckBox> (Resource.Id.regulation_checkBox);
             textProximityApprove = FindViewById<TextView>(Resource.Id.text_approval_proximity_message);
             checkBoxProximityApprove = FindViewById<CheckBox> (Resource.Id.proximity_message_checkbox);
-            Jalnerio.Native.Core.Global.SafeExecute.Action(async () =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(async () =>
             {
                 SetNavigationBarTitle(RegisterViewModel.RegisterTitle.DisplayValue);
                  password.RequestFocus();
@@ -93,7 +91,7 @@ namespace ValreZo.LogIn
                 };
                 // The view model is restored from the launching intent, so it must be loaded
                 // before any handler reads viewModel.User.
-                viewModel = (RegisterViewModel)Jalnerio.Native.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
+                viewModel = (RegisterViewModel)Jalnerio.aNative.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
                 titleApproval.Text = RegisterViewModel.TitleRegulationApproval.DisplayValue;
                 confirmPasswordText.Text = RegisterViewModel.WritePasswordAgain.DisplayValue;
                 detailsApproval.Text = RegisterViewModel.DetailsApproval.DisplayValue;
@@ -142,7 +140,7 @@ namespace ValreZo.LogIn
             if (check && !await BiometricManager.Current.BiometricDataExists())
             {
                 biometricConfirmCheckBox.Checked = !biometricConfirmCheckBox.Checked;
-                Jalnerio.Native.Core.AlertDialog.AlertDialog.Current.ShowAlert("", RegisterViewModel.NavigateToSettingsFingerPrint.DisplayValue, RegisterViewModel.MoveToSecureSettings.DisplayValue,
+                Jalnerio.aNative.Core.AlertDialog.AlertDialog.Current.ShowAlert("", RegisterViewModel.NavigateToSettingsFingerPrint.DisplayValue, RegisterViewModel.MoveToSecureSettings.DisplayValue,
                                               RegisterViewModel.Cancel.DisplayValue, () => StartActivityForResult(new Intent(Android.Provider.Settings.ActionSecuritySettings), 0));
             } else
             {
@@ -172,7 +170,7 @@ namespace ValreZo.LogIn
       
         private void FinishButtonOnClick(object sender, EventArgs eventArgs)
         {
-            Jalnerio.Native.Core.Global.SafeExecute.Action(() =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(() =>
             {
                 // The single & evaluates both Validate calls, so both fields show their validation
                 // state even when the first one fails.
@@ -181,14 +179,14 @@ namespace ValreZo.LogIn
                     // A mismatch stops registration with a short failure message; nothing is
                     // written to the user model.
                     if(!password.editText.Text.Equals(confirmPassword.editText.Text)) {
-                        Jalnerio.Native.Core.AlertDialog.AlertDialog.Current.Failed(RegisterViewModel.ConfirmPincodeDontMatch.DisplayValue,1000);
+                        Jalnerio.aNative.Core.AlertDialog.AlertDialog.Current.Failed(RegisterViewModel.ConfirmPincodeDontMatch.DisplayValue,1000);
                         return;
                     }
                 // Registration requires the terms to be accepted; the message text comes from the
                 // club details view model.
                 if (!regulationCheckBox.Checked)
                 {
-                    Jalnerio.Native.Core.AlertDialog.AlertDialog.Current.ShowMessage(BrideRia.Common.ViewModels.Clubs.AddClubDetailsViewModel.ApprovalTerms.DisplayValue, true, 1000);
+                    Jalnerio.aNative.Core.AlertDialog.AlertDialog.Current.ShowMessage(BrideRia.Common.ViewModels.Clubs.AddClubDetailsViewModel.ApprovalTerms.DisplayValue, true, 1000);
                     return;
                 }
                 viewModel.User.IsDeviceNotificationEnabled = switcherApprovalMessage.Checked;
@@ -204,7 +202,7 @@ namespace ValreZo.LogIn
         }
         private void RegulationTextOnClick(object sender, EventArgs eventArgs)
         {
-            Jalnerio.Native.Core.Global.SafeExecute.Action(() =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(() =>
             {
                 // The terms screen gets the same view model instance, so state stays shared across
                 // the flow.

@@ -7,11 +7,10 @@ using Android.Widget;
 using Android.Content.PM;
 using BrideRia.Common.ViewModels.LogIn;
 using ValreZo.Main;
-using Jalnerio.Native.Core.Global;
-using Jalnerio.Native.Core.UserInterface.Android.Ext;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.Global;
+using Jalnerio.aNative.Core.UserInterface.Android.Ext;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using BrideRia.Common.Services.LogIn;
-using Jalnerio.Native.Core.Framework;
 using System.Threading.Tasks;
 
 namespace ValreZo.LogIn
@@ -45,12 +44,12 @@ namespace ValreZo.LogIn
             {
                 SetContentView (Resource.Layout.RegistrationSecretQuestion);
             }
-            Jalnerio.Native.Core.Global.SafeExecute.Action(() =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(() =>
             {
                 // Suppresses the automatic question dialog during setup; it is cleared after the
                 // delayed click at the end.
                 isOnCreate = true;
-                viewModel = (RegisterViewModel)Jalnerio.Native.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
+                viewModel = (RegisterViewModel)Jalnerio.aNative.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
                 scrollScreen = FindViewById<ScrollView>(Resource.Id.scrollScreen);
                 titleQuestion = FindViewById<TextView>(Resource.Id.title_question);
                 detailsQuestion=FindViewById<TextView>(Resource.Id.details_question);
@@ -103,7 +102,7 @@ namespace ValreZo.LogIn
                 }
                 // After 500 ms the answer field is clicked, which runs the focus check once setup
                 // is complete.
-                Jalnerio.Native.Core.Global.SafeExecute.Execute(async () => {
+                Jalnerio.aNative.Core.Global.SafeExecute.Execute(async () => {
                     await Task.Delay(500);
                     firstAnswer.editText.CallOnClick();
                     isOnCreate = false;
@@ -117,7 +116,7 @@ namespace ValreZo.LogIn
         /// </summary>
         private void EmptyAnswerOpenDialogQuestion(CustomValidateEditText customValidateEditText, TextView textView)
         {
-            Jalnerio.Native.Core.Global.SafeExecute.Execute(async () => {
+            Jalnerio.aNative.Core.Global.SafeExecute.Execute(async () => {
                 if (customValidateEditText.editText.HasFocus)
                 {
                     GlobalStatic.ScrollToShowNextRelative(this, customValidateEditText, scrollScreen);
@@ -147,7 +146,7 @@ namespace ValreZo.LogIn
         /// </summary>
         private void RefreshQuestionList()
         {
-            Jalnerio.Native.Core.Global.SafeExecute.Action(() =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(() =>
             {
                 questionList.Clear();
                 foreach (var t in viewModel.ValidationSecretQuestionList)
@@ -165,7 +164,7 @@ namespace ValreZo.LogIn
 
         private void OpenDialogQuestions(TextView textView, EditText editText)
         {
-            Jalnerio.Native.Core.Global.SafeExecute.Action(() =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(() =>
             {
                 Dialog dialog = new Dialog(this);
                 // Feature 1 requests a window with no title bar.
@@ -225,7 +224,7 @@ namespace ValreZo.LogIn
         }
         private void NextButtonOnClick(object sender, EventArgs eventArgs)
         {
-            Jalnerio.Native.Core.Global.SafeExecute.Action(() =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(() =>
             {
                 // Requires a valid answer and a chosen question before going on to the terms
                 // screen.

@@ -4,9 +4,9 @@ using Android.OS;
 using Android.Widget;
 using ValreZo.Main;
 using BrideRia.Common.ViewModels.LogIn;
-using Jalnerio.Native.Core.Global;
-using Jalnerio.Native.Core.UserInterface.Android.Ext;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.Global;
+using Jalnerio.aNative.Core.UserInterface.Android.Ext;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
 
 namespace ValreZo.LogIn
 {
@@ -33,7 +33,7 @@ namespace ValreZo.LogIn
                 SafeExecute.Action(() =>
                 {
                     SetNavigationBarTitle(RegisterViewModel.RegulationDocumentTitle.DisplayValue);
-                    viewModel = (RegisterViewModel)Jalnerio.Native.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
+                    viewModel = (RegisterViewModel)Jalnerio.aNative.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
                     // Without a view model the exit button stays unlabelled and has no handler.
                     if (viewModel == null) return;
                     RegulationDocument.Text = RegisterViewModel.RegulationDocument.DisplayValue;

@@ -4,20 +4,14 @@ using Android.Content;
 using Android.Text;
 using Android.Util;
 using BrideRia.Common;
-using Jalnerio.aNative.Core.ActivityHelper;
 using Jalnerio.aNative.Core.Logger;
-using Jalnerio.aNative.Core.SettingsManager;
 using Creuna.MonoDroid.PageHelper;
 using BrideRia.Common.Globals;
 using BrideRia.Common.ViewModels.LogIn;
-using Jalnerio.aNative.Core.Globalization;
-using Jalnerio.aNative.Core.DeviceServices;
 using Jalnerio.aNative.Core.Global;
-using BrideRia.Common.ViewModels.BaseVipClub;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.ServicesProvider;
-using BrideRia.Common.Communication.ClubServices;
 using Jalnerio.Infrastructure.ServiceInterface;
 using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
 
@@ -212,7 +206,7 @@ namespace ValreZo.Main
             }
             if (viewName.Equals("SelectCard"))
             {
-                viewName = typeof(ValreZo.Main.CardsActivity).ToString();
+                viewName = typeof(ValreZo.CardsActivity).ToString();
                 return;
             }
         }
@@ -228,6 +222,13 @@ namespace ValreZo.Main
         {
             // Hiding goes back one screen, so it assumes the dialog's screen is the current one.
             AppShell.Current.GetCurrrentView().Back();
+        }
+
+        public void ShowIdentityNumberDialog(string pincode = null, Action successAction = null)
+        {
+            // Opens the identity number screen through navigation; its view model carries the
+            // pincode and the action to run once the number is saved.
+            AppShell.Navigate(new BrideRia.Common.Services.IdentityNumber.IdentityNumberGuiService { ViewModel = new BrideRia.Common.ViewModels.IdentityNumber.IdentityNumberViewModel { Pincode = pincode, SuccessAction = successAction } }, typeof(ValreZo.IdentityNumber.IdentityNumberActivity).ToString());
         }
 
         public void HideIdentityNumberDialog()

@@ -12,8 +12,6 @@ using System;
 using Android.App;
 using Android.Webkit;
 using BrideRia.Common.Globals;
-using BrideRia.Models.ViewModel;
-using BrideRia.Models.CustomerClub;
 
 namespace ValreZo.Messages
 {

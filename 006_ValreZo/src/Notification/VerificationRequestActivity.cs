@@ -17,7 +17,6 @@ using Jalnerio.aNative.Core.Android.Ext;
 using Android.Graphics;
 using Jalnerio.aNative.Core.IO;
 using AlertDialog = Jalnerio.aNative.Core.AlertDialog.AlertDialog;
-using Jalnerio.aNative.Core.ValidationHelper;
 using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
 using BrideRia.Common.Services.NotificationRequest;
 

@@ -11,7 +11,6 @@ using Com.Androidquery;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
-using Jalnerio.aNative.Core.UserInterface.ViewModels.AppShell;
 using BrideRia.Common.ViewModels.AddGiftCard;
 using Android.Views.Animations;
 using Android.Views;

@@ -17,7 +17,6 @@ using Com.Androidquery;
 using ValreZo.LogIn;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;
-using Jalnerio.aNative.Core.UserInterface.UserControls;
 using ValreZo.Helpers.AndroidPermissions;
 using Android.Support.V4.App;
 

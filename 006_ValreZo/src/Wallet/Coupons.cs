@@ -20,7 +20,6 @@ using Android.Content.Res;
 using Android.Content;
 using Jalnerio.aNative.Core.UserInterface;
 using Jalnerio.aNative.Core.Global;
-using Jalnerio.aNative.Core.UserInterface.UserControls;
 using BrideRia.Common.ViewModels.Clubs;
 using Android.App.Assist;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;

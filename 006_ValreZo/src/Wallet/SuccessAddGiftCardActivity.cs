@@ -1,6 +1,5 @@
 using Android.App;
 using Android.Widget;
-using BrideRia.Common.ViewModels.Main;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;
 using Android.OS;
 using Jalnerio.aNative.Core.Global;

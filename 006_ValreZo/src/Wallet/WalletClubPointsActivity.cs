@@ -2,16 +2,13 @@ using Android.OS;
 using Android.Views;
 using Android.Widget;
 using BrideRia.Common.Globals;
-using BrideRia.Common.Notifications;
 using BrideRia.Common.Services.Wallet;
-using BrideRia.Common.ViewModels.Registration;
 using BrideRia.Common.ViewModels.Wallet;
 using ValreZo.Fragment;
 using Jalnerio.aNative.Core.Android.Ext;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.BaseViews;
-using Jalnerio.aNative.Core.UserInterface.Controls.PagerView;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
@@ -23,7 +20,7 @@ namespace ValreZo.Wallet
     /// Despite the class name this is a fragment, registered with the pager under the club points
     /// key.
     /// </summary>
-    [PageAttribute(text: "WalletClubPointsText")]
+    [PageAttribute(key: "WalletClubPointsText")]
     public class WalletClubPointsActivity : BaseFragment
     {
 

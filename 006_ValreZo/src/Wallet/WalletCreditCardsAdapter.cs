@@ -2,17 +2,13 @@ using Android.Content;
 using Android.Graphics;
 using Android.Views;
 using Android.Widget;
-using BrideRia.Models.ClubsUser;
 using BrideRia.Models.CreditCards;
 using BrideRia.Common.Globals;
-using BrideRia.Common.JsonObjects.Point;
 using BrideRia.Common.Services.Wallet;
-using BrideRia.Common.ViewModels.Point;
 using BrideRia.Common.ViewModels.Wallet;
 using BrideRia.Models.RetailChains;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
-using FenraLio.ServiceInterface.Models.Point;
 using Java.Lang;
 using System;
 

@@ -6,13 +6,9 @@ using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.BaseViews;
 using Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView;
 using System;
-using ValreZo.Wallet.WalletCreditCardsSubViews;
 using BrideRia.Common.ViewModels.Wallet;
 using BrideRia.Common.Services.Wallet;
-using BrideRia.Common.ViewModels.Main;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
-using ValreZo.Helpers.GestureHelpers;
-using Jalnerio.aNative.Core.UserInterface.Services;
 using ValreZo.Fragment;
 using GuiServices = Jalnerio.aNative.Core.UserInterface.GuiServices;
 

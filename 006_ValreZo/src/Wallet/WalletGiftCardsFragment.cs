@@ -5,27 +5,18 @@ using Android.Views;
 using Android.Webkit;
 using Android.Widget;
 using BrideRia.Common.Globals;
-using BrideRia.Common.Notifications;
-using BrideRia.Common.Services.DialogAndErrors;
+using BrideRia.Common.Services.AddGiftCard;
 using BrideRia.Common.Services.GiftCards;
-using BrideRia.Common.Services.Menu;
 using BrideRia.Common.Services.PendingBenefits;
-using BrideRia.Common.Services.Point;
-using BrideRia.Common.Services.Registration;
 using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.ViewModels.AddGiftCard;
-using BrideRia.Common.ViewModels.Messages;
-using BrideRia.Common.ViewModels.PendingBenefits;
-using BrideRia.Common.ViewModels.Point;
 using BrideRia.Common.ViewModels.Wallet;
 using ValreZo.Fragment;
-using Jalnerio.Core.Models.ErrorHandling;
 using Jalnerio.Core.Models.MobileUsers.PendingBenefits;
 using Jalnerio.aNative.Core.Android.Ext;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.BaseViews;
-using Jalnerio.aNative.Core.UserInterface.Controls.PagerView;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
@@ -39,7 +30,7 @@ namespace ValreZo.Wallet
     /// The text in this page attribute is the key the pager uses; tab clicks pass the same string
     /// to SetCurrentPage.
     /// </summary>
-    [PageAttribute(text: "WalletGiftCardsText")]
+    [PageAttribute(key: "WalletGiftCardsText")]
     public class WalletGiftCardsFragment : BaseFragment
     {
         private ListView listView;

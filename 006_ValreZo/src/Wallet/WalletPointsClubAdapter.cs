@@ -1,10 +1,8 @@
 using Android.Content;
 using Android.Views;
 using Android.Widget;
-using BrideRia.Models.ClubsUser;
 using BrideRia.Common.Globals;
 using BrideRia.Common.Services.Wallet;
-using BrideRia.Common.ViewModels.Point;
 using BrideRia.Common.ViewModels.Wallet;
 using BrideRia.Models.RetailChains;
 using BrideRia.Models.Wallet;

@@ -3,11 +3,11 @@ using System;
 using Android.App;
 using Android.OS;
 using Android.Widget;
-using Jalnerio.Native.Core.UserInterface.Android.Ext;
-using Jalnerio.Native.Core.Global;
+using Jalnerio.aNative.Core.UserInterface.Android.Ext;
+using Jalnerio.aNative.Core.Global;
 using BrideRia.Common.Globals.Payment;
 using Android.Content.PM;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using ValreZo.Main;
 using ValreZo;
 
@@ -32,11 +32,11 @@ namespace ValreZo.WebPayment
             {
                 SetContentView (Resource.Layout.PrePaymentDescription);
             }
-            Jalnerio.Native.Core.Global.SafeExecute.Action(() =>
+            Jalnerio.aNative.Core.Global.SafeExecute.Action(() =>
             {
                 // The view model comes from the launching intent; it may be null, which the title
                 // and description code below checks.
-                viewModel = (WebPaymantViewModel)Jalnerio.Native.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
+                viewModel = (WebPaymantViewModel)Jalnerio.aNative.Core.UserInterface.Android.Ext.Global.AndroidGuiService.LoadViewModel(viewModel, this.Intent);
                 description = FindViewById<TextView>(Resource.Id.description);
                 backText = FindViewById<TextView>(Resource.Id.back_text);
                 returnButton = FindViewById<RelativeLayout>(Resource.Id.back_button);

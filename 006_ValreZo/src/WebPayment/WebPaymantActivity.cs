@@ -4,7 +4,6 @@ using Android.OS;
 using Android.Webkit;
 using Android.Widget;
 using BrideRia.Common.Globals.Payment;
-using BrideRia.Common.Helpers;
 using BrideRia.Models.Payments;
 using ValreZo.Main;
 using Jalnerio.aNative.Core;
