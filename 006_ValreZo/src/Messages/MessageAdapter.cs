@@ -437,7 +437,7 @@ namespace ValreZo.Messages
             {
                 ChainCampaignDTO campaignDetails = massage.Campaign;
 
-                dialog = new Dialog(AppShell.Current.GetCurrrentView());
+                dialog = new Dialog((Activity)AppShell.Current.GetCurrrentView());
                 dialog.RequestWindowFeature((int)WindowFeatures.NoTitle);
                 dialog.SetContentView(Resource.Layout.MessageCampaignDialog);
                 dialog.Window.SetBackgroundDrawable(new ColorDrawable(Color.Transparent));

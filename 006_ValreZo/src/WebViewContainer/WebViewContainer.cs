@@ -150,7 +150,7 @@ namespace ValreZo.WebViewContainer
             // The URL is parsed as given; a URL no app can handle makes StartActivity throw.
             global::Android.Net.Uri uri = global::Android.Net.Uri.Parse(viewModel.Url);
             Intent intent = new Intent(Intent.ActionView, uri);
-            AppShell.Current.GetCurrrentView().StartActivity(intent);
+            ((Activity)AppShell.Current.GetCurrrentView()).StartActivity(intent);
         }
     }
 }
