@@ -5,6 +5,7 @@ using Android.Text;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
+using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.ViewModels.AddGiftCard;
 using BrideRia.Common.ViewModels.Wallet;
 using ValreZo.Main;
@@ -125,7 +126,7 @@ namespace ValreZo.Wallet
             SafeExecute.Action(() =>
             {
                 viewModel.RetailChain = viewModel.RetailChainsSearch.Chains[(int)e.Id];
-                AppShell.Next(this, (WalletGiftCardsViewModel)viewModel, true);
+                AppShell.Navigate(new PreBuyGiftCardGuiService { ViewModel = new PreBuyGiftCardViewModel { retailChain = viewModel.RetailChain } }, typeof(PreBuyGiftCardActivity).ToString());
             });
         }
     }
