@@ -41,7 +41,7 @@ namespace Jalnerio.aNative.Core.Authentication.Models.AuthenticationToken
     /// Valid is the default set by the parameterless constructor, so a response that parses with no
     /// error keeps it.
     /// </summary>
-    public enum AuthenticationLoginErrorTypeEnum { Valid, UserPasswordError, EmailConfirmationError, CellularNamberConfirmationError, AuthenticationError, ExternalUserNotExistsError }
+    public enum AuthenticationLoginErrorTypeEnum { Valid, UserPasswordError, EmailConfirmationError, CellularNamberConfirmationError, AuthenticationError, ExternalUserNotExistsError, Succeeded = Valid, WrongUserNameOrPassword = UserPasswordError, PendingForEmailConfirmation = EmailConfirmationError, PendingForCellularNumberConfirmation = CellularNamberConfirmationError, NotRegistered = ExternalUserNotExistsError, FailedToConnetToServer }
 
     /// <summary>
     /// Field names match the token response's JSON keys in lower snake case; renaming them breaks

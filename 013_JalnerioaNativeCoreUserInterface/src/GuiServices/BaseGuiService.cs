@@ -12,7 +12,11 @@ namespace Jalnerio.aNative.Core.UserInterface.GuiServices
     public enum OutgoingNavigationResultEnum
     {
         Failed,
-        Succeeded
+        Succeeded,
+        Successful = Succeeded,
+        Succeed = Succeeded,
+        Success = Succeeded,
+        UserClosed
     }
 
     public interface IView 

@@ -15,7 +15,11 @@ namespace Jalnerio.aNative.Core.UserInterface.UIComponents.Menus
         /// <summary>
         /// Section menu
         /// </summary>
-        Section
+        Section,
+
+        NormalItem = Item,
+        MenuElement = Item,
+        MenuSection = Section
     }
 
     /// <summary>
