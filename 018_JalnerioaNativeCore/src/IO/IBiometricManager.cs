@@ -25,7 +25,7 @@ namespace Jalnerio.aNative.Core.IO
     /// </summary>
     public static class BiometricManager
     {
-        public static LocaleString SettingsTitle = new LocaleString("SettingsTitle");
+        public static LocaleString SettingsTitle = new LocaleString("Settings");
         public static LocaleString PermitionsText = new LocaleString("PermitionsText");
         public static LocaleString ShowSettings = new LocaleString("ShowSettings");
         public static LocaleString Close = new LocaleString("Close");
