@@ -219,6 +219,14 @@ namespace Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView
         }
 
         /// <summary>
+        /// The first page whose view type is type, or null.
+        /// </summary>
+        public Page GetPage(Type type)
+        {
+            return Pages.Find(page => page.Type == type);
+        }
+
+        /// <summary>
         /// Takes a physical index. Any failure gives null: a bad index, no gui service for the
         /// page, or a type that cannot be created.
         /// </summary>
