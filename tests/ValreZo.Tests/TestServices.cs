@@ -61,9 +61,9 @@ namespace ValreZo.Tests
         public bool Exists(string path) => Files.ContainsKey(path);
         public bool WriteAllText(string path, string text) { Files[path] = text; return true; }
         public bool AppendAllText(string path, string text) { Files[path] = (Exists(path) ? Files[path] : "") + text; return true; }
-        public string ReadAllText(string path) => Files[path];
+        public string ReadAllText(string path) => Exists(path) ? Files[path] : "";
         public string PathToFile(string filename) => throw new NotSupportedException();
-        public bool Delete(string path) => throw new NotSupportedException();
+        public bool Delete(string path) => Files.Remove(path);
         public string[] ReadAllLines(string path) => throw new NotSupportedException();
         public void WriteAllLines(string path, string[] contents) => throw new NotSupportedException();
         public Stream OpenRead(string path) => throw new NotSupportedException();
