@@ -89,7 +89,7 @@ namespace BrideRia.Common.Globals
         /// Used until a configuration is loaded or set; GetWhiteLabelChainCode reads ChainCode from
         /// it.
         /// </summary>
-        private static BrideRia.Models.Applications.ApplicationConfiguration ApplicationConfiguration = ConfigurationsOptions.WhiteLabelGardedex.ApplicationConfiguration; // default
+        private static BrideRia.Models.Applications.ApplicationConfiguration ApplicationConfiguration = BrideRia.Common.Globals.ApplicationConfiguration.ConfigurationsOptions.WhiteLabelGardedex.ApplicationConfiguration; // default
 
         public static int NewMessagesCount = 0;
         public static AdvertisingManager AdvertisingManager = new AdvertisingManager();
@@ -468,7 +468,7 @@ namespace BrideRia.Common.Globals
 
                     applicationConfigurationName = GetApplicationConfigurationNameByDeviceOS(applicationConfigurationName);
 
-                    var applicationConfiguration = await BrideRia.Common.Services.ApplicationConfiguration.ApplicationConfigurationService.GetApplicationConfiguration(Global.ApiAddress, applicationConfigurationName);
+                    var applicationConfiguration = await BrideRia.Common.Services.SystemConstants.SystemConstantsService.GetApplicationConfigurationByName(Global.ApiAddress, applicationConfigurationName);
 
                     if (applicationConfiguration != null)
                     {

@@ -16,7 +16,7 @@ using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
 using Newtonsoft.Json;
 using System;
 using System.Threading.Tasks;
-using static BrideRia.Common.Globals.ApplicationMode;
+using BrideRia.Common.Globals.ApplicationMode;
 
 namespace BrideRia.Common.Globals
 {

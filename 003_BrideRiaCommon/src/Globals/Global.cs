@@ -1,5 +1,5 @@
 using Jalnerio.aNative.Core.Locale;
-using static BrideRia.Common.Globals.ApplicationMode;
+using BrideRia.Common.Globals.ApplicationMode;
 
 namespace BrideRia.Common.Globals
 {

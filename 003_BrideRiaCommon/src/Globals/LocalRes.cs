@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BrideRia.ServiceInterface.SupportingServices;
 using BrideRia.Models.Applications;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.Locale;

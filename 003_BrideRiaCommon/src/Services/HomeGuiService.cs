@@ -9,16 +9,13 @@ using BrideRia.Models.Applications;
 using System;
 using System.Threading.Tasks;
 using BrideRia.Common.Globals;
-using BrideRia.Models.Products.Download;
 using Jalnerio.aNative.Core.Logger;
 using BrideRia.Models.Sales;
 using BrideRia.Common.Services.Sales;
 using BrideRia.Common.Globals.Helpers;
 using BrideRia.Models.Generic;
 using System.Collections.Generic;
-using BrideRia.Models.Stores;
-using BrideRia.Common.Services.Stores;
-using Jalnerio.Native.Core.Locale;
+using Jalnerio.aNative.Core.Locale;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.ServicesProvider;
 

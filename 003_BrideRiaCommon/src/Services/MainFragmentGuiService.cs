@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using BrideRia.Common.Globals.AppCache;
+using static BrideRia.Common.Globals.AppCache;
 using BrideRia.Common.ViewModels;
 using BrideRia.Common.ViewModels.Sales;
 using BrideRia.Models.Advertising;

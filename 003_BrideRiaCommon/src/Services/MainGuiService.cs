@@ -1,4 +1,3 @@
-using BrideRia.Common.Resources.Languages;
 using BrideRia.Common.ViewModels;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.UIComponents.Menus;
@@ -11,21 +10,15 @@ using Jalnerio.aNative.Core.Logger;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.Http;
 using System;
-using Jalnerio.Native.Core.Device;
 using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.Services.LogIn;
-using BrideRia.Common.Services.MobileUserChains;
 
 using BrideRia.Common.Globals.Helpers;
-using BrideRia.Common.Globals.MobileUser;
-using BrideRia.Common.Services.MobileUserSale;
 using System.Collections.Generic;
 
-using BrideRia.Common.Services.DigitalCoupons;
-using BrideRia.Common.Resources.Languages;
 using BrideRia.Common.Services.Sales;
 using BrideRia.Models.Generic;
-using Jalnerio.Native.Core.Locale;
+using Jalnerio.aNative.Core.Locale;
 using BrideRia.Common.Services.LocationBased;
 using BrideRia.Models.LocationBased;
 
@@ -38,9 +31,7 @@ using BrideRia.Common.ViewModels.Wallet;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.ServicesProvider;
 using Jalnerio.aNative.Core.Logger;
-using BrideRia.Common.Services.MobileUser;
 
-using BrideRia.Common.Resources.Languages;
 using BrideRia.Common.Services.Wallet;
 using Jalnerio.Core.Models.MobileUsers.PendingBenefits;
 using Jalnerio.Infrastructure.ServiceInterface.UserManagement;

@@ -4,21 +4,19 @@ using BrideRia.Common.ViewModels;
 using Jalnerio.aNative.Core.Http;
 using Jalnerio.aNative.Core.UserInterface;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
-using BrideRia.Models.Products.Download;
 using BrideRia.Common.ViewModels.Sales;
 using Jalnerio.aNative.Core.AlertDialog;
 using System;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.ServicesProvider;
 using Jalnerio.aNative.Core.Logger;
-using BrideRia.Common.ViewModels.Salon;
 using BrideRia.Common.Globals.ApplicationConfiguration;
 using BrideRia.Models.Applications;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using BrideRia.Models.Sales;
 using BrideRia.Common.Services.Sales;
 using BrideRia.Common.Globals;
-using Jalnerio.Native.Core.Locale;
+using Jalnerio.aNative.Core.Locale;
 
 namespace BrideRia.Common.Services
 {

@@ -2,11 +2,8 @@ using Jalnerio.aNative.Core.Http;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using BrideRia.Models.LogIn;
 using BrideRia.Models.MobileUserChains;
-using BrideRia.Models.MobileDevice;
 using BrideRia.Models.MobileUserClubs;
-using BrideRia.Common.Services.Devices;
 using Newtonsoft.Json;
 
 namespace BrideRia.Common.Services

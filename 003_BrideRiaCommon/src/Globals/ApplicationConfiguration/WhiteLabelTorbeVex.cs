@@ -1,18 +1,6 @@
 using System;
 using BrideRia.Models.Applications;
-using BrideRia.Models.ResourcesModels;
-using BrideRia.Models.UserInterface;
-using Jalnerio.Core.Models.MonoTouch.UserInterface.Elements.MainApplicationView;
-using Jalnerio.Core.Models.MonoTouch.UserInterface.Elements.MainApplicationView.HomeGridView;
-using Jalnerio.Native.Core.UserInterface.Views.Button;
-using Jalnerio.Core.Models.MonoTouch.UserInterface.Elements.MainApplicationView.HomeCarouselView;
-using Jalnerio.Core.Models.MonoTouch.UserInterface.Elements.MainApplicationView.HomeCarouselView.ViewTypes;
-using Jalnerio.Native.Core.UserInterface.Views.Images;
-using Jalnerio.Native.Core.UserInterface.Views.Indicators;
-using Jalnerio.Core.Models.MonoTouch.UserInterface.Elements.ApplicationUIComponents;
-using Jalnerio.Core.Models.MonoTouch.UserInterface.Elements.ApplicationUIComponents.AlertView;
 using Newtonsoft.Json;
-using Jalnerio.Core.Models.MonoTouch.UserInterface.Elements.MainApplicationView.HomeView;
 
 namespace BrideRia.Common.Globals.ApplicationConfiguration
 {
@@ -26,7 +14,7 @@ namespace BrideRia.Common.Globals.ApplicationConfiguration
 		/// Filled once by the static constructor and left public and writable, so any caller can
 		/// replace or mutate the shared instance and every later reader sees that change.
 		/// </summary>
-		public static Models.Applications.ApplicationConfiguration ApplicationConfiguration;
+		public static BrideRia.Models.Applications.ApplicationConfiguration ApplicationConfiguration;
 
 		/// <summary>
 		/// Each JSON property name must match a property on ApplicationConfiguration or its nested
@@ -576,7 +564,7 @@ namespace BrideRia.Common.Globals.ApplicationConfiguration
 
 			// Json.NET can return null for input that holds only a JSON null, so keep this string
 			// a full object to guarantee a usable instance.
-			ApplicationConfiguration = JsonConvert.DeserializeObject<Models.Applications.ApplicationConfiguration> (InitialConfigurationString);
+			ApplicationConfiguration = JsonConvert.DeserializeObject<BrideRia.Models.Applications.ApplicationConfiguration> (InitialConfigurationString);
 		}
 	}
 }

@@ -13,7 +13,7 @@ namespace BrideRia.Common.Globals.Helpers
         /// <typeparam name="T">The object's type</typeparam>
         /// <param name="source">The object to clone</param>
         /// <returns>A cloned object</returns>
-        public static T CloneObject<T>(this object source)
+        public static T CloneObject<T>(this T source)
         {
             // A null source returns default(T) without serializing, so reference types come back
             // null and value types come back zeroed.

@@ -15,7 +15,6 @@ using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using Newtonsoft.Json;
 using WeldaNia.Common.Transactions;
 using BrideRia.Common.Services.LogIn;
-using BrideRia.Common.Services.Communication;
 using WeldaNia.Common.POSCustomers;
 using BrideRia.Models.Communication;
 using Jalnerio.aNative.Core.Logger;

@@ -7,7 +7,7 @@ using Jalnerio.aNative.Core.Logger;
 using Jalnerio.aNative.Core.UserInterface;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
-using Jalnerio.Native.Core.Locale;
+using Jalnerio.aNative.Core.Locale;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,6 +1,6 @@
 using BrideRia.Common.ViewModels.Clubs;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.Locale;
+using Jalnerio.aNative.Core.Locale;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

@@ -18,7 +18,7 @@ namespace BrideRia.Common.Services.Messages
 	using BrideRia.Models.RetailChains;
 	using BrideRia.Models.MobileUserClubs;
 	using Jalnerio.aNative.Core.AlertDialog;
-	using Jalnerio.Native.Core.Locale;
+	using Jalnerio.aNative.Core.Locale;
 
 	/// <summary>
 	/// Provide the services that needed to open messages page

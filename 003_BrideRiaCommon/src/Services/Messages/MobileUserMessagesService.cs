@@ -4,7 +4,6 @@ namespace BrideRia.Common.Services.Messages
     using System.Collections.Generic;
     using System.Threading.Tasks;
 	using Jalnerio.aNative.Core.Http;
-	using Jalnerio.aNative.Core.MemoryCache;
 	using BrideRia.Models;
     using BrideRia.Models.MobileUserMailing;
 

@@ -5,11 +5,8 @@ namespace BrideRia.Common.Services.NotificationRequest
 	using Jalnerio.aNative.Core.Http;
 	using Jalnerio.aNative.Core.Locale;
 	using Jalnerio.aNative.Core.Logger;
-	using Jalnerio.aNative.Core.MemoryCache;
-	using Jalnerio.aNative.Core.Notification;
 	using Jalnerio.aNative.Core.UserInterface.GuiServices;
 	using BrideRia.Common.Globals;
-	using BrideRia.Common.Services.Notification;
 	using BrideRia.Common.Services.PendingBenefits;
 	using BrideRia.Common.Services.RetailChains;
 	using BrideRia.Common.Services.Wallet;
@@ -218,7 +215,7 @@ namespace BrideRia.Common.Services.NotificationRequest
 
 			// Navigates to SelectCard on a new SelectCardsGuiService with the view model built
 			// above.
-			AppShell.Navigate(guiService, nameof(SelectCardsGuiService.SelectCard));
+			AppShell.Navigate(guiService, "SelectCard");
 		}
 
 		private async void PaymentRequestOnSelectCreditCard(NotificationMessage notificationRequest, MobileUserCreditCard creditCard)

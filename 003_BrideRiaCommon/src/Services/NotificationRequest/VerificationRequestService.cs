@@ -4,7 +4,6 @@ namespace BrideRia.Common.Services.NotificationRequest
     using System.Collections.Generic;
     using System.Threading.Tasks;
     using Jalnerio.aNative.Core.Http;
-    using Jalnerio.aNative.Core.MemoryCache;
     using BrideRia.Models;
     using BrideRia.Models.Notification;
     using BrideRia.Models.Wallet;

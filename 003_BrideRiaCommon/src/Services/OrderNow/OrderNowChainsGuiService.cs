@@ -5,8 +5,8 @@ using BrideRia.Common.Services.LogIn;
 using BrideRia.Common.Services.RetailChains;
 using BrideRia.Common.ViewModels.OrderNow;
 using BrideRia.Models.RetailChains;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.UserInterface.ViewModels;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.ViewModels;
 
 namespace BrideRia.Common.Services.OrderNow
 {

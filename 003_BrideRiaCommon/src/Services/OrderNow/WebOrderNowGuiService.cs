@@ -1,7 +1,7 @@
 using System.Threading.Tasks;
 using BrideRia.Common.ViewModels.OrderNow;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.UserInterface.ViewModels;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.ViewModels;
 
 namespace BrideRia.Common.Services.OrderNow
 {

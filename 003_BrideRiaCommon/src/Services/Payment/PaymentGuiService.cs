@@ -1,11 +1,10 @@
 using System;
 using BrideRia.Common.Globals;
 using BrideRia.Common.Services.Payments;
-using BrideRia.Common.ViewModels.Payments;
 using BrideRia.Models.Payments;
-using Jalnerio.Native.Core.Logger;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.UserInterface.ViewModels;
+using Jalnerio.aNative.Core.Logger;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.ViewModels;
 namespace BrideRia.Common.Services.Payment
 {
     public class PaymentGuiService : BaseGuiService

@@ -4,9 +4,9 @@ using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.ViewModels.Wallet;
 using BrideRia.Models.CrosPay;
 using BrideRia.Models.RetailChains;
-using Jalnerio.Native.Core.AlertDialog;
-using Jalnerio.Native.Core.Logger;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.AlertDialog;
+using Jalnerio.aNative.Core.Logger;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
 
 namespace BrideRia.Common.Services.PendingBenefits
 {

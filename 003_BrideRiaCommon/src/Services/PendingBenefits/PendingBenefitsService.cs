@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using BrideRia.Models.Notification;
 using Jalnerio.Core.Models.MobileUsers.PendingBenefits;
-using Jalnerio.Native.Core.Http;
+using Jalnerio.aNative.Core.Http;
 
 namespace BrideRia.Common.Services.PendingBenefits
 {

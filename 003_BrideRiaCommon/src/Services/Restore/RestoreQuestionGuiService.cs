@@ -1,8 +1,8 @@
 using System.Threading.Tasks;
 using BrideRia.Common.ViewModels.LogIn;
 using BrideRia.Common.ViewModels.Restore;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.UserInterface.ViewModels;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.ViewModels;
 namespace BrideRia.Common.Services.Restore
 {
     public class RestoreQuestionGuiService : BaseGuiService

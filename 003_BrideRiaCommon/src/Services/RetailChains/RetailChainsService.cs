@@ -1,7 +1,7 @@
 using System;
 using System.Threading.Tasks;
 using BrideRia.Models.RetailChains;
-using Jalnerio.Native.Core.Http;
+using Jalnerio.aNative.Core.Http;
 
 namespace BrideRia.Common.Services.RetailChains
 {

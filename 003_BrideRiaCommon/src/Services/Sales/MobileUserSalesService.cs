@@ -3,9 +3,8 @@ using System.Threading.Tasks;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using BrideRia.Common.Services.LogIn;
-using BrideRia.ServiceInterface.MobileCategories;
 using BrideRia.Models.Sales;
-using Jalnerio.Native.Core.Http;
+using Jalnerio.aNative.Core.Http;
 namespace BrideRia.Common.Services.Sales
 {
     public static class MobileUserSalesService

@@ -5,10 +5,10 @@ using BrideRia.Common.Globals;
 using BrideRia.Common.Services.LogIn;
 using BrideRia.Common.ViewModels.Sales;
 using BrideRia.Models.Sales;
-using Jalnerio.Native.Core.Logger;
-using Jalnerio.Native.Core.UserInterface;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.UserInterface.ViewModels;
+using Jalnerio.aNative.Core.Logger;
+using Jalnerio.aNative.Core.UserInterface;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.ViewModels;
 
 namespace BrideRia.Common.Services.Sales
 {

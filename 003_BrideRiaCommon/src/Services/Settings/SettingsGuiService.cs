@@ -3,8 +3,8 @@ using System.Threading.Tasks;
 using BrideRia.Common.Globals;
 using BrideRia.Common.Services.LocationBased;
 using BrideRia.Models.LocationBased;
-using Jalnerio.Native.Core.Logger;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.Logger;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
 
 namespace BrideRia.Common.Services.Settings
 {

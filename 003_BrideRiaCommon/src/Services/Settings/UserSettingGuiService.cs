@@ -8,11 +8,11 @@ using BrideRia.Common.ViewModels.LogIn;
 using BrideRia.Models.MobileUserChains;
 using BrideRia.Models.MobileUserClubs;
 using BrideRia.ServiceInterface.UserManagement;
-using Jalnerio.Native.Core.Http;
-using Jalnerio.Native.Core.Logger;
-using Jalnerio.Native.Core.UserInterface;
-using Jalnerio.Native.Core.UserInterface.GuiServices;
-using Jalnerio.Native.Core.UserInterface.ViewModels;
+using Jalnerio.aNative.Core.Http;
+using Jalnerio.aNative.Core.Logger;
+using Jalnerio.aNative.Core.UserInterface;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.ViewModels;
 namespace BrideRia.Common.Services.Settings
 {
     /// <summary>

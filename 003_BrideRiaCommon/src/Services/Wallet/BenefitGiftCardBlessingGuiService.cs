@@ -1,5 +1,4 @@
 using System;
-using BrideRia.Common.Resources.Languages;
 using BrideRia.Common.ViewModels;
 using BrideRia.Common.ViewModels.Wallet;
 using Jalnerio.aNative.Core.AlertDialog;

@@ -1,14 +1,10 @@
 using BrideRia.Common.Globals;
-using BrideRia.Common.ResourceStrings;
 using BrideRia.Common.Services.Clubs;
-using BrideRia.Common.Services.ControlStatistics;
 using BrideRia.Common.Services.GiftCards;
 using BrideRia.Common.Services.LogIn;
 using BrideRia.Common.Services.PendingBenefits;
-using BrideRia.Common.Services.RetalChains;
 using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.UIComponents;
-using BrideRia.Common.ViewModels.CashDesk;
 using BrideRia.Common.ViewModels.Wallet;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.Global;

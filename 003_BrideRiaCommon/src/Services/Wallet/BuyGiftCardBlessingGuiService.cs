@@ -1,28 +1,21 @@
 using BrideRia.Common.Globals;
 using BrideRia.Common.Globals.Payment;
-using BrideRia.Common.ResourceStrings;
 using BrideRia.Common.Services.Clubs;
 using BrideRia.Common.Services.GiftCards;
 using BrideRia.Common.Services.LogIn;
 using BrideRia.Common.Services.PendingBenefits;
 using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.UIComponents;
-using BrideRia.Common.ViewModels.CashDesk;
 using BrideRia.Common.ViewModels.Wallet;
 using Jalnerio.aNative.Core.AlertDialog;
-using Jalnerio.aNative.Core.Authentication.Account;
-using Jalnerio.aNative.Core.Cryptography;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.Http;
 using Jalnerio.aNative.Core.Locale;
 using Jalnerio.aNative.Core.Logger;
-using Jalnerio.aNative.Core.Security;
 using Jalnerio.aNative.Core.ServicesProvider;
 using Jalnerio.aNative.Core.UserInterface;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView;
-using Jalnerio.aNative.Core.UserInterface.UIComponents.Toasts;
-using Jalnerio.aNative.Core.UserInterface.Utils.BiometricsProvider;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using FenraLio.ServiceInterface.Transactions.MessageContracts;
 using Newtonsoft.Json;
@@ -173,17 +166,17 @@ namespace BrideRia.Common.Services.Wallet
                         (
                         transactionModel: transactionGiftCardModel,
                         transaction: buygiftCardViewModel.Transaction,
-                        transactionType: PreBuyGiftCardViewModel.BuyGiftCard,
-                        amount: PreBuyGiftCardViewModel.Cost,
-                        pageUrl: buygiftCardViewModel.retailChain.PriPaidUrlAddress,
-                        purchaseSuccessTextSpecific: PreBuyGiftCardViewModel.PurchaseSuccessGiftCard,
-                        purchaseFailedTextSpecific: PreBuyGiftCardViewModel.PurchaseFaildGiftCard,
+                        prePaymantDescription: PreBuyGiftCardViewModel.BuyGiftCard,
+                        cost: PreBuyGiftCardViewModel.Cost,
+                        prePaymantImagePath: buygiftCardViewModel.retailChain.PriPaidUrlAddress,
+                        successTitle: PreBuyGiftCardViewModel.PurchaseSuccessGiftCard,
+                        failedTitle: PreBuyGiftCardViewModel.PurchaseFaildGiftCard,
                         chainCode: buygiftCardViewModel.retailChain.ChainCode,
-                        viewTitle: PreBuyGiftCardViewModel.BuyGiftCard,
+                        title: PreBuyGiftCardViewModel.BuyGiftCard,
                         parentViewModel: buygiftCardViewModel,
-                        verifyPayment: VerifyPayment,
-                        webPaymentSuccessAction: BuyGiftCardSucceeded,
-                        isBenefits: buygiftCardViewModel.ShowShareFacebok,
+                        verifyAction: VerifyPayment,
+                        successAction: BuyGiftCardSucceeded,
+                        showFacebook: buygiftCardViewModel.ShowShareFacebok,
                         facebookModel: buygiftCardViewModel.Facebook
                         );
                 }

@@ -1,13 +1,8 @@
 using System;
 using System.Threading.Tasks;
-using BrideRia.Models.Payments.PaymentMethod;
 using BrideRia.Models.Payments.Transaction;
 using Jalnerio.aNative.Core.Http;
 using Jalnerio.aNative.Core.Logger;
-using Jalnerio.Core.Models.ObjectSyncronization;
-using Jalnerio.Native.Core.StorageAPI;
-using Jalnerio.Native.Core.StorageAPI.Compression;
-using Jalnerio.Native.Core.StorageAPI.FileSystem;
 
 namespace BrideRia.Common.Services.Wallet
 {

@@ -10,8 +10,6 @@ using BrideRia.Models.Wallet;
 using BrideRia.ServiceInterface.UserManagement;
 using System;
 using System.Threading.Tasks;
-using BrideRia.Common.Statics;
-using BrideRia.Common.ResourceStrings;
 using Jalnerio.aNative.Core.Global;
 using BrideRia.Common.Globals;
 using BrideRia.Common.Services.Clubs;

@@ -1,5 +1,4 @@
 using BrideRia.Common.Services.GiftCards;
-using BrideRia.Common.ViewModels.CashDesk;
 using BrideRia.Common.ViewModels.Wallet;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;

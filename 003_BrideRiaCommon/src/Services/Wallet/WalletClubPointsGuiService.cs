@@ -6,7 +6,7 @@ using Jalnerio.aNative.Core.UserInterface;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using System.Linq;
-using Jalnerio.Native.Core.Locale;
+using Jalnerio.aNative.Core.Locale;
 
 namespace BrideRia.Common.Services.Wallet
 {

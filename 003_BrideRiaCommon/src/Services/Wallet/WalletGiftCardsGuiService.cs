@@ -106,7 +106,7 @@ namespace BrideRia.Common.Services.Wallet
                 // assumes the wait succeeded.
                 await AppShell.WaitUntil(isShowRequestCompleted, 10000);
             }
-            ((IPagerViewContainer)AppShell.Current.GetCurrrentView()).GetPager().SetCurrentPage("WalletGiftCardsText", show: false);
+            ((IPagerViewContainer)AppShell.Current.GetCurrrentView()).GetPager().SetCurrentPage("WalletGiftCardsText", animation: false);
         }
     }
 }

@@ -7,7 +7,7 @@ using Jalnerio.aNative.Core.Locale;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using FenraLio.ServiceInterface.POSCustomerCard.DataContracts;
 using WeldaNia.Common.POSCustomers;
-using FendadorPosCustomerFields = FenraLio.ServiceInterface.DataContracts.POSCustomers.POSCustomerFields;
+using GenderDTO = BrideRia.Models.Clubs.GenderDTO;
 using WeldaNia.Common.Transactions;
 
 namespace BrideRia.Common.ViewModels.Clubs

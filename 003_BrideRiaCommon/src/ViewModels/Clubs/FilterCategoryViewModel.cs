@@ -1,5 +1,4 @@
 using BrideRia.Models.MobileCategories;
-using BrideRia.Models.MobileStores;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using BrideRia.Models.MobileUserClubs;
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BrideRia.Common.ViewModels.LogIn;
-using BrideRia.Models.MobileStores;
-using Jalnerio.aNative.Core.Extensions;
 using Jalnerio.aNative.Core.Locale;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
 

@@ -1,7 +1,4 @@
 using BrideRia.Models.Applications;
-using BrideRia.Models.Applications.View;
-using BrideRia.Models.Applications.ApplicationView.MainApplicationView;
-using BrideRia.Models.Applications.ApplicationPages;
 using Newtonsoft.Json;
 
 namespace BrideRia.Common.Globals.ApplicationConfiguration.ConfigurationsOptions

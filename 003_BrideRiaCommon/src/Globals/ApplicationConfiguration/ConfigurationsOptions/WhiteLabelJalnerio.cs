@@ -1,8 +1,5 @@
 using System;
 using BrideRia.Models.Applications;
-using BrideRia.Models.Applications.ApplicationPages;
-using BrideRia.Models.Applications.ApplicationView.MainApplicationView;
-using BrideRia.Models.Applications.View;
 using Newtonsoft.Json;
 
 

@@ -1,7 +1,4 @@
-using BrideRia.Common.Globals.ApplicationConfiguration.Enums;
 using BrideRia.Models.Applications;
-using BrideRia.Models.Applications.Alert;
-using BrideRia.Models.Applications.Alert.Components;
 using Newtonsoft.Json;
 
 namespace BrideRia.Common.Globals.ApplicationConfiguration.ConfigurationsOptions
