@@ -25,6 +25,10 @@ namespace BrideRia.Models.Applications
         WhiteLabelTorbeVex = 6,
         [EnumMember]
         WhiteLabelNorvoria = 7,
+        [EnumMember]
+        BrideRia005 = 8,
+        [EnumMember]
+        CyleVia2 = 9,
         /// <summary>
         /// Deliberately set apart from the consecutive values above.
         /// </summary>

@@ -10,10 +10,16 @@ namespace BrideRia.Models.Applications
     {
         [EnumMember]
         Point = 0,
+        Main = Point,
         /// <summary>
         /// WHITE LABEL
         /// </summary>
         [EnumMember]
         WhiteLabel = 1,
+        WhiteLable = WhiteLabel,
+        Crosale = WhiteLabel,
+        BrideRia = WhiteLabel,
+        [EnumMember]
+        WalletApplication = 2,
     }
 }

@@ -12,9 +12,14 @@ namespace BrideRia.Models.Clubs
     {
         [EnumMember]
         Purchase = 0,
+        Add = Purchase,
+        NewConnection = Purchase,
         [EnumMember]
         Renew = 1,
+        MembershipRenewal = Renew,
+        Fail = Renew,
         [EnumMember]
         ExtendValidity = 2,
+        Present = ExtendValidity,
     }
 }

@@ -10,10 +10,13 @@ namespace BrideRia.Models.Generic
     {
         [EnumMember]
         None,
+        NoAction = None,
         [EnumMember]
         InternalWebView,
+        InternalWeb = InternalWebView,
         [EnumMember]
         ExternalWebView,
+        ExternalWeb = ExternalWebView,
         [EnumMember]
         Navigate,
     }

@@ -11,6 +11,7 @@ namespace BrideRia.Models.Generic
         [EnumMember]
         ApplicationConfiguration,
         [EnumMember]
-        BrideRiaServer
+        BrideRiaServer,
+        Json = BrideRiaServer
     }
 }

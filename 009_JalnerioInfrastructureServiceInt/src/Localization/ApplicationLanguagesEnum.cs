@@ -13,12 +13,15 @@ namespace Jalnerio.Infrastructure.ServiceInterface.Localization
         /// </summary>
         [EnumMember]
         Hebrew = 1,
+        He = Hebrew,
 
         /// <summary>
         /// Language5
         /// </summary>
         [EnumMember]
         EnglishBritish = 2,
+        En = EnglishBritish,
+        English = EnglishBritish,
 
         /// <summary>
         /// Language6

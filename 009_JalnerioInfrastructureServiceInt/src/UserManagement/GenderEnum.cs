@@ -13,6 +13,7 @@ namespace Jalnerio.Infrastructure.ServiceInterface.UserManagement
         /// </summary>
         [EnumMember]
         None = 0,
+        UnSet = None,
 
         /// <summary>
         /// The Male

@@ -14,29 +14,38 @@ namespace BrideRia.Models.Payments.Transaction
         Success, // Ok
         [EnumMember]
         CalculateTransactionError,
+        CalculateTransactionFailed = CalculateTransactionError,
         [EnumMember]
         DuplicateThirdPartyPaymentError,
+        DuplicateCampaignError = DuplicateThirdPartyPaymentError,
         [EnumMember]
         WebThirdPartyPaymentInisialiseError,
+        TransactionCodeErrorByThirdPartyPayment = WebThirdPartyPaymentInisialiseError,
         [EnumMember]
         GiftCardValidationError,
         [EnumMember]
         GiftCardTransactionError,
         [EnumMember]
         RestThirdPartyPaymentError, // PIN Pad
+        TransactionCodeErrorByRestError = RestThirdPartyPaymentError,
         [EnumMember]
         RestThirdPartyPaymentValidationError, // PIN Pad
+        TransactionCodeErrorValidatePaymentRest = RestThirdPartyPaymentValidationError,
         [EnumMember]
         RegisterFinalOrderError,
+        TransactionCodeErrorPostTransactionFinal = RegisterFinalOrderError,
         [EnumMember]
         CreateOrUpdatePosCustomerError,
         [EnumMember]
         DuplicateCreditCardError,
+        DuplicateCreditCard = DuplicateCreditCardError,
         [EnumMember]
         NotBelongCreditCardError,
         [EnumMember]
         VerificationError,
         [EnumMember]
-        InvalidPaymentType
+        InvalidPaymentType,
+        [EnumMember]
+        CanNotCreatePaymentChargeCreditCard
     }
 }
