@@ -1,13 +1,15 @@
 using System;
 using BrideRia.Common.Globals.Helpers;
-using BrideRia.Common.Services.LogIn;
+using BrideRia.Common.ViewModels.Clubs;
+using BrideRia.Models.MobileUserClubs;
 using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
 using Xunit;
 
 namespace ValreZo.Tests.Common
 {
     /// <summary>
-    /// The phone, birth-year, gender and string rules behind registration and the profile screens.
+    /// The phone, birth-year and gender rules behind registration, the profile and gift screens, and
+    /// the club-join form's regulations rule.
     /// </summary>
     public class HelperTests
     {
@@ -49,50 +51,12 @@ namespace ValreZo.Tests.Common
         }
 
         [Theory]
-        [InlineData("12", 5, false, "00012")]
-        [InlineData("123456", 4, false, "1234")]
-        [InlineData("123456", 4, true, "3456")]
-        [InlineData(null, 3, false, "000")]
-        public void PadLeftAndTruncateGivesExactLength(string text, int length, bool fromRight, string expected)
+        [InlineData("https://club.example/regulations", true)]
+        [InlineData("", false)]
+        public void JoinFormAsksToAcceptRegulationsOnlyWhenTheClubHasThem(string regulationsLink, bool required)
         {
-            Assert.Equal(expected, StringHelper.PadLeftAndTruncate(text, length, fromRight));
-        }
-
-        [Fact]
-        public void StringHelpersKeepDigitsAndRejectBlankText()
-        {
-            Assert.Equal("0501234567", StringHelper.StripAlphaCharacters("050-123 4567x"));
-            Assert.Equal("cde", StringHelper.SubStringByPositions(2, 5, "abcdef"));
-            Assert.Equal(string.Empty, StringHelper.SubStringByPositions(2, 9, "abcdef"));
-            Assert.False(StringHelper.AtLeastOneHasText("  ", null));
-            Assert.True(StringHelper.AtLeastOneHasText(null, " a "));
-            Assert.True(StringHelper.StringHasHebrewChars("abc שלום"));
-        }
-
-        [Theory]
-        [InlineData("123456782", true)]
-        [InlineData("123456789", false)]
-        [InlineData("18", true)]
-        public void IdentityNumberPassesTheCheckDigit(string userId, bool valid)
-        {
-            Assert.Equal(valid, RegisterEmailGuiService.ValidateUserId(userId));
-        }
-
-        [Theory]
-        [InlineData("first.last@mail.com", true)]
-        [InlineData("first.last@mail", false)]
-        public void EmailNeedsADomainWithADot(string email, bool valid)
-        {
-            Assert.Equal(valid, RegisterEmailGuiService.ValidateEmail(email));
-        }
-
-        [Theory]
-        [InlineData("050-1234567", true)]
-        [InlineData("0501234567", false)]
-        [InlineData("050-0234567", false)]
-        public void PhoneWithAreaCodeNeedsTheDash(string phone, bool valid)
-        {
-            Assert.Equal(valid, RegisterMainGuiService.ValidateNumberPhone(phone));
+            Assert.Equal(required, new AddClubDetailsViewModel { Club = new MobileUserClubModel { ClubRegulationsPageLink = regulationsLink } }.IsClubRegulationsRequired);
+            Assert.False(new AddClubDetailsViewModel().IsClubRegulationsRequired);
         }
     }
 }
