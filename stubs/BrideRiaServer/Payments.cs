@@ -169,7 +169,7 @@ namespace BrideRiaServer
                 c.S.GiftCards.Add(card);
                 if (o.Gift.IsBenefits)
                 {
-                    var b = new MobileUserPendingBenefitsModel { ChainCode = o.ChainCode, BenefitCode = c.S.Next("B"), BenefitType = BenefitTypeEnum.GiftCard, BenefitExtraData = $"{card.CardNumber}#{card.SerialNumber}", Buyer = Profile(c.Member), Receiver = o.Gift.PendingBenefits.Receiver, FreeText = o.Gift.PendingBenefits.FreeText, To = o.Gift.PendingBenefits.To, CreateDate = DateTime.Now, StatusDate = DateTime.Now, BenefitStatus = BenefitStatusEnum.Pending };
+                    var b = new MobileUserPendingBenefitsModel { ChainCode = o.ChainCode, BenefitType = BenefitTypeEnum.GiftCard, BenefitExtraData = $"{card.CardNumber}#{card.SerialNumber}", Buyer = Profile(c.Member), Receiver = o.Gift.PendingBenefits.Receiver, FreeText = o.Gift.PendingBenefits.FreeText, To = o.Gift.PendingBenefits.To, CreateDate = DateTime.Now, StatusDate = DateTime.Now, BenefitStatus = BenefitStatusEnum.Pending };
                     c.S.PendingBenefits.Add(b);
                     Offer(c, b);
                 }

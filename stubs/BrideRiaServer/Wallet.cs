@@ -19,7 +19,7 @@ namespace BrideRiaServer
         static GiftCard CardOf(State s, string benefitExtraData) => s.GiftCards.Find(x => $"{x.CardNumber}#{x.SerialNumber}" == benefitExtraData);
 
         static MobileUserPendingBenefitsModel MyBenefit(Call c, MobileUserPendingBenefitsModel b) => b == null ? null : c.S.PendingBenefits.Find(x => x.BenefitStatus == BenefitStatusEnum.Pending && x.Buyer?.MobileUserCode == c.Code
-            && (string.IsNullOrEmpty(b.BenefitCode) ? x.BenefitExtraData == b.BenefitExtraData : x.BenefitCode == b.BenefitCode));
+            && (x.BenefitCode == b.BenefitCode || x.BenefitExtraData == b.BenefitExtraData));
 
         /// <summary>Tells the receiver of a gift: a message and a push if registered, otherwise an SMS.</summary>
         static void Offer(Call c, MobileUserPendingBenefitsModel b)
