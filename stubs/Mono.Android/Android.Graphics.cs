@@ -55,6 +55,8 @@ namespace Android.Graphics
     {
         public static Typeface Default { get; } = new Typeface();
         public static Typeface DefaultBold { get; } = new Typeface();
+
+        public static Typeface Create(string familyName, TypefaceStyle style) => new Typeface();
     }
 
     public class Path : Java.Lang.Object { }

@@ -1,0 +1,51 @@
+// Stands in for the Xamarin bindings of Firebase (Firebase.Iid, Firebase.Messaging): the device's push token, and the
+// messaging service that the device's Push action starts with the message's data as extras.
+using System.Collections.Generic;
+using System.Linq;
+using Android;
+using Android.App;
+using Android.Content;
+
+namespace Firebase.Iid
+{
+    public class FirebaseInstanceId : Java.Lang.Object
+    {
+        public static FirebaseInstanceId Instance { get; } = new FirebaseInstanceId();
+
+        /// <summary>The device's push token.</summary>
+        public string Token => "fcm-" + Device.AndroidId;
+    }
+
+    public class FirebaseInstanceIdService : Service
+    {
+        public virtual void OnTokenRefresh() { }
+    }
+}
+
+namespace Firebase.Messaging
+{
+    public class RemoteMessage : Java.Lang.Object
+    {
+        internal RemoteMessage(IDictionary<string, string> data)
+        {
+            Data = data;
+        }
+
+        public IDictionary<string, string> Data { get; }
+    }
+
+    public class FirebaseMessagingService : Service
+    {
+        /// <summary>Each start carries one message.</summary>
+        public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
+        {
+            HandleIntent(intent);
+            return StartCommandResult.NotSticky;
+        }
+
+        public virtual void HandleIntent(Intent intent) =>
+            OnMessageReceived(new RemoteMessage(intent.Extras.KeySet().ToDictionary(key => key, key => intent.GetStringExtra(key))));
+
+        public virtual void OnMessageReceived(RemoteMessage message) { }
+    }
+}
