@@ -8,7 +8,7 @@ namespace Jalnerio.aNative.Core.Android.Ext
     /// Base for app alert dialogs; every constructor is protected, so it is only usable through a
     /// subclass.
     /// </summary>
-    public class CustomAlertDialog:AlertDialog
+    public class CustomAlertDialog:global::Android.App.AlertDialog
     {
         protected CustomAlertDialog(Context context, bool cancelable, EventHandler cancelHandler):base(context, cancelable, cancelHandler)
         {

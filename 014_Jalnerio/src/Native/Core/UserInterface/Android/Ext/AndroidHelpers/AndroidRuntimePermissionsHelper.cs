@@ -3,7 +3,7 @@ using Android.Content.PM;
 using Jalnerio.aNative.Core;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.Global;
-using Jalnerio.Native.Core.Helpers;
+using Jalnerio.aNative.Core.Helpers;
 using System;
 using System.Threading.Tasks;
 

@@ -19,7 +19,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
     /// region at most once per ServerUpdatePeriod. All state is static and shared with the static
     /// region handlers.
     /// </summary>
-    public class BeaconManagerProvider : Java.Lang.Object, IBeaconManager
+    public class BeaconManagerProvider : Java.Lang.Object, Jalnerio.aNative.Core.BeaconManager.IBeaconManager
     {
         private const string MONITORED_REGIONS_PATH = "monitoredRegions";
         private const string VISITED_REGIONS_PATH = "visitedRegions";

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Reflection;
 using Android.App;
 using Android.Content;
 using Android.Runtime;
@@ -14,7 +16,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices
     /// Application subclass that registers platform services in ServicesProvider when the process
     /// starts. It implements IAppShell on top of BaseActivity.CurrentActivity.
     /// </summary>
-    public class CustomApplication : Application, IAppShell
+    public class CustomApplication : Application, IAppShell, Environment.IAppDomain
     {
         /// <summary>
         /// Static, so it lasts for the life of the process and stops services from being registered
@@ -240,6 +242,13 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices
             Native.Core.UserInterface.Android.Ext.AndroidHelpers.ImageResourcesHelper.LowMemory();
             
             base.OnLowMemory();
+        }
+        #endregion
+
+        #region IAppDomain
+        public IList<Assembly> GetAssemblies()
+        {
+            return AppDomain.CurrentDomain.GetAssemblies();
         }
         #endregion
     }
