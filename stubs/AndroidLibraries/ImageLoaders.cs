@@ -115,7 +115,11 @@ namespace Com.Androidquery
             return this;
         }
 
+        public T Id<T>(int id) where T : AQuery => (T)Id(id);
+
         public bool ShouldDelay(int position, View convertView, ViewGroup parent, string url) => false;
+
+        public bool ShouldDelay(int groupPosition, int childPosition, bool isLastChild, View convertView, ViewGroup parent, string url) => false;
 
         public AQuery Gone()
         {

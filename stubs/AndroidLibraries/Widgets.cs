@@ -12,8 +12,8 @@ namespace Com.Syncfusion.Barcode
 {
     public class Code39Settings : Java.Lang.Object
     {
-        public int BarHeight { get; set; }
-        public int NarrowBarWidth { get; set; }
+        public float BarHeight { get; set; }
+        public float NarrowBarWidth { get; set; }
     }
 
     /// <summary>A barcode view; the screen text shows its symbology and code.</summary>

@@ -481,6 +481,7 @@ namespace Android.App
         public NotificationChannel(string id, string name, NotificationImportance importance) { }
 
         public int LightColor { get; set; }
+        public string Description { get; set; }
 
         public void EnableLights(bool lights) { }
         public void EnableVibration(bool vibration) { }

@@ -138,6 +138,8 @@ namespace Android.Graphics.Drawables
         public void SetCornerRadius(float radius) { }
 
         public void SetStroke(int width, int color) { }
+
+        public void SetStroke(int width, int color, float dashWidth, float dashGap) { }
     }
 }
 

@@ -485,6 +485,8 @@ namespace Android.Widget
         internal override View MakeRow(int position, View convertView) => adapter.GetView(position, convertView, this);
 
         public void SmoothScrollToPositionFromTop(int position, int offset) { }
+
+        public void SmoothScrollToPositionFromTop(int position, int offset, int duration) { }
     }
 
     public class ListView : AbsListView

@@ -25,6 +25,10 @@ namespace Java.Lang
         public static implicit operator Object(string value) => value == null ? null : new String(value);
 
         public static explicit operator string(Object value) => value?.ToString();
+
+        public static implicit operator Object(int value) => new Integer(value);
+
+        public static explicit operator int(Object value) => ((Integer)value).IntValue();
     }
 
     public class Class : Object
