@@ -365,13 +365,13 @@ namespace Android.App
 
             public Builder SetTitle(string title)
             {
-                parts.Add(dialog => dialog.FindViewById<TextView>(Android.Resource.Id.Title).Text = title);
+                parts.Insert(0, dialog => dialog.FindViewById<TextView>(Android.Resource.Id.Title).Text = title);
                 return this;
             }
 
             public Builder SetMessage(string message)
             {
-                parts.Add(dialog => dialog.FindViewById<TextView>(Android.Resource.Id.Message).Text = message);
+                parts.Insert(0, dialog => dialog.FindViewById<TextView>(Android.Resource.Id.Message).Text = message);
                 return this;
             }
 

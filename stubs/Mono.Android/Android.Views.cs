@@ -400,6 +400,8 @@ namespace Android.Views
         }
 
         public int LayoutId { get; }
+
+        internal override string Describe() => Device.ResourceName(LayoutId) ?? "";
     }
 
     public class LayoutInflater : Java.Lang.Object

@@ -187,8 +187,11 @@ namespace Android
 
         // ------------------------------------------------------------ the app
 
-        /// <summary>Makes the app's [Application] class (its constructor runs as the runtime's does) and starts its MainLauncher activity.</summary>
-        public static Application Launch(Assembly appAssembly)
+        /// <summary>
+        /// Makes the app's [Application] class (its constructor runs as the runtime's does), runs configure with it, then
+        /// starts its MainLauncher activity.
+        /// </summary>
+        public static Application Launch(Assembly appAssembly, Action<Application> configure = null)
         {
             Start();
             Run(() =>
@@ -196,6 +199,7 @@ namespace Android
                 var type = appAssembly.GetTypes().First(t => typeof(Application).IsAssignableFrom(t) && t.GetCustomAttribute<ApplicationAttribute>() != null);
                 var app = (Application)Activator.CreateInstance(type, IntPtr.Zero, Android.Runtime.JniHandleOwnership.DoNotTransfer);
                 App = app;
+                configure?.Invoke(app);
                 StartActivity(app, new Intent(app, LauncherActivity()), null);
             });
             Settle();
@@ -488,7 +492,8 @@ namespace Android
             var line = new StringBuilder(new string(' ', depth * 2));
             if (row != null)
                 line.Append("[" + row + "] ");
-            line.Append((ResourceName(view.Id) ?? (view.Id == 0 ? "" : "#" + view.Id.ToString("x"))) + " " + view.GetType().Name);
+            var name = ResourceName(view.Id) ?? (view.Id == 0 ? "" : "#" + view.Id.ToString("x"));
+            line.Append(name.Length > 0 ? name + " " + view.GetType().Name : view.GetType().Name);
             var state = view.Describe();
             if (state.Length > 0)
                 line.Append(" " + state);
