@@ -213,15 +213,20 @@ namespace Android
         public static void Kill()
         {
             activities.Clear();
+            dialogs.ForEach(dialog => dialog.IsShowing = false);
             dialogs.Clear();
             services.Clear();
             pick = null;
             Scanner = null;
+            Fingerprint.Listener = null;
         }
 
-        /// <summary>Clears the screen and the device's lists (for tests).</summary>
+        /// <summary>For tests: finishes every activity and service (with their callbacks), then clears the screen and the lists.</summary>
         public static void Reset() => Run(() =>
         {
+            for (var top = Top; top != null; top = Top)
+                Remove(top, false);
+            services.ToList().ForEach(StopService);
             Kill();
             toasts.Clear();
             Notifications.Clear();
