@@ -90,6 +90,7 @@ namespace Android.Views
         EventHandler click;
         int clickListeners;
         IOnTouchListener touchListener;
+        static View focused;
 
         public View(Context context)
         {
@@ -235,10 +236,14 @@ namespace Android.Views
 
         public void AddOnLayoutChangeListener(IOnLayoutChangeListener listener) { }
 
+        /// <summary>One view has the focus: the one that had it loses it.</summary>
         public bool RequestFocus()
         {
             if (!HasFocus)
             {
+                var previous = focused;
+                focused = this;
+                previous?.ClearFocus();
                 HasFocus = true;
                 FocusChange?.Invoke(this, new FocusChangeEventArgs(true));
             }
@@ -252,6 +257,8 @@ namespace Android.Views
             if (HasFocus)
             {
                 HasFocus = false;
+                if (focused == this)
+                    focused = null;
                 FocusChange?.Invoke(this, new FocusChangeEventArgs(false));
             }
         }

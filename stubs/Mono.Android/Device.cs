@@ -577,7 +577,10 @@ namespace Android
             Settle();
         }
 
-        /// <summary>Types text into the index-th field named id, a key at a time through its input filters (what was there is cleared first).</summary>
+        /// <summary>
+        /// Types text into the index-th field named id, a key at a time through its input filters (what was there is
+        /// cleared first); a date picker takes a date (yyyy-MM-dd), a search view its query.
+        /// </summary>
         public static void Type(string id, string text, int index = 0)
         {
             Run(() =>
@@ -586,6 +589,12 @@ namespace Android
                 if (view is SearchView search)
                 {
                     search.SetQuery(text, false);
+                    return;
+                }
+                if (view is DatePicker picker)
+                {
+                    var date = DateTime.Parse(text, System.Globalization.CultureInfo.InvariantCulture);
+                    (picker.Year, picker.Month, picker.DayOfMonth) = (date.Year, date.Month - 1, date.Day);
                     return;
                 }
                 var field = (TextView)view;
