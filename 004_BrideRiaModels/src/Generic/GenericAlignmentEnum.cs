@@ -15,6 +15,7 @@ namespace BrideRia.Models.Generic
         [EnumMember]
         Left,
         [EnumMember]
-        Auto
+        Auto,
+        Edges = Auto
     }
 }

@@ -12,9 +12,12 @@ namespace BrideRia.Models.Generic
         Pixels,
         [EnumMember]
         HeightPercent,
+        Percent = HeightPercent,
         [EnumMember]
         WidthPercent,
+        Auto = WidthPercent,
         [EnumMember]
-        System
+        System,
+        Dp = System
     }
 }

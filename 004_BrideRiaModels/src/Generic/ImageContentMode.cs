@@ -13,8 +13,10 @@ namespace BrideRia.Models.Generic
         ScaleToFill,
         [EnumMember]
         ScaleAspectFit,
+        AspectFit = ScaleAspectFit,
         [EnumMember]
         ScaleAspectFill,
+        AspectFill = ScaleAspectFill,
         [EnumMember]
         Redraw,
         [EnumMember]

@@ -14,7 +14,9 @@ namespace BrideRia.Models.Generic
         Url,
         [EnumMember]
         File,
+        Local = File,
         [EnumMember]
-        ResourceName
+        ResourceName,
+        Resources = ResourceName
     }
 }

@@ -8,6 +8,7 @@ namespace BrideRia.Models.MobileUserMailing {
         Pulled = 2,
         Received = 3,
         Read = 4,
+        Readed = Read,
         Hidden = 5
     }
 }

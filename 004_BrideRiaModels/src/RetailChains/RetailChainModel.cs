@@ -14,6 +14,10 @@ namespace BrideRia.Models.RetailChains
         /// Has no DataMember mark, so it is not serialized and arrives at its default value.
         /// </summary>
         public DateTime LastModifiedDate { get; set; }
+        /// <summary>
+        /// Not serialized either; marks the chain picked in a list.
+        /// </summary>
+        public bool IsSelected { get; set; }
         [DataMember]
         public string ChainCode { get; set; }
         [DataMember]

@@ -339,7 +339,7 @@ namespace ValreZo.Generic
                             }
                         case ImagePathType.Resources:
                             {
-                                int resouce = AndroidHelpers.ImageResourcesHelper.GetDrawableId(image.Path, (Context)AppShell.Current.GetCurrrentView());
+                                int resouce = ImageResourcesHelper.GetDrawableId(image.Path, (Context)AppShell.Current.GetCurrrentView());
                                 imageView.SetImageResource(resouce);
                                 break;
                             }
@@ -392,7 +392,7 @@ namespace ValreZo.Generic
                             }
                         case ImagePathType.Resources:
                             {
-                                int resource = AndroidHelpers.ImageResourcesHelper.GetDrawableId(background.Image.Path, (Context)AppShell.Current.GetCurrrentView());
+                                int resource = ImageResourcesHelper.GetDrawableId(background.Image.Path, (Context)AppShell.Current.GetCurrrentView());
                                 view.SetBackgroundResource(resource);
                                 break;
                             }

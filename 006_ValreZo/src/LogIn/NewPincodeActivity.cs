@@ -8,6 +8,7 @@ using ValreZo.Main;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;
+using AlertDialog = Jalnerio.aNative.Core.AlertDialog.AlertDialog;
 using System;
 using Android.OS;
 using Android.Text;

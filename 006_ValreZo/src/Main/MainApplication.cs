@@ -204,6 +204,11 @@ namespace ValreZo.Main
                 viewName = typeof(ValreZo.Wallet.BenefitGiftCardActivity).ToString();
                 return;
             }
+            if (viewName.Equals("WebOrderNow"))
+            {
+                viewName = typeof(ValreZo.OrderNow.WebOrderNowActivity).ToString();
+                return;
+            }
             if (viewName.Equals("SelectCard"))
             {
                 viewName = typeof(ValreZo.CardsActivity).ToString();

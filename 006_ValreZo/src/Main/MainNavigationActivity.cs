@@ -11,6 +11,7 @@ using Android.Views;
 using Android.Widget;
 using BrideRia.Common.ViewModels;
 using BrideRia.Common.Services;
+using Jalnerio.aNative.Core;
 using Jalnerio.aNative.Core.Global;
 using Jalnerio.aNative.Core.ServicesProvider;
 using Java.Lang;
@@ -135,7 +136,7 @@ namespace ValreZo.Main
                 }
 
                 SupportActionBar.SetCustomView(inflatedView,
-                    new ActionBar.LayoutParams(ActionBar.LayoutParams.MatchParent, ActionBar.LayoutParams.MatchParent));
+                    new Android.Support.V7.App.ActionBar.LayoutParams(Android.Support.V7.App.ActionBar.LayoutParams.MatchParent, Android.Support.V7.App.ActionBar.LayoutParams.MatchParent));
 
                 // The host may be a platform Toolbar or a support Toolbar; either one gets zero
                 // insets so the custom view reaches both edges.

@@ -77,7 +77,7 @@ namespace ValreZo.Notification
                     {
                         BiometricManager.Current.StopBiometryCheck();
 
-                        AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricSuccess.DisplayValue, true, (long)1000);
+                        AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricSuccess.DisplayValue, true, 1000);
                         pinCode.Text = "";
                         pinCode.Enabled = false;
                         // A fingerprint enables OK even with the PIN field empty.
@@ -85,7 +85,7 @@ namespace ValreZo.Notification
                     }
                     else
                     {
-                        AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricFaild.DisplayValue, true, (long)1000);
+                        AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricFaild.DisplayValue, true, 1000);
                     }
                 });
                 fingerPrintImage.Visibility = ViewStates.Visible;

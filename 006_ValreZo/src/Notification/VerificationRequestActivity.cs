@@ -103,13 +103,13 @@ namespace ValreZo.Notification
                        {
                            BiometricManager.Current.StopBiometryCheck();
 
-                           AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricSuccess.DisplayValue, true, (long)1000);
+                           AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricSuccess.DisplayValue, true, 1000);
                            pinCode.editText.Text = "";
                            pinCode.editText.Enabled = false;
                        }
                        else
                        {
-                           AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricFaild.DisplayValue, true, (long)1000);
+                           AlertDialog.Current.ShowMessage(VerificationRequestViewModel.BiometricFaild.DisplayValue, true, 1000);
                        }
                    });
 

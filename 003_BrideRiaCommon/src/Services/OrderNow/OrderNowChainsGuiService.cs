@@ -23,6 +23,7 @@ namespace BrideRia.Common.Services.OrderNow
             viewModel.RetailChains = retailChains;
             var mobileUser = await MobileUserService.GetUserDetails(Global.ApiAddress);
             viewModel.MobileUser = mobileUser;
+            viewModel.Submit = (retailChain) => AppShell.Navigate(new WebOrderNowGuiService { ViewModel = new WebOrderNowViewModel { RetailChain = retailChain, MobileUser = viewModel.MobileUser } }, "WebOrderNow");
             return viewModel;
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using BrideRia.Models.RetailChains;
 using BrideRia.ServiceInterface.UserManagement;
 using Jalnerio.aNative.Core.Locale;
@@ -23,7 +24,12 @@ namespace BrideRia.Common.ViewModels.OrderNow
         public RetailChainsModel RetailChains;
         public RetailChainsModel RetailChainsSearch;
         public RetailChainModel RetailChain;
+        public RetailChainModel Selected { get { return RetailChain; } set { RetailChain = value; } }
         public BrideRiaUser MobileUser;
+        /// <summary>
+        /// Set by OrderNowChainsGuiService; opens the web store of the chosen chain.
+        /// </summary>
+        public Action<RetailChainModel> Submit;
 
         #endregion
     }
