@@ -1,0 +1,88 @@
+using System;
+using Android;
+using Android.App;
+using Android.Runtime;
+using BrideRia.Common.Globals;
+using BrideRia.Common.UIComponents;
+using BrideRia.Common.UIComponents.WebViewContainer;
+using Jalnerio.aNative.Core.AlertDialog;
+using Jalnerio.aNative.Core.BeaconManager;
+using Jalnerio.aNative.Core.IO;
+using Jalnerio.aNative.Core.Logger;
+using Jalnerio.aNative.Core.ServiceInterfaces.Scanner;
+using Jalnerio.aNative.Core.ServicesProvider;
+using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.Native.Core.ServiceInterfaces.InputDialog;
+using ValreZo.Main;
+using Xunit;
+
+namespace ValreZo.Tests.App
+{
+    /// <summary>
+    /// The app's own wiring: the [Application] class registers the platform services at start, and maps the view names
+    /// that the shared code navigates by to the app's activities.
+    /// </summary>
+    [Collection("ServiceProvider")]
+    public class MainApplicationTests
+    {
+        /// <summary>The first one made in the process registers the services, as on the phone.</summary>
+        private static readonly Lazy<MainApplication> App = new Lazy<MainApplication>(() =>
+        {
+            Device.Start();
+            return Device.Run(() => new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
+        });
+
+        [Theory]
+        [InlineData("MainMenu", typeof(MainActivity))]
+        [InlineData("LogIn", typeof(LogIn.LogInActivity))]
+        [InlineData("RegisterEmail", typeof(LogIn.RegisterEmailActivity))]
+        [InlineData("RestorePincode", typeof(LogIn.RestorePincodeActivity))]
+        [InlineData("EditUserName", typeof(LogIn.EditDetailsUserActivity))]
+        [InlineData("WebPay", typeof(WebPayment.WebPaymantActivity))]
+        [InlineData("PreWebPay", typeof(WebPayment.PreWebPaymantActivity))]
+        [InlineData("PreWebAuthorizationPay", typeof(WebPayment.PreWebAuthorizationPaymantActivity))]
+        [InlineData("DetailsClub", typeof(Clubs.DetailsClubActivity))]
+        [InlineData("ConnectClub", typeof(Clubs.ConnectClub))]
+        [InlineData("PaySuccess", typeof(WebPayment.SuccessWebPaymantActivity))]
+        [InlineData("AddClubDetails", typeof(Clubs.AddClubDetailsActivity))]
+        [InlineData("SecretQuestion", typeof(LogIn.RegisterSecretQuestionActivity))]
+        [InlineData("SuccessAddGiftCard", typeof(Wallet.SuccessAddGiftCardActivity))]
+        [InlineData("RegisterHooray", typeof(LogIn.HoorayActivity))]
+        [InlineData("BuyGiftCardBlessing", typeof(Wallet.BuyGiftCardBlessingActivity))]
+        [InlineData("BenefitGiftCardBlessing", typeof(Wallet.BenefitGiftCardBlessingActivity))]
+        [InlineData("BenefitGiftCard", typeof(Wallet.BenefitGiftCardActivity))]
+        [InlineData("WebOrderNow", typeof(OrderNow.WebOrderNowActivity))]
+        [InlineData("SelectCard", typeof(CardsActivity))]
+        [InlineData("ValreZo.About.AboutAppActivity", typeof(About.AboutAppActivity))]
+        public void ViewName_FindsTheAppsActivity(string viewName, Type expected)
+        {
+            Assert.Equal(expected, App.Value.GetClassType(viewName));
+        }
+
+        [Theory]
+        [InlineData(typeof(IAppShell), typeof(MainApplication))]
+        [InlineData(typeof(IBrideRiaAppShell), typeof(MainApplication))]
+        [InlineData(typeof(IFile), typeof(Jalnerio.aNative.Core.Android.Ext.ServiceInterfaces.IO.FileProvider))]
+        [InlineData(typeof(IDirectory), typeof(Jalnerio.aNative.Core.Android.Ext.ServiceInterfaces.IO.DirectoryProvider))]
+        [InlineData(typeof(ILog), typeof(Jalnerio.aNative.Core.Android.Ext.ServiceInterfaces.Logger.LogProvider))]
+        [InlineData(typeof(IKeyStore), typeof(Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.KeyStore.KeyStoreProvider))]
+        [InlineData(typeof(IBiometricManager), typeof(Jalnerio.aNative.Core.UserInterface.Android.Ext.IO.BiometryManagerProvider))]
+        [InlineData(typeof(IAlertDialog), typeof(Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.AlertDialog.AlertDialogProvider))]
+        [InlineData(typeof(IViewFactory), typeof(Jalnerio.aNative.Core.UserInterface.Android.Ext.ViewFactory.ViewFactoryProvider))]
+        [InlineData(typeof(IBeaconManager), typeof(Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager.BeaconManagerProvider))]
+        [InlineData(typeof(IScanner), typeof(Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scanner.ScannerProvider))]
+        [InlineData(typeof(IInputDialog), typeof(Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.InputDialog.InputDialogProvider))]
+        [InlineData(typeof(IPincodeDialog), typeof(Notification.PincodeDialog))]
+        [InlineData(typeof(IWebViewContainer), typeof(WebViewContainer.WebViewContainerProvider))]
+        public void Start_RegistersEachService(Type service, Type expected)
+        {
+            var app = App.Value;
+
+            var registered = typeof(ServiceProvider).GetMethod(nameof(ServiceProvider.GetService)).MakeGenericMethod(service).Invoke(null, null);
+
+            Assert.IsType(expected, registered);
+            if (expected == typeof(MainApplication))
+                Assert.Same(app, registered);
+        }
+    }
+}
