@@ -3,15 +3,23 @@ using Android;
 using Android.App;
 using Android.Runtime;
 using BrideRia.Common.Globals;
+using BrideRia.Common.Services;
+using BrideRia.Common.Services.Clubs;
+using BrideRia.Common.Services.Messages;
+using BrideRia.Common.Services.Settings;
+using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.UIComponents;
 using BrideRia.Common.UIComponents.WebViewContainer;
+using BrideRia.Models.Applications;
 using Jalnerio.aNative.Core.AlertDialog;
 using Jalnerio.aNative.Core.BeaconManager;
+using Jalnerio.aNative.Core.Environment;
 using Jalnerio.aNative.Core.IO;
 using Jalnerio.aNative.Core.Logger;
 using Jalnerio.aNative.Core.ServiceInterfaces.Scanner;
 using Jalnerio.aNative.Core.ServicesProvider;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
+using Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView;
 using Jalnerio.Native.Core.ServiceInterfaces.InputDialog;
 using ValreZo.Main;
 using Xunit;
@@ -60,8 +68,37 @@ namespace ValreZo.Tests.App
         }
 
         [Theory]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "MainMenu", typeof(Fragment.HomeFragment), typeof(HomeGuiService))]
+        [InlineData(ApplicationTypeEnum.Point, "MainMenu", typeof(Fragment.SalesFragment), typeof(SalesFragmentGuiService))]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "Clubs", typeof(Clubs.ClubsFragment), typeof(ClubsGuiService))]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "Messages", typeof(Messages.MessagesFragment), typeof(MessagesGuiService))]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "WalletCreditCardsText", typeof(Wallet.WalletCreditCardsFragment), typeof(WalletCreditCardsGuiService))]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "WalletGiftCardsText", typeof(Wallet.WalletGiftCardsFragment), typeof(WalletGiftCardsGuiService))]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "WalletClubPointsText", typeof(Wallet.WalletClubPointsActivity), typeof(WalletClubPointsGuiService))]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "WalletSalesCouponsText", typeof(Wallet.WalletSalesCouponsActivity), typeof(WalletCouponsGuiService))]
+        [InlineData(ApplicationTypeEnum.WhiteLabel, "SettingsUser", typeof(Fragment.FragmentSetting), typeof(UserSettingGuiService))]
+        public void PageKey_PairsTheAppsPage_WithItsGuiService_ForTheAppType(ApplicationTypeEnum applicationType, string key, Type page, Type guiService)
+        {
+            _ = App.Value; // the app shell makes the page views
+            var saved = AppCache.ApplicationType;
+            AppCache.ApplicationType = applicationType;
+            try
+            {
+                var created = Device.Run(() => PageFactory.CreateAttributePage(key, typeof(MainActivity).Assembly, typeof(MainGuiService).Assembly));
+
+                Assert.Equal(page, created.Type);
+                Assert.IsType(guiService, created.BaseGuiService);
+            }
+            finally
+            {
+                AppCache.ApplicationType = saved;
+            }
+        }
+
+        [Theory]
         [InlineData(typeof(IAppShell), typeof(MainApplication))]
         [InlineData(typeof(IBrideRiaAppShell), typeof(MainApplication))]
+        [InlineData(typeof(IAppDomain), typeof(MainApplication))]
         [InlineData(typeof(IFile), typeof(Jalnerio.aNative.Core.Android.Ext.ServiceInterfaces.IO.FileProvider))]
         [InlineData(typeof(IDirectory), typeof(Jalnerio.aNative.Core.Android.Ext.ServiceInterfaces.IO.DirectoryProvider))]
         [InlineData(typeof(ILog), typeof(Jalnerio.aNative.Core.Android.Ext.ServiceInterfaces.Logger.LogProvider))]
