@@ -158,6 +158,7 @@ namespace Android.Webkit
                         Content = "";
                         break;
                     }
+                    Device.CheckReachable(url);
                     var response = await Task.Run(() => http.GetAsync(url));
                     var location = response.Headers.Location;
                     if ((int)response.StatusCode / 100 == 3 && location != null && redirects < 20)

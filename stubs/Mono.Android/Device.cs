@@ -50,6 +50,14 @@ namespace Android
             public string Id, Email, GivenName, FamilyName, Token;
         }
 
+        /// <summary>The device reaches this machine only (the loopback addresses): any other address fails as if offline.</summary>
+        public static void CheckReachable(string url)
+        {
+            var host = new Uri(url).Host;
+            if (host != "localhost" && !(System.Net.IPAddress.TryParse(host, out var address) && System.Net.IPAddress.IsLoopback(address)))
+                throw new System.Net.Http.HttpRequestException("The device is offline for " + host);
+        }
+
         // ------------------------------------------------------------ state
 
         public static Application App { get; internal set; }
@@ -421,10 +429,19 @@ namespace Android
             .OrderBy(t => App != null && t.Assembly == App.GetType().Assembly ? 0 : 1)
             .Append(typeof(Android.Resource));
 
-        static IEnumerable<(string Kind, string Name, int Value)> Entries(Type resource) =>
-            resource.GetNestedTypes().SelectMany(kind => kind.GetFields(BindingFlags.Public | BindingFlags.Static)
-                .Where(field => field.FieldType == typeof(int))
-                .Select(field => (kind.Name, field.Name, (int)field.GetValue(null))));
+        static readonly Dictionary<Type, List<(string Kind, string Name, int Value)>> entries = new Dictionary<Type, List<(string, string, int)>>();
+
+        static IEnumerable<(string Kind, string Name, int Value)> Entries(Type resource)
+        {
+            lock (entries)
+            {
+                if (!entries.TryGetValue(resource, out var list))
+                    entries[resource] = list = resource.GetNestedTypes().SelectMany(kind => kind.GetFields(BindingFlags.Public | BindingFlags.Static)
+                        .Where(field => field.FieldType == typeof(int))
+                        .Select(field => (kind.Name, field.Name, (int)field.GetValue(null)))).ToList();
+                return list;
+            }
+        }
 
         /// <summary>Resources.GetIdentifier: the named resource of the app's Resource class ("android:id/x" in the framework's).</summary>
         internal static int Identifier(string name, string type)

@@ -101,7 +101,11 @@ namespace Java.Net
         }
 
         /// <summary>Fetches the address over HTTP.</summary>
-        public System.IO.Stream OpenStream() => new System.Net.Http.HttpClient().GetStreamAsync(url).Result;
+        public System.IO.Stream OpenStream()
+        {
+            Android.Device.CheckReachable(url);
+            return new System.Net.Http.HttpClient().GetStreamAsync(url).Result;
+        }
     }
 }
 
