@@ -420,9 +420,22 @@ namespace Android
             }
         }
 
-        static IEnumerable<Type> AppTypes() => AppDomain.CurrentDomain.GetAssemblies()
-            .Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
-            .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } });
+        static Type[] appTypes = new Type[0];
+        static int assemblyCount;
+
+        /// <summary>The types of the assemblies built on this one (found again when more assemblies load).</summary>
+        static IEnumerable<Type> AppTypes()
+        {
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+            if (assemblies.Length != assemblyCount)
+            {
+                appTypes = assemblies.Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
+                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
+                    .ToArray();
+                assemblyCount = assemblies.Length;
+            }
+            return appTypes;
+        }
 
         /// <summary>The Resource classes: the app's first, then the libraries', then the framework's.</summary>
         static IEnumerable<Type> ResourceClasses() => AppTypes().Where(t => t.Name == "Resource" && !t.IsNested)
