@@ -543,7 +543,7 @@ namespace Android
                 Describe(child, depth + 1, text, null);
             var rows = view.ChildViews().Except(view.Children).ToList();
             for (int i = 0; i < rows.Count; i++)
-                Describe(rows[i], depth + 1, text, view is AdapterView ? i : (int?)null);
+                Describe(rows[i], depth + 1, text, view is AdapterView || view is Android.Support.V7.Widget.RecyclerView ? i : (int?)null);
         }
 
         /// <summary>Visible views of the top window named id (an id name of a Resource class), in screen order.</summary>
@@ -585,7 +585,7 @@ namespace Android
                     return;
                 for (var target = view; target != null; target = target.Parent as View)
                 {
-                    if (target is TextView field && !(target is Button))
+                    if (target is EditText field)
                         field.RequestFocus();
                     if (target.HasOnClickListeners || target is CompoundButton || target is SearchView)
                     {
