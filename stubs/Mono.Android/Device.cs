@@ -50,6 +50,14 @@ namespace Android
             public string Id, Email, GivenName, FamilyName, Token;
         }
 
+        /// <summary>The device reaches this machine only (the loopback addresses): any other address fails as if offline.</summary>
+        public static void CheckReachable(string url)
+        {
+            var host = new Uri(url).Host;
+            if (host != "localhost" && !(System.Net.IPAddress.TryParse(host, out var address) && System.Net.IPAddress.IsLoopback(address)))
+                throw new System.Net.Http.HttpRequestException("The device is offline for " + host);
+        }
+
         // ------------------------------------------------------------ state
 
         public static Application App { get; internal set; }
@@ -412,19 +420,41 @@ namespace Android
             }
         }
 
-        static IEnumerable<Type> AppTypes() => AppDomain.CurrentDomain.GetAssemblies()
-            .Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
-            .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } });
+        static Type[] appTypes = new Type[0];
+        static int assemblyCount;
+
+        /// <summary>The types of the assemblies built on this one (found again when more assemblies load).</summary>
+        static IEnumerable<Type> AppTypes()
+        {
+            var assemblies = AppDomain.CurrentDomain.GetAssemblies();
+            if (assemblies.Length != assemblyCount)
+            {
+                appTypes = assemblies.Where(a => !a.IsDynamic && a.GetReferencedAssemblies().Any(r => r.Name == "Mono.Android"))
+                    .SelectMany(a => { try { return a.GetTypes(); } catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null); } })
+                    .ToArray();
+                assemblyCount = assemblies.Length;
+            }
+            return appTypes;
+        }
 
         /// <summary>The Resource classes: the app's first, then the libraries', then the framework's.</summary>
         static IEnumerable<Type> ResourceClasses() => AppTypes().Where(t => t.Name == "Resource" && !t.IsNested)
             .OrderBy(t => App != null && t.Assembly == App.GetType().Assembly ? 0 : 1)
             .Append(typeof(Android.Resource));
 
-        static IEnumerable<(string Kind, string Name, int Value)> Entries(Type resource) =>
-            resource.GetNestedTypes().SelectMany(kind => kind.GetFields(BindingFlags.Public | BindingFlags.Static)
-                .Where(field => field.FieldType == typeof(int))
-                .Select(field => (kind.Name, field.Name, (int)field.GetValue(null))));
+        static readonly Dictionary<Type, List<(string Kind, string Name, int Value)>> entries = new Dictionary<Type, List<(string, string, int)>>();
+
+        static IEnumerable<(string Kind, string Name, int Value)> Entries(Type resource)
+        {
+            lock (entries)
+            {
+                if (!entries.TryGetValue(resource, out var list))
+                    entries[resource] = list = resource.GetNestedTypes().SelectMany(kind => kind.GetFields(BindingFlags.Public | BindingFlags.Static)
+                        .Where(field => field.FieldType == typeof(int))
+                        .Select(field => (kind.Name, field.Name, (int)field.GetValue(null)))).ToList();
+                return list;
+            }
+        }
 
         /// <summary>Resources.GetIdentifier: the named resource of the app's Resource class ("android:id/x" in the framework's).</summary>
         internal static int Identifier(string name, string type)
@@ -513,7 +543,7 @@ namespace Android
                 Describe(child, depth + 1, text, null);
             var rows = view.ChildViews().Except(view.Children).ToList();
             for (int i = 0; i < rows.Count; i++)
-                Describe(rows[i], depth + 1, text, view is AdapterView ? i : (int?)null);
+                Describe(rows[i], depth + 1, text, view is AdapterView || view is Android.Support.V7.Widget.RecyclerView ? i : (int?)null);
         }
 
         /// <summary>Visible views of the top window named id (an id name of a Resource class), in screen order.</summary>
@@ -555,7 +585,7 @@ namespace Android
                     return;
                 for (var target = view; target != null; target = target.Parent as View)
                 {
-                    if (target is TextView field && !(target is Button))
+                    if (target is EditText field)
                         field.RequestFocus();
                     if (target.HasOnClickListeners || target is CompoundButton || target is SearchView)
                     {
