@@ -33,10 +33,11 @@ namespace ValreZo.Tests.App
     [Collection("ServiceProvider")]
     public class MainApplicationTests
     {
-        /// <summary>The first one made in the process registers the services, as on the phone.</summary>
+        /// <summary>Made as on a cold start, so that it registers the services as on the phone.</summary>
         private static readonly Lazy<MainApplication> App = new Lazy<MainApplication>(() =>
         {
             Device.Start();
+            typeof(Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices.CustomApplication).GetField("ServicesInitialized", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
             return Device.Run(() => new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
         });
 

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Android;
+using BrideRiaServer;
+using Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices;
+using Microsoft.AspNetCore.Builder;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Hosting;
+
+namespace ValreZo.Tests.Start
+{
+    /// <summary>
+    /// The app as its user meets it: the server replacement in-process on a loopback port and the app started on the device
+    /// by the start program, as from a cold start (a fresh phone: no files, no saved member, the services registered anew).
+    /// </summary>
+    public sealed class Phone : IDisposable
+    {
+        public readonly WebApplication Server;
+        public readonly State State;
+        public readonly string Address;
+
+        /// <param name="serverUp">false: the app starts against an address where nothing answers.</param>
+        public Phone(bool serverUp = true)
+        {
+            Device.Start();
+            Device.Reset();
+            foreach (var file in Directory.GetFiles(Device.Folder))
+                File.Delete(file);
+            Jalnerio.aNative.Core.Http.HttpClient.CurrentAccessToken = null;
+            typeof(CustomApplication).GetField("ServicesInitialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            if (serverUp)
+            {
+                Server = BrideRiaServer.Program.Create(new[] { "--urls", "http://127.0.0.1:0", "--TestBilling", "true" });
+                Server.Start();
+                Address = Server.Urls.First();
+                State = Server.Services.GetRequiredService<State>();
+            }
+            else
+                Address = "http://127.0.0.1:9";
+            AndroidDevice.Program.Launch(Address);
+        }
+
+        public string Screen => Device.Screen();
+
+        /// <summary>Waits until the screen shows text; false on timeout.</summary>
+        public bool Shows(string text, int timeoutMs = 10000) => Device.WaitFor(() => Device.Screen().Contains(text), timeoutMs);
+
+        public void Dispose()
+        {
+            Device.Reset();
+            Server?.StopAsync().Wait();
+        }
+    }
+}
