@@ -26,9 +26,11 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.ViewFactory
 			}
 
 			var intent = new CustomIntent(currentActivity, targetActivityType);
-			// The receiving activity reads the view model back under VIEW_MODEL_KEY.
-			intent.PutExtra(AndroidGuiService.VIEW_MODEL_KEY,
-							AndroidCache.SaveViewModel(viewModel, null));
+			// The receiving activity reads the view model back under VIEW_MODEL_KEY; a service
+			// without one (BaseGuiService) sends none.
+			if (viewModel != null)
+				intent.PutExtra(AndroidGuiService.VIEW_MODEL_KEY,
+								AndroidCache.SaveViewModel(viewModel, null));
 			return intent;
 		}
 	}
