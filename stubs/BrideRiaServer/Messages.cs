@@ -53,7 +53,8 @@ namespace BrideRiaServer
 					if (Mine(c, id.ToString()) is MobileUserMailingModel m) { m.MailingStatus = MobileUserMailingStatusEnum.Hidden; m.MailingStatusDate = DateTime.Now; }
 				return Inbox(c);
 			});
-			Add('M', "MobileUserMessages/GetNewMessagesCount", c => Inbox(c).Count(x => x.MailingStatus != MobileUserMailingStatusEnum.Read));
+			// The point app asks at every start, a guest too (who has none).
+			Add('O', "MobileUserMessages/GetNewMessagesCount", c => Inbox(c).Count(x => x.MailingStatus != MobileUserMailingStatusEnum.Read));
 
 			Add('M', "PosAuthentication/VerifyAuthenticationRequest", c =>
 			{

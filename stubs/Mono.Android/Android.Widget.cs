@@ -316,10 +316,12 @@ namespace Android.Widget
         public VideoView(Context context) : base(context) { }
         public VideoView(Context context, IAttributeSet attrs) : base(context, attrs) { }
 
+        Android.Net.Uri uri;
+
         public bool IsPlaying { get; private set; }
         public int CurrentPosition => 0;
 
-        public void SetVideoURI(Android.Net.Uri uri) { }
+        public void SetVideoURI(Android.Net.Uri uri) => this.uri = uri;
         public void SetOnCompletionListener(Android.Media.MediaPlayer.IOnCompletionListener listener) { }
         public void SetOnErrorListener(Android.Media.MediaPlayer.IOnErrorListener listener) { }
         public void SetOnPreparedListener(Android.Media.MediaPlayer.IOnPreparedListener listener) { }
@@ -328,7 +330,7 @@ namespace Android.Widget
         public void StopPlayback() => IsPlaying = false;
         public void SeekTo(int msec) { }
 
-        internal override string Describe() => IsPlaying ? "playing" : "";
+        internal override string Describe() => (IsPlaying ? "playing " : "") + uri;
     }
 
     // ----------------------------------------------------------------- adapters
