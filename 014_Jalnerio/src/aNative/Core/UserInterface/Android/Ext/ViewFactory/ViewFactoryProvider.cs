@@ -29,8 +29,10 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.ViewFactory
 			// The receiving activity reads the view model back under VIEW_MODEL_KEY; a service
 			// without one (BaseGuiService) sends none.
 			if (viewModel != null)
+			{
 				intent.PutExtra(AndroidGuiService.VIEW_MODEL_KEY,
 								AndroidCache.SaveViewModel(viewModel, null));
+			}
 			return intent;
 		}
 	}
