@@ -1,5 +1,6 @@
-// Stands in for the Xamarin bindings of Firebase (Firebase.Iid, Firebase.Messaging): the device's push token, and the
-// messaging service that the device's Push action starts with the message's data as extras.
+// Stands in for the Xamarin bindings of Firebase (Firebase.Iid, Firebase.Messaging): the device's push token and the
+// instance-id service that the device tells when it issues the token, and the messaging service that the device's Push
+// action starts with the message's data as extras.
 using System.Collections.Generic;
 using System.Linq;
 using Android;
@@ -18,6 +19,13 @@ namespace Firebase.Iid
 
     public class FirebaseInstanceIdService : Service
     {
+        /// <summary>Each start tells of a newly issued token.</summary>
+        public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
+        {
+            OnTokenRefresh();
+            return StartCommandResult.NotSticky;
+        }
+
         public virtual void OnTokenRefresh() { }
     }
 }

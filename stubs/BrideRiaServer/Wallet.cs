@@ -48,7 +48,7 @@ namespace BrideRiaServer
 			});
 
 			Add('M', "CreditCards/GetCreditCards", c => MyCreditCards(c));
-			Add('M', "CreditCards/CreditActionGetCreditCards", c => c.S.Messages.Any(x => x.MobileUserCode == c.Code && x.MailingID.ToString() == c.Q("messageNumber") && x.MailingType == "007")
+			Add('M', "CreditCards/CreditActionGetCreditCards", c => c.S.Messages.Any(x => x.MobileUserCode == c.Code && x.MailingCode == c.Q("messageNumber") && x.MailingType == "007")
 				? MyCreditCards(c).Where(x => x.Valid).ToList() : new List<MobileUserCreditCard>());
 			Add('M', "CreditCards/DeleteCreditCard", c => c.S.CreditCards.RemoveAll(x => x.MobileUserCode == c.Code && x.CreditCardCode == c.Q("creditCardCode")) > 0 ? MyCreditCards(c) : null);
 			Add('M', "CreditCards/AddCreditCard", c =>

@@ -197,7 +197,7 @@ namespace Android
 
         /// <summary>
         /// Makes the app's [Application] class (its constructor runs as the runtime's does), runs configure with it, then
-        /// starts its MainLauncher activity.
+        /// starts its MainLauncher activity and issues it its push token.
         /// </summary>
         public static Application Launch(Assembly appAssembly, Action<Application> configure = null)
         {
@@ -209,6 +209,8 @@ namespace Android
                 App = app;
                 configure?.Invoke(app);
                 StartActivity(app, new Intent(app, LauncherActivity()), null);
+                // Play services issue the starting app its push token (Firebase's INSTANCE_ID_EVENT).
+                StartService(app, new Intent("com.google.firebase.INSTANCE_ID_EVENT"));
             });
             Settle();
             return App;

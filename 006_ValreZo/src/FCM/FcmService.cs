@@ -14,6 +14,7 @@ using Jalnerio.aNative.Core.UserInterface.ViewModels;
 using Android.OS;
 using System;
 using BrideRia.Common.Services.Messages;
+using BrideRia.Common.Services.NotificationRequest;
 using Firebase.Iid;
 using Jalnerio.aNative.Core.IO;
 using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
@@ -262,15 +263,22 @@ namespace ValreZo.FCM
         {
             await SafeExecute.Execute(async () =>
             {
+                // Till requests ("003" to "007") are answered on the verification view.
+                if (!notificationMessage.MailingType.Equals("001"))
+                {
+                    AppShell.Navigate(new VerificationRequestGuiService { ViewModel = new VerificationRequestViewModel { NotificationMessage = notificationMessage } }, typeof(VerificationRequestActivity).ToString());
+                    return;
+                }
                 var activity = (MainActivity)AppShell.Current.GetCurrrentView();
                 var messagesFragment = (ValreZo.Messages.MessagesFragment)activity.Pager.GetPage
                     (typeof(ValreZo.Messages.MessagesFragment)).View;
 
-                BrideRia.Models.MobileUserMailing.MobileUserMailingModel mobileUserMailingModel;
+                BrideRia.Models.MobileUserMailing.MobileUserMailingModel mobileUserMailingModel = null;
 
                 // Polls up to 30 s for the message numbered in the notification to appear in the
                 // loaded list.
                 await AppShell.WaitUntil(() => MessagesGuiService.FindMessage(notificationMessage.MessageNumber, messagesFragment.ViewModel, out mobileUserMailingModel), 30000);
+                messagesFragment.ShowMessage(mobileUserMailingModel);
             });
         }
 

@@ -205,7 +205,7 @@ namespace BrideRia.Common.Services.Messages
 			bool isSenderBrideRia = !isSenderClub && !isSenderChain;
 			if (isSenderClub)
 			{
-				var foundClub = viewModel.Clubs.MobileUserClubs.Find(club => club.ClubCode.Equals(mobileUserMailing.ClubCode));
+				var foundClub = viewModel.Clubs.MobileUserClubs.Find(club => club.ClubCode.Equals(mobileUserMailing.ClubCode) && club.ChainCode == mobileUserMailing.ChainCode);
 				if (foundClub != null && foundClub.ClubName != null)
 					senderName = foundClub.ClubName;
 			}
