@@ -32,6 +32,9 @@ namespace BrideRiaServer
 			builder.Logging.AddFilter("Microsoft.AspNetCore", LogLevel.Warning);
 			var state = State.Load(builder.Configuration["seed"] ?? Path.Combine(AppContext.BaseDirectory, "seed.json"));
 			state.TestBilling = builder.Configuration.GetValue<bool>("TestBilling");
+			// The seeded till requests still waiting for an answer were pushed when the tills sent them.
+			foreach (var request in state.Messages.Where(x => !string.IsNullOrEmpty(x.RandomMailingCode) && x.ConfirmationStatus == BrideRia.Models.MobileUserMailing.MailingConfirmationStatusEnum.Unknown))
+				state.Push(state.Members.Find(x => x.User.MobileUserCode == request.MobileUserCode), request, state.Chains.Find(x => x.ChainCode == request.ChainCode)?.ChainName);
 			builder.Services.AddSingleton(state);
 			var app = builder.Build();
 			app.MapGet("/payment/{id}", (string id) => Payments.Page(state, id));

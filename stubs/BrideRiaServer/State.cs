@@ -138,13 +138,18 @@ namespace BrideRiaServer
 				Console.WriteLine($"E-MAIL to {m.User.Email}: your confirmation code is {m.EmailCode = Digits(6)}");
 		}
 
-		/// <summary>Puts a message in a member's inbox and writes its push data to the console in place of Firebase; returns the push's "message".</summary>
+		/// <summary>Puts a message in a member's inbox and pushes it; returns the push's "message".</summary>
 		public string Notify(Member m, string type, string chainCode, string title, string text, string randomCode)
 		{
 			var mailing = new MobileUserMailingModel { MailingID = Messages.Count == 0 ? 1 : Messages.Max(x => x.MailingID) + 1, MobileUserCode = m.User.MobileUserCode, MailingType = type, ChainCode = chainCode, RandomMailingCode = randomCode, CreateDate = DateTime.Now, MailingDetails = text, CellularNumber = m.User.CellularNumber, MailingStatus = MobileUserMailingStatusEnum.Sent, MailingStatusDate = DateTime.Now };
 			Messages.Add(mailing);
-			var message = new BrideRia.Models.Notification.NotificationMessage { Title = title, Message = text, MessageNumber = mailing.MailingCode, MailingType = type, ChainCode = chainCode, RandomMailingCode = randomCode };
-			var data = JsonConvert.SerializeObject(message);
+			return Push(m, mailing, title);
+		}
+
+		/// <summary>Writes a message's push data to the console in place of Firebase; returns the push's "message".</summary>
+		public string Push(Member m, MobileUserMailingModel mailing, string title)
+		{
+			var data = JsonConvert.SerializeObject(new BrideRia.Models.Notification.NotificationMessage { Title = title, Message = mailing.MailingDetails, MessageNumber = mailing.MailingCode, MailingType = mailing.MailingType, ChainCode = mailing.ChainCode, RandomMailingCode = mailing.RandomMailingCode });
 			Console.WriteLine($"PUSH to {m.User.CellularNumber}: " + JsonConvert.SerializeObject(new { message = data }));
 			return data;
 		}

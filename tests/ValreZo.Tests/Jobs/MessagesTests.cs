@@ -140,7 +140,8 @@ namespace ValreZo.Tests.Jobs
         [InlineData("004", "1234", MailingConfirmationStatusEnum.Confirmed)]
         [InlineData("006", "1234", MailingConfirmationStatusEnum.Confirmed)]
         [InlineData("007", "1234", MailingConfirmationStatusEnum.Confirmed)]
-        [InlineData("005", "cancel", MailingConfirmationStatusEnum.NonConfirmed)]
+        [InlineData("005", "1234", MailingConfirmationStatusEnum.Confirmed)]
+        [InlineData("007", "cancel", MailingConfirmationStatusEnum.NonConfirmed)]
         public void TillRequest_IsAnsweredOnTheVerificationView(string type, string answer, MailingConfirmationStatusEnum status)
         {
             using (var phone = new Phone())
@@ -163,7 +164,7 @@ namespace ValreZo.Tests.Jobs
                     Device.Type("editText", answer);
                 Assert.True(phone.Shows("okButton"), phone.Screen);
                 Device.Tap(answer == "cancel" ? "cancelButton" : "okButton");
-                if (type == "007")
+                if ((type == "005" || type == "007") && answer != "cancel")
                 {
                     Assert.True(phone.Shows("creditCardNumber TextView \"XXXX-XXXX-XXXX-4242\""), phone.Screen);
                     Device.Item("amountListView", 0);
