@@ -5,7 +5,7 @@ using Android.Text;
 using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
-using BrideRia.Common.Services.Wallet;
+using BrideRia.Common.Services.AddGiftCard;
 using BrideRia.Common.ViewModels.AddGiftCard;
 using BrideRia.Common.ViewModels.Wallet;
 using ValreZo.Main;
@@ -126,7 +126,7 @@ namespace ValreZo.Wallet
             SafeExecute.Action(() =>
             {
                 viewModel.RetailChain = viewModel.RetailChainsSearch.Chains[(int)e.Id];
-                AppShell.Navigate(new PreBuyGiftCardGuiService { ViewModel = new PreBuyGiftCardViewModel { retailChain = viewModel.RetailChain } }, typeof(PreBuyGiftCardActivity).ToString());
+                AppShell.Navigate(new AddGiftCardGuiService { ViewModel = viewModel }, typeof(AddGiftCardActivity).ToString());
             });
         }
     }
