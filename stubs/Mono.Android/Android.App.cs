@@ -81,6 +81,7 @@ namespace Android.App
         internal Result ResultCode = Result.Canceled;
         internal Intent ResultData;
         internal bool Started, Stopped, Resumed, Destroyed;
+        internal readonly List<Fragment> Fragments = new List<Fragment>();
         FragmentManager fragmentManager;
 
         public Activity() { }
@@ -113,8 +114,18 @@ namespace Android.App
         internal void PerformCreate() => OnCreate(null);
         internal void PerformStart() => OnStart();
         internal void PerformRestart() => OnRestart();
-        internal void PerformResume() => OnResume();
-        internal void PerformPause() => OnPause();
+        /// <summary>The activity's fragments resume after it and pause before it.</summary>
+        internal void PerformResume()
+        {
+            OnResume();
+            Fragments.ForEach(fragment => fragment.PerformResume());
+        }
+
+        internal void PerformPause()
+        {
+            Fragments.ForEach(fragment => fragment.Resumed = false);
+            OnPause();
+        }
         internal void PerformStop() => OnStop();
         internal void PerformDestroy() => OnDestroy();
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
@@ -200,6 +211,7 @@ namespace Android.App
         public FragmentManager FragmentManager => Activity?.FragmentManager;
         public bool IsAdded => Activity != null;
         public bool IsRemoving { get; internal set; }
+        internal bool Resumed;
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -213,11 +225,20 @@ namespace Android.App
         internal void Attach(Activity activity, ViewGroup container)
         {
             Activity = activity;
+            activity.Fragments.Add(this);
             OnCreate(null);
             View = OnCreateView(new LayoutInflater(activity), container, null);
             if (View != null && container != null && View.Parent == null)
                 container.AddView(View);
             OnStart();
+            PerformResume();
+        }
+
+        internal void PerformResume()
+        {
+            if (Resumed)
+                return;
+            Resumed = true;
             OnResume();
         }
     }

@@ -432,7 +432,7 @@ namespace ValreZo.Clubs
                     }
                     postalCode.editText.Text = viewModel.Transaction.POSCustomerDetails.ZipCode;
                     // The birth date is written in Global.DateFormatDMY. AddCardOnClick parses
-                    // this text back with Convert.ToDateTime.
+                    // this text back with the same format.
                     dateBirth.Text = viewModel.Transaction.POSCustomerDetails.BirthDate.ToString(Global.DateFormatDMY);
                     if (!string.IsNullOrEmpty(viewModel.Transaction.POSCustomerDetails.Gender))
                     {
@@ -1048,14 +1048,14 @@ namespace ValreZo.Clubs
                     viewModel.Transaction.POSCustomerDetails.Email = email.editText.Text;
                     // dateBirth.Text holds either the BirthDate written in OnCreate or a date
                     // picked in OnDateSet, both formatted with Global.DateFormatDMY. It is read
-                    // back here with Convert.ToDateTime under the current culture.
-                    DateTime now = Convert.ToDateTime(dateBirth.Text);
+                    // back here with the same format.
+                    DateTime now = DateTime.ParseExact(dateBirth.Text, Global.DateFormatDMY, null);
                     // A birth date equal to today's date is treated as "not entered" and is not
                     // copied to the transaction. For example, opening the picker and confirming
                     // today leaves BirthDate unchanged.
                     if (!now.Equals(DateTime.Now.Date))
                     {
-                        viewModel.Transaction.POSCustomerDetails.BirthDate = Convert.ToDateTime(dateBirth.Text);
+                        viewModel.Transaction.POSCustomerDetails.BirthDate = now;
                     }
                     viewModel.Transaction.POSCustomerDetails.Parameter1 = characteristic.editText.Text;
                     viewModel.Transaction.POSCustomerDetails.FavoriteBranchCode = myStore.editText.Text;
