@@ -183,6 +183,7 @@ public ClubViewModel viewModel;
 		{
 			SafeExecute.Action(async () =>
 			{
+				AppShell.Navigate(new ClubPointsGuiService { ViewModel = new ClubPointsViewModel { MobileUserClub = viewModel.Club, ClubPoints = viewModel.walletClubPointsClubItem } }, typeof(ClubPointsActivity).ToString());
 			});
 		}
 
@@ -197,6 +198,7 @@ public ClubViewModel viewModel;
 			{
 				SafeExecute.Action(async () =>
 				{
+					AppShell.Navigate(new BrideRia.Common.Services.Wallet.CouponsGuiService { ViewModel = new BrideRia.Common.ViewModels.Wallet.WalletSalesCouponsViewModel { Club = viewModel.Club } }, typeof(ValreZo.Wallet.CouponsActivity).ToString());
 				});
 			};
 		}
