@@ -44,6 +44,17 @@ namespace ValreZo.Tests.Jobs
             Assert.True(phone.Shows(Main), phone.Screen);
         }
 
+        /// <summary>
+        /// Finish on the payment result: the app goes back to the main screen and a second later refreshes the joined club
+        /// (AddClubSucceeded), which is waited for so that it stays inside the test.
+        /// </summary>
+        static void Finish(Phone phone)
+        {
+            var tapped = DateTime.UtcNow;
+            Device.Tap("finish");
+            Assert.True(Device.WaitFor(() => DateTime.UtcNow - tapped > TimeSpan.FromSeconds(1.5) && Device.Screen().StartsWith(Main)), phone.Screen);
+        }
+
         static string[] Clubs(Phone phone) => phone.Screen.Split('\n').Where(line => line.Contains("text_club_name")).Select(line => line.Split('"')[1]).ToArray();
 
         [Fact]
@@ -132,8 +143,7 @@ namespace ValreZo.Tests.Jobs
                 Device.Tap("okButton");
                 Assert.True(phone.Shows("successText TextView \"Loyalty plan purchase has succeeded!\""), phone.Screen);
                 Assert.True(phone.State.Memberships.Single(m => m.MobileUserCode == "M1" && m.ChainCode == "003").Valid);
-                Device.Tap("finish");
-                Assert.True(phone.Shows("clubs_layout"), phone.Screen);
+                Finish(phone);
                 Device.Tap("favoritesClubsButton");
                 Assert.True(Device.WaitFor(() => Clubs(phone).Contains("Norvoria Readers")), phone.Screen);
             }
@@ -155,7 +165,7 @@ namespace ValreZo.Tests.Jobs
                 Assert.True(phone.Shows("successText TextView \"Loyalty plan purchase has succeeded!\""), phone.Screen);
                 Assert.True(phone.State.Memberships.Single(m => m.MobileUserCode == "M2").Valid);
                 Assert.Empty(phone.State.Payments);
-                Device.Tap("finish");
+                Finish(phone);
                 OpenClubs(phone, all: true);
                 Device.Item("listView_clubs", 1);
                 Assert.True(phone.Shows("activity ValreZo.Clubs.ConnectClub"), phone.Screen);
