@@ -112,7 +112,7 @@ namespace ValreZo.Tests.Jobs
                 Device.Tap("Button1");
                 Device.Tap("payContinueButton");
                 Assert.True(phone.Shows("successText TextView \"Loyalty plan purchase has succeeded!\""), phone.Screen);
-                Assert.Equal(new DateTime(2031, 12, 31), phone.State.Memberships.Single(m => m.MobileUserCode == "M1" && m.ChainCode == "001").ToDate);
+                Assert.Equal(new DateTime(2031, 12, 31), membership.ToDate);
                 Assert.Equal(new DateTime(1990, 5, 13), phone.State.Orders.Values.Single().Customer.BirthDate);
             }
         }
@@ -129,16 +129,25 @@ namespace ValreZo.Tests.Jobs
                 Assert.True(phone.Shows("activity ValreZo.Clubs.ConnectClub"), phone.Screen);
                 Device.Tap("connect");
                 Assert.True(phone.Shows("genderButton Button"), phone.Screen);
+                // The form's own checks: required fields (gender, city, the mailing consent) and then the regulations.
+                Device.Tap("payContinueButton");
+                Assert.Contains("toast \"Fill in the missing details\"", phone.Screen);
                 Device.Tap("genderButton");
                 Device.Item("List", 1);
                 Device.Type("editText", "Tel Aviv", 3);
                 Device.Tap("mailingPermit");
+                Device.Type("editText", "050123456789", 2);
+                Device.Tap("payContinueButton");
+                Assert.Contains("toast \"Please confirm the regulations terms and conditions\"", phone.Screen);
+                Assert.Contains("editText EditText \"0501234567\"", phone.Screen);
+                var customer = phone.State.Orders.Values.Single().Customer;
+                Assert.Empty(customer.City);
                 Device.Tap("okTerms");
                 Device.Tap("regulationText");
                 Assert.Contains("opened android.intent.action.VIEW " + phone.Address + "/media/regulations-003", phone.Screen);
                 Device.Tap("payContinueButton");
                 Assert.True(phone.Shows("money TextView \"29.0 NIS\""), phone.Screen);
-                var customer = phone.State.Orders.Values.Single().Customer;
+                customer = phone.State.Orders.Values.Single().Customer;
                 Assert.Equal(("2", "Tel Aviv", true), (customer.Gender, customer.City, customer.PostalPermit));
                 Device.Tap("okButton");
                 Assert.True(phone.Shows("successText TextView \"Loyalty plan purchase has succeeded!\""), phone.Screen);
@@ -230,21 +239,25 @@ namespace ValreZo.Tests.Jobs
                 Assert.True(phone.Shows("walletClubPointsRelative"), phone.Screen);
                 Device.Tap("walletClubPointsRelative");
                 Assert.True(phone.Shows("pointsTypeDescription TextView \"Coffee stamps\""), phone.Screen);
-                Assert.Contains("clubFreeChainName TextView \"Gardedex Friends\"\n            clubFreeText TextView \"Gardedex\"\n            totalPoints TextView \"350\"", phone.Screen.Replace("\r", ""));
+                Assert.Contains("totalPoints TextView \"350\"\n            pointsTypeDescription TextView \"Points\"", phone.Screen);
+                Assert.Contains("totalPoints TextView \"7\"\n            pointsTypeDescription TextView \"Coffee stamps\"", phone.Screen);
             }
         }
 
         [Fact]
-        public void ClubNotifications_TurnedOffForOneClub()
+        public void ClubNotifications_TurnedOffAndOnForOneClub()
         {
             using (var phone = new Phone())
             {
                 LogIn(phone);
                 Device.Item("ListSlideMenu", 5);
                 Assert.True(phone.Shows("choice_text TextView \"Daldevo Club\""), phone.Screen);
+                var daldevo = phone.State.Memberships.Single(m => m.MobileUserCode == "M1" && m.ChainCode == "002");
                 Device.Tap("choice_switcher", 2);
-                Assert.True(Device.WaitFor(() => !phone.State.Memberships.Single(m => m.MobileUserCode == "M1" && m.ChainCode == "002").IsDeviceNotificationEnabled), phone.Screen);
+                Assert.True(Device.WaitFor(() => !daldevo.IsDeviceNotificationEnabled), phone.Screen);
                 Assert.True(phone.State.Memberships.Single(m => m.MobileUserCode == "M1" && m.ChainCode == "001").IsDeviceNotificationEnabled);
+                Device.Tap("choice_switcher", 2);
+                Assert.True(Device.WaitFor(() => daldevo.IsDeviceNotificationEnabled), phone.Screen);
             }
         }
     }
