@@ -208,8 +208,8 @@ namespace ValreZo.Tests.Android
             Assert.True(files.WriteAllText("stored", "null"));
             Assert.True(System.IO.File.Exists(Path.Combine(Device.Folder, "stored")));
             Assert.Equal("", files.ReadAllText("stored"));
-            Assert.False(files.Delete("stored"));
-            Assert.True(files.Delete(files.PathToFile("stored")));
+            Assert.True(files.Delete("stored"));
+            Assert.False(files.Exists("stored"));
 
             Assert.True(directories.CreateDirectory("Images/cache"));
             files.WriteAllText("Images/a.png", "x");

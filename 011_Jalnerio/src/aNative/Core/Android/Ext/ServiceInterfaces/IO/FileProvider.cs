@@ -15,15 +15,11 @@ namespace Jalnerio.aNative.Core.Android.Ext.ServiceInterfaces.IO
             return File.Exists(PathToFile(path));
         }
 
-        /// <summary>
-        /// Unlike the other members, path is used as given and not resolved under the Personal
-        /// folder.
-        /// </summary>
         public bool Delete(string path)
         {
-            if (File.Exists(path))
+            if (File.Exists(PathToFile(path)))
             {
-                File.Delete(path);
+                File.Delete(PathToFile(path));
                 return true;
             }
 
