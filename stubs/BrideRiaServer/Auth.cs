@@ -27,12 +27,13 @@ namespace BrideRiaServer
 		static bool Pin(Member m, string pincode, bool biometricConfirmed) =>
 			(!string.IsNullOrEmpty(pincode) && pincode == m.User.Pincode) || (biometricConfirmed && m.User.BiometricConfirmed);
 
-		/// <summary>Every answer given matches the member's, and at least one is given.</summary>
-		static bool Answers(Member m, SecurityAnswersModel a) =>
-			a != null && new[] { a.FirstSecureA, a.SecondSecureA, a.ThirdSecureA }.Any(x => !string.IsNullOrEmpty(x))
-			&& (string.IsNullOrEmpty(a.FirstSecureA) || Same(m.User.FirstSecureA, a.FirstSecureA))
-			&& (string.IsNullOrEmpty(a.SecondSecureA) || Same(m.User.SecondSecureA, a.SecondSecureA))
-			&& (string.IsNullOrEmpty(a.ThirdSecureA) || Same(m.User.ThirdSecureA, a.ThirdSecureA));
+		/// <summary>Every answer given to one of the member's questions matches, and at least one is given (the app may fill every slot with one answer).</summary>
+		static bool Answers(Member m, SecurityAnswersModel a)
+		{
+			var given = new[] { (m.User.FirstSecureQ, m.User.FirstSecureA, a?.FirstSecureA), (m.User.SecondSecureQ, m.User.SecondSecureA, a?.SecondSecureA), (m.User.ThirdSecureQ, m.User.ThirdSecureA, a?.ThirdSecureA) }
+				.Where(slot => !string.IsNullOrEmpty(slot.Item1) && !string.IsNullOrEmpty(slot.Item3)).ToList();
+			return given.Count > 0 && given.All(slot => Same(slot.Item2, slot.Item3));
+		}
 
 		static SecurityQuestionsReturnModel Questions(Member m) => m == null ? new SecurityQuestionsReturnModel()
 			: new SecurityQuestionsReturnModel { FirstSecureQ = m.User.FirstSecureQ, SecondSecureQ = m.User.SecondSecureQ, ThirdSecureQ = m.User.ThirdSecureQ };

@@ -35,6 +35,18 @@ namespace Android.App
         public bool Enabled { get; set; }
     }
 
+    /// <summary>A content provider of the manifest (a library's is merged in): the device makes it when the app starts.</summary>
+    [AttributeUsage(AttributeTargets.Class)]
+    public class ContentProviderAttribute : Attribute
+    {
+        public ContentProviderAttribute(string[] authorities)
+        {
+            Authorities = authorities;
+        }
+
+        public string[] Authorities { get; }
+    }
+
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public class IntentFilterAttribute : Attribute
     {

@@ -56,6 +56,13 @@ namespace Android.Content
 
     public enum FileCreationMode { Private = 0 }
 
+    public abstract class ContentProvider : Java.Lang.Object
+    {
+        public Context Context { get; internal set; }
+
+        public abstract bool OnCreate();
+    }
+
     public class ComponentName : Java.Lang.Object { }
 
     public class ContextWrapper : Context

@@ -197,7 +197,8 @@ namespace Android
 
         /// <summary>
         /// Makes the app's [Application] class (its constructor runs as the runtime's does), runs configure with it, then
-        /// starts its MainLauncher activity.
+        /// starts its MainLauncher activity and makes the manifest's content providers (what they start comes after the
+        /// launcher's first screen).
         /// </summary>
         public static Application Launch(Assembly appAssembly, Action<Application> configure = null)
         {
@@ -209,6 +210,12 @@ namespace Android
                 App = app;
                 configure?.Invoke(app);
                 StartActivity(app, new Intent(app, LauncherActivity()), null);
+                foreach (var provider in AppTypes().Where(t => typeof(ContentProvider).IsAssignableFrom(t) && t.GetCustomAttribute<ContentProviderAttribute>() != null))
+                {
+                    var made = (ContentProvider)Activator.CreateInstance(provider, true);
+                    made.Context = app;
+                    made.OnCreate();
+                }
             });
             Settle();
             return App;

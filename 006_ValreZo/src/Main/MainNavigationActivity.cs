@@ -242,7 +242,7 @@ namespace ValreZo.Main
                     dialog.Close();
                 }
                             
-                AppShell.Navigate(new EditUserDetailsGuiService{Pincode=pincode}, typeof(ValreZo.LogIn.EditEmailUserActivity).ToString());
+                AppShell.Navigate(new EditUserDetailsGuiService{Pincode=pincode, BiometricConfirm=biometricConfirm}, typeof(ValreZo.LogIn.EditEmailUserActivity).ToString());
 
             });
         }

@@ -26,7 +26,7 @@ namespace ValreZo.Tests.Start
         {
             Device.Start();
             Device.Reset();
-            foreach (var file in Directory.GetFiles(Device.Folder))
+            foreach (var file in Directory.GetFiles(Device.Folder, "*", SearchOption.AllDirectories))
                 File.Delete(file);
             Jalnerio.aNative.Core.Http.HttpClient.CurrentAccessToken = null;
             typeof(CustomApplication).GetField("ServicesInitialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
