@@ -44,6 +44,15 @@ namespace ValreZo.Tests.Start
 
         public string Screen => Device.Screen();
 
+        /// <summary>The app's process ends and the app starts again on the same phone: its files stay, its memory goes.</summary>
+        public void Restart()
+        {
+            Device.Reset();
+            typeof(Jalnerio.aNative.Core.Http.HttpClient).GetField("currentAccessToken", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(CustomApplication).GetField("ServicesInitialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
+            AndroidDevice.Program.Launch(Address);
+        }
+
         /// <summary>Waits until the screen shows text; false on timeout.</summary>
         public bool Shows(string text, int timeoutMs = 10000) => Device.WaitFor(() => Device.Screen().Contains(text), timeoutMs);
 
