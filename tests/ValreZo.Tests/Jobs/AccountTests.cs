@@ -33,7 +33,11 @@ namespace ValreZo.Tests.Jobs
     {
         const string Dana = "0501234567";
 
-        public void Dispose() => AppCache.ApplicationType = ApplicationTypeEnum.WhiteLable;
+        public void Dispose()
+        {
+            AppCache.ApplicationType = ApplicationTypeEnum.WhiteLable;
+            Device.FacebookAccount = Device.GoogleAccount = null;
+        }
 
         /// <summary>From the slide menu's "Login" to the security question, answered.</summary>
         static void LogIn(Phone phone, string cellular, string answer)
@@ -227,7 +231,6 @@ namespace ValreZo.Tests.Jobs
                     Assert.Contains("editText EditText \"Rina\"", phone.Screen);
                     Assert.False(HttpClient.HasTokenExists);
                 }
-                Device.FacebookAccount = Device.GoogleAccount = null;
             }
         }
 
@@ -324,10 +327,14 @@ namespace ValreZo.Tests.Jobs
             }
         }
 
-        static void OpenProfile(Phone phone)
+        /// <summary>The bar's user button, and the PIN (or a finger) it asks for.</summary>
+        static void OpenProfile(Phone phone, bool finger = false)
         {
             Device.Tap("applicationModeUser");
-            Device.Type("pinCode", "1234");
+            if (finger)
+                Device.Finger(true);
+            else
+                Device.Type("pinCode", "1234");
             Device.Tap("pinCodeOK");
             Assert.True(phone.Shows("activity ValreZo.LogIn.EditEmailUserActivity"), phone.Screen);
         }
@@ -337,9 +344,9 @@ namespace ValreZo.Tests.Jobs
         [InlineData("noam@example.com", false)]
         public void EditProfile_ANewEmail_IsCheckedThenConfirmedAfterLoggingOff(string email, bool free)
         {
-            using (var phone = SignedIn(point: true))
+            using (var phone = SignedIn(dana => dana.User.BiometricConfirmed = free, point: true))
             {
-                OpenProfile(phone);
+                OpenProfile(phone, finger: free);
                 Device.Type("editText", email, 3);
                 Device.Tap("btn_next_step");
                 Device.Tap("yes");
