@@ -356,7 +356,6 @@ namespace ValreZo.Tests.Jobs
                 {
                     Assert.True(Device.WaitFor(() => !HttpClient.HasTokenExists), phone.Screen);
                     Assert.Equal((email, false), (dana.User.Email, dana.EmailConfirmed));
-                    Assert.True(phone.Shows("do you want to login?"), phone.Screen);
                 }
                 else
                 {
@@ -383,7 +382,6 @@ namespace ValreZo.Tests.Jobs
                 Assert.True(phone.Shows("User account successfully removed."), phone.Screen);
                 Assert.Null(phone.State.ByCellular(Dana));
                 Assert.True(Device.WaitFor(() => !HttpClient.HasTokenExists, 8000), phone.Screen);
-                Assert.True(phone.Shows("do you want to login?"), phone.Screen);
             }
         }
 

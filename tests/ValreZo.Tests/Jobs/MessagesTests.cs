@@ -111,6 +111,8 @@ namespace ValreZo.Tests.Jobs
         {
             using (var phone = new Phone())
             {
+                // Firebase's data cleared: it issues the token anew on this start, now signed in.
+                System.IO.File.Delete(Path.Combine(Device.Folder, "shared_prefs", "com.google.android.gms.appid.json"));
                 SignedIn(phone);
                 Assert.True(Device.WaitFor(() => Dana(phone).User.NotificationId == "fcm-" + Device.AndroidId), phone.Screen);
             }
