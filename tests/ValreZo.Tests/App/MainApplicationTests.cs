@@ -37,7 +37,7 @@ namespace ValreZo.Tests.App
         private static readonly Lazy<MainApplication> App = new Lazy<MainApplication>(() =>
         {
             Device.Start();
-            typeof(Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices.CustomApplication).GetField("ServicesInitialized", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, false);
+            ValreZo.Tests.Start.Phone.NewProcess();
             return Device.Run(() => new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer));
         });
 

@@ -39,20 +39,6 @@ namespace ValreZo.Tests.Jobs
             Device.FacebookAccount = Device.GoogleAccount = null;
         }
 
-        /// <summary>From the slide menu's "Login" to the security question, answered.</summary>
-        static void LogIn(Phone phone, string cellular, string answer)
-        {
-            Assert.True(phone.Shows("activity ValreZo.MainActivity"), phone.Screen);
-            Device.Item("ListSlideMenu", 0);
-            Device.Type("editText", cellular);
-            Device.Tap("connect");
-            if (answer == null)
-                return;
-            Assert.True(phone.Shows("answer CustomValidateEditText\n"), phone.Screen);
-            Device.Type("editText", answer, 1);
-            Device.Tap("connect");
-        }
-
         /// <summary>
         /// A phone on which Dana signed in earlier: her answer resets the password, the app's sign-in client keeps the token it
         /// gets and the app keeps her profile; then the app starts again (the point app when point).
@@ -81,7 +67,7 @@ namespace ValreZo.Tests.Jobs
         {
             using (var phone = new Phone())
             {
-                LogIn(phone, "", null);
+                phone.LogIn("", null);
                 Device.Tap("registerText");
                 Assert.True(phone.Shows("activity ValreZo.LogIn.RegisterEmailActivity"), phone.Screen);
                 FillRegistration("", "0541112222", "avi@example.com", "avi@example.com");
@@ -126,7 +112,7 @@ namespace ValreZo.Tests.Jobs
         {
             using (var phone = new Phone())
             {
-                LogIn(phone, "", null);
+                phone.LogIn("", null);
                 Device.Tap("registerText");
                 Assert.True(phone.Shows("activity ValreZo.LogIn.RegisterEmailActivity"), phone.Screen);
                 FillRegistration(identityNumber, cellular, email, confirmEmail);
@@ -159,7 +145,7 @@ namespace ValreZo.Tests.Jobs
         {
             using (var phone = new Phone())
             {
-                LogIn(phone, Dana, "Rex");
+                phone.LogIn(Dana, "Rex");
 
                 Assert.True(phone.Shows("toolbarTitleUsername TextView \"Dana Levi\""), phone.Screen);
                 Assert.True(HttpClient.HasTokenExists);
@@ -175,7 +161,7 @@ namespace ValreZo.Tests.Jobs
         {
             using (var phone = new Phone())
             {
-                LogIn(phone, cellular, answer);
+                phone.LogIn(cellular, answer);
 
                 Assert.True(phone.Shows(alert), phone.Screen);
                 Assert.True(NoDialog(), phone.Screen);
@@ -216,7 +202,7 @@ namespace ValreZo.Tests.Jobs
                     var dana = phone.State.ByCellular(Dana).User;
                     (dana.ExternalId, dana.ExternalAccessToken, dana.ExternalProvider) = ("x-77", "x-token", ExternalProviderEnum.Facebook);
                 }
-                LogIn(phone, "", null);
+                phone.LogIn("", null);
                 Device.Tap(button);
 
                 if (known)
@@ -239,7 +225,7 @@ namespace ValreZo.Tests.Jobs
         {
             using (var phone = new Phone())
             {
-                LogIn(phone, "", null);
+                phone.LogIn("", null);
                 Device.Tap("restoreText");
                 Assert.True(phone.Shows("activity ValreZo.Restore.ForgetPasswordActivity"), phone.Screen);
                 Assert.Contains("validation_question TextView \"" + RegisterViewModel.QuestionMother.DisplayValue + "\"", phone.Screen);

@@ -25,13 +25,7 @@ namespace ValreZo.Tests.Jobs
         /// <summary>Logs a seeded member in through the login sheet and waits for the main screen naming them.</summary>
         static void LogIn(Phone phone, string number = "0501234567", string answer = "Rex", string name = "Dana Levi")
         {
-            Assert.True(phone.Shows(Main), phone.Screen);
-            Device.Item("ListSlideMenu", 0);
-            Device.Type("editText", number);
-            Device.Tap("connect");
-            Assert.True(phone.Shows("answer CustomValidateEditText\n"), phone.Screen);
-            Device.Type("editText", answer, 1);
-            Device.Tap("connect");
+            phone.LogIn(number, answer);
             Assert.True(Device.WaitFor(() => Device.Screen().StartsWith(Main) && Device.Screen().Contains(name)), phone.Screen);
         }
 

@@ -36,13 +36,7 @@ namespace ValreZo.Tests.Jobs
         /// <summary>Dana logs in from the slide menu; the menu then offers log off.</summary>
         static void LogIn(Phone phone)
         {
-            Assert.True(phone.Shows("activity ValreZo.MainActivity"), phone.Screen);
-            Device.Item("ListSlideMenu", 0);
-            Device.Type("editText", "0501234567");
-            Device.Tap("connect");
-            Assert.True(phone.Shows("first pet"), phone.Screen);
-            Device.Type("editText", "Rex", 1);
-            Device.Tap("connect");
+            phone.LogIn();
             Assert.True(phone.Shows("\"Log off\""), phone.Screen);
         }
 
@@ -52,8 +46,7 @@ namespace ValreZo.Tests.Jobs
             phone.State.Tokens["token-dana"] = new Token { Member = "M1", Device = Device.AndroidId };
             System.IO.File.WriteAllText(Path.Combine(Device.Folder, "AccessToken.txt"), "token-dana");
             System.IO.File.WriteAllText(Path.Combine(Device.Folder, "UserDetails.txt"), "{\"FirstName\":\"Dana\",\"LastName\":\"Levi\",\"CellularNumber\":\"0501234567\",\"BiometricConfirmed\":" + (biometricConfirmed ? "true}" : "false}"));
-            Device.Reset();
-            AndroidDevice.Program.Launch(phone.Address);
+            phone.Restart();
             Assert.True(phone.Shows("activity ValreZo.MainActivity"), phone.Screen);
         }
 

@@ -32,13 +32,7 @@ namespace ValreZo.Tests.Jobs
 
         private static void LogIn(Phone phone)
         {
-            Assert.True(phone.Shows(Main), phone.Screen);
-            Device.Item("ListSlideMenu", 0);
-            Device.Type("editText", "0501234567");
-            Device.Tap("connect");
-            Assert.True(phone.Shows("answer CustomValidateEditText\n"), phone.Screen);
-            Device.Type("editText", "Rex", 1);
-            Device.Tap("connect");
+            phone.LogIn();
             Assert.True(OnMain(screen => screen.Contains("Dana Levi") && screen.Contains("\"Log off\"")), phone.Screen);
         }
 

@@ -8,6 +8,7 @@ using Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Xunit;
 
 namespace ValreZo.Tests.Start
 {
@@ -28,8 +29,6 @@ namespace ValreZo.Tests.Start
             Device.Reset();
             foreach (var file in Directory.GetFiles(Device.Folder, "*", SearchOption.AllDirectories))
                 File.Delete(file);
-            Jalnerio.aNative.Core.Http.HttpClient.CurrentAccessToken = null;
-            typeof(CustomApplication).GetField("ServicesInitialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             if (serverUp)
             {
                 Server = BrideRiaServer.Program.Create(new[] { "--urls", "http://127.0.0.1:0", "--TestBilling", "true" });
@@ -39,7 +38,7 @@ namespace ValreZo.Tests.Start
             }
             else
                 Address = "http://127.0.0.1:9";
-            AndroidDevice.Program.Launch(Address);
+            Restart();
         }
 
         public string Screen => Device.Screen();
@@ -48,9 +47,32 @@ namespace ValreZo.Tests.Start
         public void Restart()
         {
             Device.Reset();
+            NewProcess();
+            AndroidDevice.Program.Launch(Address);
+        }
+
+        /// <summary>What a new process of the app starts without: the token held in memory and the registered services.</summary>
+        public static void NewProcess()
+        {
             typeof(Jalnerio.aNative.Core.Http.HttpClient).GetField("currentAccessToken", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(CustomApplication).GetField("ServicesInitialized", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
-            AndroidDevice.Program.Launch(Address);
+        }
+
+        /// <summary>
+        /// Logs in through the slide menu's login row as a person would: the phone, then (unless answer is null) the answer to
+        /// the security question.
+        /// </summary>
+        public void LogIn(string cellular = "0501234567", string answer = "Rex")
+        {
+            Assert.True(Shows("activity ValreZo.MainActivity"), Screen);
+            Device.Item("ListSlideMenu", 0);
+            Device.Type("editText", cellular);
+            Device.Tap("connect");
+            if (answer == null)
+                return;
+            Assert.True(Shows("answer CustomValidateEditText\n"), Screen);
+            Device.Type("editText", answer, 1);
+            Device.Tap("connect");
         }
 
         /// <summary>Waits until the screen shows text; false on timeout.</summary>
