@@ -78,8 +78,13 @@ namespace ValreZo.Tests.Start
         /// <summary>Waits until the screen shows text; false on timeout.</summary>
         public bool Shows(string text, int timeoutMs = 10000) => Device.WaitFor(() => Device.Screen().Contains(text), timeoutMs);
 
+        /// <summary>
+        /// A timed alert still showing is let close by itself first: its timer hides the app's one shared alert dialog, and would
+        /// otherwise hide the next phone's.
+        /// </summary>
         public void Dispose()
         {
+            Device.WaitFor(() => !Device.Dialogs.Any(dialog => dialog.IsShowing), 6000);
             Device.Reset();
             Server?.StopAsync().Wait();
         }
