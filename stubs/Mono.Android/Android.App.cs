@@ -142,17 +142,27 @@ namespace Android.App
         internal void PerformDestroy() => OnDestroy();
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
-        public void SetContentView(int layoutResID) => Root = new LayoutRoot(this, layoutResID);
+        public void SetContentView(int layoutResID) => Root = Device.Inflate(this, layoutResID);
 
         public void SetContentView(View view) => Root = view;
 
-        public T FindViewById<T>(int id) where T : View => (Root ?? (Root = new LayoutRoot(this, 0))).FindViewById<T>(id);
+        /// <summary>Null before a content view is set, but for android:id/content, the window's content frame.</summary>
+        public T FindViewById<T>(int id) where T : View
+        {
+            if (Root == null && id == Android.Resource.Id.Content)
+                Root = new FrameLayout(this) { Id = id };
+            return Root?.FindViewById<T>(id);
+        }
 
         public View FindViewById(int id) => FindViewById<View>(id);
 
         public bool RequestWindowFeature(WindowFeatures featureId) => true;
 
-        public void OverridePendingTransition(int enterAnim, int exitAnim) { }
+        public void OverridePendingTransition(int enterAnim, int exitAnim)
+        {
+            Device.CheckResource(enterAnim, "Animation");
+            Device.CheckResource(exitAnim, "Animation");
+        }
 
         /// <summary>Leaves the back stack (on the main thread's next turn); the one beneath resumes.</summary>
         public virtual void Finish() => Device.Finish(this);
@@ -345,7 +355,7 @@ namespace Android.App
 
         public bool RequestWindowFeature(int featureId) => true;
 
-        public void SetContentView(int layoutResID) => Root = new LayoutRoot(Context, layoutResID);
+        public void SetContentView(int layoutResID) => Root = Device.Inflate(Context, layoutResID);
 
         public void SetContentView(View view) => Root = view;
 
@@ -463,6 +473,7 @@ namespace Android.App
     {
         public DatePickerDialog(Context context, int themeResId, IOnDateSetListener listener, int year, int month, int dayOfMonth) : base(context)
         {
+            Device.CheckResource(themeResId, "Style");
             var picker = FindViewById<DatePicker>(Android.Resource.Id.DatePicker);
             picker.Year = year;
             picker.Month = month;
@@ -502,7 +513,11 @@ namespace Android.App
             public Builder SetAutoCancel(bool autoCancel) => this;
             public Builder SetOngoing(bool ongoing) => this;
             public Builder SetLargeIcon(Bitmap icon) => this;
-            public Builder SetSmallIcon(int icon) => this;
+            public Builder SetSmallIcon(int icon)
+            {
+                Device.CheckResource(icon, "Drawable", "Mipmap");
+                return this;
+            }
             public Builder SetChannelId(string channelId) => this;
             public Builder SetDefaults(NotificationDefaults defaults) { notification.Defaults = defaults; return this; }
             public Notification Build() => notification;

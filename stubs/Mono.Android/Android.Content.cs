@@ -314,9 +314,18 @@ namespace Android.Content.Res
 
         public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics();
 
-        public Android.Graphics.Drawables.Drawable GetDrawable(int id) => new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        public Android.Graphics.Drawables.Drawable GetDrawable(int id)
+        {
+            Device.CheckResource(id, "Drawable", "Mipmap", "Color");
+            return new Android.Graphics.Drawables.Drawable { ResourceId = id };
+        }
 
         /// <summary>Looks the name up in the app's Resource class ("android:" names in the framework's); 0 when unknown.</summary>
         public int GetIdentifier(string name, string defType, string defPackage) => Device.Identifier(name, defType);
+
+        public class NotFoundException : Exception
+        {
+            public NotFoundException(string name) : base(name) { }
+        }
     }
 }

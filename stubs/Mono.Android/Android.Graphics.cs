@@ -149,7 +149,11 @@ namespace Android.Media
 
     public class MediaPlayer : Java.Lang.Object
     {
-        public static MediaPlayer Create(Context context, int resid) => new MediaPlayer();
+        public static MediaPlayer Create(Context context, int resid)
+        {
+            Device.OpenResource(resid, "Raw").Dispose();
+            return new MediaPlayer();
+        }
 
         public void Start() { }
 

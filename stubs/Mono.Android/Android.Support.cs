@@ -287,7 +287,7 @@ namespace Android.Support.V7.App
         public Android.Views.View CustomView { get; private set; }
         public bool IsShowing { get; private set; } = true;
 
-        public void SetCustomView(int resId) => CustomView = new LayoutRoot(context, resId);
+        public void SetCustomView(int resId) => CustomView = Device.Inflate(context, resId);
 
         public void SetCustomView(Android.Views.View view, LayoutParams layoutParams) => CustomView = view;
 

@@ -1,6 +1,6 @@
 // Stands in for Xamarin.Android's Mono.Android binding: Android.Views, Android.Views.Animations,
-// Android.Views.InputMethods and Android.Animation. Views hold their children; a child looked up by id that is not
-// there yet is made then (no layout files exist) and kept.
+// Android.Views.InputMethods and Android.Animation. Views hold their children, built from the app's layout files
+// (Device.Inflate); the system's own windows (LayoutRoot) make a view the first time it is looked up.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -107,6 +107,8 @@ namespace Android.Views
 
         public Context Context { get; internal set; }
         public int Id { get; set; }
+        /// <summary>The layout resource this view is the root of (0: none).</summary>
+        internal int LayoutId;
         public IViewParent Parent { get; internal set; }
         public virtual ViewStates Visibility { get; set; }
         public virtual bool Enabled { get; set; } = true;
@@ -152,11 +154,13 @@ namespace Android.Views
 
         internal bool HasTouchListeners => Touch != null || touchListener != null;
 
+        /// <summary>The view of that id in this one's tree, null where there is none, as Android gives (a LayoutRoot, the
+        /// system's own window, makes it then).</summary>
         public T FindViewById<T>(int id) where T : View
         {
             var found = Find(id);
-            if (found is T view)
-                return view;
+            if (found is T view || !(this is LayoutRoot))
+                return (T)found;
             view = Device.MakeView<T>(Context);
             view.Id = id;
             if (found != null && found.Parent is View parent)
@@ -167,7 +171,7 @@ namespace Android.Views
             return view;
         }
 
-        public View FindViewById(int id) => Find(id) ?? FindViewById<View>(id);
+        public View FindViewById(int id) => FindViewById<View>(id);
 
         internal View Find(int id)
         {
@@ -195,12 +199,7 @@ namespace Android.Views
         /// <summary>A line of the screen as text (without the id name).</summary>
         internal virtual string Describe() => "";
 
-        public static View Inflate(Context context, int resource, ViewGroup root)
-        {
-            if (root != null)
-                return root;
-            return new Android.Views.LayoutInflater(context).Inflate(resource, null);
-        }
+        public static View Inflate(Context context, int resource, ViewGroup root) => new Android.Views.LayoutInflater(context).Inflate(resource, root);
 
         public bool CallOnClick()
         {
@@ -267,7 +266,11 @@ namespace Android.Views
 
         public void SetBackgroundDrawable(Drawable drawable) => Background = drawable;
 
-        public void SetBackgroundResource(int resid) => Background = new Drawable { ResourceId = resid };
+        public void SetBackgroundResource(int resid)
+        {
+            Device.CheckResource(resid, "Drawable", "Color", "Mipmap");
+            Background = new Drawable { ResourceId = resid };
+        }
 
         public void SetPadding(int left, int top, int right, int bottom) { }
 
@@ -398,7 +401,7 @@ namespace Android.Views
         }
     }
 
-    /// <summary>The root a layout resource gives: an empty group that makes its views when they are looked up.</summary>
+    /// <summary>The root of a window of the system's own (alert and date dialogs): an empty group that makes its views when they are looked up.</summary>
     public class LayoutRoot : ViewGroup
     {
         public LayoutRoot(Context context, int layoutId) : base(context)
@@ -424,12 +427,10 @@ namespace Android.Views
 
         public View Inflate(int resource, ViewGroup root) => Inflate(resource, root, root != null);
 
-        /// <summary>A fresh root for the layout (of the type Device.LayoutRoots names for it, if any).</summary>
+        /// <summary>The view tree of the layout file.</summary>
         public View Inflate(int resource, ViewGroup root, bool attachToRoot)
         {
-            var view = Device.LayoutRoots.TryGetValue(resource, out var type)
-                ? (View)Device.MakeView(type, context)
-                : new LayoutRoot(context, resource);
+            var view = Device.Inflate(context, resource);
             if (root == null || !attachToRoot)
                 return view;
             root.AddView(view);
@@ -454,7 +455,7 @@ namespace Android.Views
 
         public void SetBackgroundDrawable(Drawable drawable) { }
 
-        public void SetBackgroundDrawableResource(int resourceId) { }
+        public void SetBackgroundDrawableResource(int resourceId) => Device.CheckResource(resourceId, "Drawable", "Color", "Mipmap");
 
         public void SetStatusBarColor(Color color) { }
     }
@@ -510,7 +511,11 @@ namespace Android.Views.Animations
 
     public static class AnimationUtils
     {
-        public static Animation LoadAnimation(Context context, int id) => new Animation();
+        public static Animation LoadAnimation(Context context, int id)
+        {
+            Device.OpenResource(id, "Animation").Dispose();
+            return new Animation();
+        }
     }
 }
 

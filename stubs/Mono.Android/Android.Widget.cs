@@ -208,7 +208,11 @@ namespace Android.Widget
 
         public Drawable Drawable { get; private set; }
 
-        public void SetImageResource(int resId) => Drawable = resId == 0 ? null : new Drawable { ResourceId = resId };
+        public void SetImageResource(int resId)
+        {
+            Device.CheckResource(resId, "Drawable", "Mipmap", "Color");
+            Drawable = resId == 0 ? null : new Drawable { ResourceId = resId };
+        }
 
         public void SetImageDrawable(Drawable drawable) => Drawable = drawable;
 
@@ -353,11 +357,14 @@ namespace Android.Widget
     public class ArrayAdapter : BaseAdapter
     {
         readonly Context context;
+        readonly int resource;
         readonly System.Collections.IList objects;
 
+        /// <summary>Rows of the layout resource (a TextView), or plain TextViews for 0.</summary>
         public ArrayAdapter(Context context, int textViewResourceId, System.Collections.IList objects)
         {
             this.context = context;
+            resource = textViewResourceId;
             this.objects = objects;
         }
 
@@ -367,8 +374,12 @@ namespace Android.Widget
 
         public override long GetItemId(int position) => position;
 
-        public override View GetView(int position, View convertView, ViewGroup parent) =>
-            new TextView(context) { Text = objects[position]?.ToString() };
+        public override View GetView(int position, View convertView, ViewGroup parent)
+        {
+            var row = resource == 0 ? new TextView(context) : (TextView)new Android.Views.LayoutInflater(context).Inflate(resource, parent, false);
+            row.Text = objects[position]?.ToString();
+            return row;
+        }
     }
 
     public abstract class BaseExpandableListAdapter : Java.Lang.Object
@@ -519,8 +530,8 @@ namespace Android.Widget
 
         public int DisplayedChild { get; set; }
 
-        public void SetInAnimation(Context context, int resourceID) { }
-        public void SetOutAnimation(Context context, int resourceID) { }
+        public void SetInAnimation(Context context, int resourceID) => Android.Views.Animations.AnimationUtils.LoadAnimation(context, resourceID);
+        public void SetOutAnimation(Context context, int resourceID) => Android.Views.Animations.AnimationUtils.LoadAnimation(context, resourceID);
         public void ShowNext() => DisplayedChild = Count == 0 ? 0 : (DisplayedChild + 1) % Count;
         public void ShowPrevious() => DisplayedChild = Count == 0 ? 0 : (DisplayedChild + Count - 1) % Count;
 

@@ -17,7 +17,7 @@ using Android.Widget;
 
 namespace Android
 {
-    public static class Device
+    public static partial class Device
     {
         // ------------------------------------------------------------ settings
 
@@ -28,8 +28,6 @@ namespace Android
         public static string Folder { get; private set; }
         /// <summary>Where Android.Util.Log writes (nowhere while null).</summary>
         public static TextWriter LogWriter;
-        /// <summary>Root view type of a layout whose root element is a custom view (no layout files exist).</summary>
-        public static readonly Dictionary<int, Type> LayoutRoots = new Dictionary<int, Type>();
         public static readonly List<(string Name, string Phone)> Contacts = new List<(string, string)>();
         public static readonly HashSet<string> DeniedPermissions = new HashSet<string>();
         public static readonly FingerprintSensor Fingerprint = new FingerprintSensor();
@@ -203,6 +201,7 @@ namespace Android
         public static Application Launch(Assembly appAssembly, Action<Application> configure = null)
         {
             Start();
+            ReadManifest(appAssembly);
             Run(() =>
             {
                 var type = appAssembly.GetTypes().First(t => typeof(Application).IsAssignableFrom(t) && t.GetCustomAttribute<ApplicationAttribute>() != null);
@@ -380,7 +379,7 @@ namespace Android
                 service.OnDestroy();
         }
 
-        internal static Permission CheckPermission(string permission) => DeniedPermissions.Contains(permission) ? Permission.Denied : Permission.Granted;
+        internal static Permission CheckPermission(string permission) => DeniedPermissions.Contains(permission) || !Declared(permission) ? Permission.Denied : Permission.Granted;
 
         /// <summary>The device answers at once, by DeniedPermissions, as if the person chose.</summary>
         internal static void RequestPermissions(Activity activity, string[] permissions, int requestCode) =>
@@ -503,12 +502,39 @@ namespace Android
             return roots;
         }
 
+        static bool layingOut;
+
+        /// <summary>A layout pass: adapters supply their rows, then the views' ViewTreeObservers hear GlobalLayout.</summary>
+        static void LayoutPass(List<View> roots)
+        {
+            roots.ForEach(root => root.Layout());
+            if (layingOut)
+                return;
+            layingOut = true;
+            try
+            {
+                var views = new List<View>();
+                void Walk(View view)
+                {
+                    views.Add(view);
+                    foreach (var child in view.ChildViews().ToList())
+                        Walk(child);
+                }
+                roots.ForEach(Walk);
+                views.ForEach(view => view.ViewTreeObserver.RaiseGlobalLayout());
+            }
+            finally
+            {
+                layingOut = false;
+            }
+        }
+
         /// <summary>The top window (dialog or activity) as text: each view's id name, type, state and text; list rows through their adapters.</summary>
         public static string Screen() => Run(() =>
         {
             var text = new StringBuilder();
             var roots = WindowRoots();
-            roots.ForEach(root => root.Layout());
+            LayoutPass(roots);
             if (TopDialog is Dialog dialog)
                 text.AppendLine("dialog " + dialog.GetType().FullName);
             else if (pick != null)
@@ -536,6 +562,8 @@ namespace Android
                 line.Append("[" + row + "] ");
             var name = ResourceName(view.Id) ?? (view.Id == 0 ? "" : "#" + view.Id.ToString("x"));
             line.Append(name.Length > 0 ? name + " " + view.GetType().Name : view.GetType().Name);
+            if (view.LayoutId != 0)
+                line.Append(" @layout/" + FindResource(view.LayoutId, new[] { "Layout" }).Name);
             var state = view.Describe();
             if (state.Length > 0)
                 line.Append(" " + state);
@@ -567,7 +595,7 @@ namespace Android
                     Walk(child);
             }
             var roots = WindowRoots();
-            roots.ForEach(root => root.Layout());
+            LayoutPass(roots);
             roots.ForEach(Walk);
             return found;
         }

@@ -271,7 +271,7 @@ namespace ValreZo.Tests.Jobs
             Device.Tap("walletCreditCardsRelative");
             Assert.True(phone.Shows("addCreditCards"), phone.Screen);
             Device.Tap("addCreditCards");
-            Assert.True(phone.Shows("LayoutRoot pincode_dialog"), phone.Screen);
+            Assert.True(phone.Shows("@layout/pincode_dialog"), phone.Screen);
         }
 
         [Theory]

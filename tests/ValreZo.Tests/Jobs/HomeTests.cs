@@ -195,8 +195,8 @@ namespace ValreZo.Tests.Jobs
 
                     Device.Item("settingsListView", 3);
                     Device.Item("ComboBoxDialogListView", 1);
-                    Assert.True(phone.Shows("LayoutRoot SlideMenuItem_RTL"), phone.Screen);
-                    Assert.Contains("LayoutRoot sales\n", phone.Screen);
+                    Assert.True(phone.Shows("@layout/SlideMenuItem_RTL"), phone.Screen);
+                    Assert.Contains("@layout/sales\n", phone.Screen);
                     Assert.Equal(ApplicationLanguagesEnum.Hebrew, AppShell.GetCurrentLanguage());
                 }
                 finally

@@ -43,10 +43,10 @@ namespace ValreZo.Tests.Jobs
         private static void OpenWallet(Phone phone, string tab = null, string page = "walletGiftCards")
         {
             Device.Item("ListSlideMenu", 3);
-            Assert.True(OnMain(screen => screen.Contains("LayoutRoot walletGiftCards")), phone.Screen);
+            Assert.True(OnMain(screen => screen.Contains("@layout/walletGiftCards")), phone.Screen);
             if (tab != null)
                 Device.Tap(tab);
-            Assert.True(OnMain(screen => screen.Contains("LayoutRoot " + page)), phone.Screen);
+            Assert.True(OnMain(screen => screen.Contains("@layout/" + page)), phone.Screen);
         }
 
         private static string[] Values(string screen, string id) => Regex.Matches(screen, id + " TextView \"([^\"]*)\"").Select(m => m.Groups[1].Value).ToArray();
@@ -72,11 +72,11 @@ namespace ValreZo.Tests.Jobs
                 Device.Tap("walletClubPointsRelative");
                 Assert.True(phone.Shows("totalPoints TextView \"350\""), phone.Screen);
                 Device.Tap("walletSalesCouponsRelative");
-                Assert.True(phone.Shows("LayoutRoot wallet_sales_coupons"), phone.Screen);
+                Assert.True(phone.Shows("@layout/wallet_sales_coupons"), phone.Screen);
                 Device.Tap("wallet_credit_cards_current");
-                Assert.True(phone.Shows("LayoutRoot wallet_creditcards"), phone.Screen);
+                Assert.True(phone.Shows("@layout/wallet_creditcards"), phone.Screen);
                 Device.Tap("walletGiftCardsRelative");
-                Assert.True(phone.Shows("LayoutRoot walletGiftCards"), phone.Screen);
+                Assert.True(phone.Shows("@layout/walletGiftCards"), phone.Screen);
             }
         }
 
