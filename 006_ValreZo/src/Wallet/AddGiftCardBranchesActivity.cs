@@ -6,6 +6,7 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using BrideRia.Common.Services.AddGiftCard;
+using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.ViewModels.AddGiftCard;
 using BrideRia.Common.ViewModels.Wallet;
 using ValreZo.Main;
@@ -126,7 +127,14 @@ namespace ValreZo.Wallet
             SafeExecute.Action(() =>
             {
                 viewModel.RetailChain = viewModel.RetailChainsSearch.Chains[(int)e.Id];
-                AppShell.Navigate(new AddGiftCardGuiService { ViewModel = viewModel }, typeof(AddGiftCardActivity).ToString());
+                if (viewModel.isExist)
+                {
+                    AppShell.Navigate(new AddGiftCardGuiService { ViewModel = viewModel }, typeof(AddGiftCardActivity).ToString());
+                }
+                else
+                {
+                    AppShell.Navigate(new PreBuyGiftCardGuiService { ViewModel = new PreBuyGiftCardViewModel { retailChain = viewModel.RetailChain } }, typeof(PreBuyGiftCardActivity).ToString());
+                }
             });
         }
     }

@@ -172,8 +172,8 @@ namespace ValreZo.Wallet
         {
             SafeExecute.Action(() =>
             {
-                var addGiftCard = new AddGiftCardGuiService();
-                AppShell.Navigate(addGiftCard, typeof(AddGiftCardActivity).ToString());
+                var addGiftCard = new AddGiftCardsBranchesGuiService { ViewModel = new WalletGiftCardsViewModel { isExist = true } };
+                AppShell.Navigate(addGiftCard, typeof(AddGiftCardBranchesActivity).ToString());
             });
         }
         public override void SetViewModel(BaseViewModel viewModel)
