@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Android;
-using BrideRia.Common.Globals;
-using BrideRia.Common.Services.RetailChains;
 using BrideRia.Common.Services.Wallet;
 using BrideRia.Common.ViewModels.Wallet;
 using BrideRia.Models.CrosPay;
@@ -12,7 +10,6 @@ using BrideRia.Models.Payments;
 using BrideRia.Models.Wallet;
 using BrideRia.ServiceInterface.UserManagement;
 using BrideRiaServer;
-using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.Core.Models.MobileUsers.PendingBenefits;
 using ValreZo.Tests.Start;
 using ValreZo.Wallet;
@@ -81,13 +78,13 @@ namespace ValreZo.Tests.Jobs
         }
 
         [Fact]
-        public void AddGiftCard_ThroughTheChosenChain_ValidatesAndListsTheCard()
+        public void AddExistentGiftCard_ThroughTheChosenChain_ValidatesAndListsTheCard()
         {
             using (var phone = new Phone())
             {
                 LogIn(phone);
                 OpenWallet(phone);
-                Device.Tap("walletBuyGiftCard");
+                Device.Tap("walletAddGiftCard");
                 Assert.True(phone.Shows("viewAddGiftCardRowItem_TextViewName TextView \"Gardedex\""), phone.Screen);
                 Device.Type("branchesSearch", "NOR");
                 Assert.Equal(new[] { "Norvoria" }, Values(phone.Screen, "viewAddGiftCardRowItem_TextViewName"));
@@ -106,10 +103,35 @@ namespace ValreZo.Tests.Jobs
             }
         }
 
-        /// <summary>
-        /// PreBuyGiftCardActivity has no caller in the app (the chain list goes on to the add form), so the purchase starts
-        /// at its GuiService with a chain as the server lists it.
-        /// </summary>
+        /// <summary>From the menu's "Gift card purchase": unpaid (billing's default) refused, then paid once the test sets it.</summary>
+        [Fact]
+        public void BuyGiftCard_ForMe_RefusedUnpaid_ThenPaidAndInTheWallet()
+        {
+            using (var phone = new Phone())
+            {
+                LogIn(phone);
+                Device.Item("ListSlideMenu", 4);
+                Assert.True(phone.Shows("viewAddGiftCardRowItem_TextViewName TextView \"Gardedex\""), phone.Screen);
+                Device.Item("addgiftcard_srt_branches", 0);
+                Assert.True(phone.Shows("activity ValreZo.Wallet.PreBuyGiftCardActivity"), phone.Screen);
+                Device.Type("editText", "1200", 0);
+                Assert.Contains("editText EditText \"120\"", phone.Screen);
+                Device.Tap("continueButton");
+                Assert.True(phone.Shows("money TextView \"120 NIS\""), phone.Screen);
+                Device.Tap("okButton");
+                Assert.True(phone.Shows("Details11 TextView \"Transaction refused\""), phone.Screen);
+                Assert.True(phone.Shows("activity ValreZo.WebPayment.PreWebPaymantActivity"), phone.Screen);
+                Assert.Single(phone.State.GiftCards, card => card.Owner == "M1");
+
+                phone.State.ApprovalsLeft = 1;
+                Device.Tap("okButton");
+                Assert.True(phone.Shows("successText TextView \"Gift card purchase has succeeded\""), phone.Screen);
+                Device.Tap("finish");
+                Assert.True(OnMain(screen => Values(screen, "balence").Contains("120.0")), phone.Screen);
+                Assert.False(phone.State.GiftCards.Single(card => card.Owner == "M1" && card.MoneyBalance == 120).IsPendingBenefit);
+            }
+        }
+
         [Fact]
         public void BuyGiftCard_ForAFriendFromTheContacts_PaysAndLeavesAPendingGift()
         {
@@ -118,11 +140,11 @@ namespace ValreZo.Tests.Jobs
                 Device.Contacts.Add(("Noam Cohen", "052-765-4321"));
                 phone.State.ApprovalsLeft = 1;
                 LogIn(phone);
-                var chain = RetailChainsService.GetRetailChainsWithPrepaidCardsSupport(Global.ApiAddress).Result.Chains[0];
-                Device.Run(() => AppShell.Navigate(new PreBuyGiftCardGuiService { ViewModel = new PreBuyGiftCardViewModel { retailChain = chain } }, typeof(PreBuyGiftCardActivity).ToString()));
+                OpenWallet(phone);
+                Device.Tap("walletBuyGiftCard");
+                Device.Item("addgiftcard_srt_branches", 1);
                 Assert.True(phone.Shows("activity ValreZo.Wallet.PreBuyGiftCardActivity"), phone.Screen);
-                Device.Type("editText", "1200", 0);
-                Assert.Contains("editText EditText \"120\"", phone.Screen);
+                Device.Type("editText", "80", 0);
                 Device.Tap("forFriend");
                 Device.Tap("contacts");
                 Device.Item("contacts", 0);
@@ -132,14 +154,14 @@ namespace ValreZo.Tests.Jobs
                 Assert.True(phone.Shows("activity ValreZo.Wallet.BuyGiftCardBlessingActivity"), phone.Screen);
                 Device.Type("buy_gift_card_sru_Blessing_freeText", "Happy birthday");
                 Device.Tap("buy_gift_card_sru_Blessing_PurchaseButton");
-                Assert.True(phone.Shows("money TextView \"120 NIS\""), phone.Screen);
+                Assert.True(phone.Shows("money TextView \"80 NIS\""), phone.Screen);
                 Device.Tap("okButton");
                 Assert.True(phone.Shows("successText TextView \"Gift card purchase has succeeded\""), phone.Screen);
 
                 var gift = phone.State.PendingBenefits.Single();
-                Assert.Equal(("0527654321", "Noam Cohen", "Happy birthday"), (gift.Receiver.CellularNumber, gift.To, gift.FreeText));
+                Assert.Equal(("003", "0527654321", "Noam Cohen", "Happy birthday"), (gift.ChainCode, gift.Receiver.CellularNumber, gift.To, gift.FreeText));
                 Device.Tap("finish");
-                Assert.True(phone.Shows("balence TextView \"120.0\""), phone.Screen);
+                Assert.True(phone.Shows("balence TextView \"80.0\""), phone.Screen);
             }
         }
 
