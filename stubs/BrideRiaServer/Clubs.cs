@@ -43,6 +43,7 @@ namespace BrideRiaServer
 		{
 			var ms = MembershipOf(c, club.ChainCode, club.ClubCode);
 			var points = ms?.Points ?? new List<FenraLio.ServiceInterface.Points.DataContracts.PointsPerPointsTypeBalance>();
+			points.ForEach(p => p.ClubDescription = club.ClubName);
 			return new WalletClubPointsClubItem { MobileUserClub = ClubView(c, club), TotalPoints = points.Sum(p => p.TotalPoints), PointsTypeBalance = points,
 				TotalCouponEligibility = ms != null && ms.Valid ? c.S.Coupons.Where(x => x.ChainCode == club.ChainCode && x.ClubCode == club.ClubCode).Sum(x => Math.Max(1, x.EligibilityNumber)) : 0 };
 		}
