@@ -14,7 +14,6 @@ using Jalnerio.aNative.Core.Authentication.Models.AuthenticationToken;
 using Jalnerio.aNative.Core.Authentication.Models.AuthenticationUser.SecurityQuestions;
 using Jalnerio.aNative.Core.ServicesProvider;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
-using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
 using Newtonsoft.Json.Linq;
 using ValreZo.LogIn;
 using ValreZo.Tests.Core;
@@ -190,24 +189,19 @@ namespace ValreZo.Tests.Jobs
         }
 
         [Theory]
-        [InlineData("connectFacebook", true)]
-        [InlineData("connectGoogle", false)]
-        public void ExternalSignIn_LogsAKnownAccountIn_AndTakesAnUnknownOneToRegistration(string button, bool known)
+        [InlineData("account google g-4711 noam@example.com Noam Cohen g-token-4711", "connectGoogle", true)]
+        [InlineData("account facebook x-77 rina@example.com Rina Katz x-token", "connectFacebook", false)]
+        public void ExternalSignIn_LogsAKnownAccountIn_AndTakesAnUnknownOneToRegistration(string account, string button, bool known)
         {
             using (var phone = new Phone())
             {
-                Device.FacebookAccount = Device.GoogleAccount = new Device.Account { Id = "x-77", Email = "rina@example.com", GivenName = "Rina", FamilyName = "Katz", Token = "x-token" };
-                if (known)
-                {
-                    var dana = phone.State.ByCellular(Dana).User;
-                    (dana.ExternalId, dana.ExternalAccessToken, dana.ExternalProvider) = ("x-77", "x-token", ExternalProviderEnum.Facebook);
-                }
+                AndroidDevice.Program.Do(account);
                 phone.LogIn("", null);
                 Device.Tap(button);
 
                 if (known)
                 {
-                    Assert.True(phone.Shows("toolbarTitleUsername TextView \"Dana Levi\""), phone.Screen);
+                    Assert.True(phone.Shows("toolbarTitleUsername TextView \"Noam Cohen\""), phone.Screen);
                     Assert.True(HttpClient.HasTokenExists);
                     Assert.True(Device.WaitFor(() => Device.Top is MainActivity), phone.Screen);
                 }

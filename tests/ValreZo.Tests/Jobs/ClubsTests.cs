@@ -6,7 +6,6 @@ using BrideRia.Common.Services.Clubs;
 using BrideRia.Common.ViewModels.Clubs;
 using BrideRia.Models.MobileCategories;
 using BrideRia.Models.MobileUserClubs;
-using FenraLio.ServiceInterface.Points.DataContracts;
 using ValreZo.Tests.Start;
 using Xunit;
 
@@ -80,7 +79,6 @@ namespace ValreZo.Tests.Jobs
             using (var phone = new Phone())
             {
                 var membership = phone.State.Memberships.Single(m => m.MobileUserCode == "M1" && m.ChainCode == "001");
-                membership.Points.Add(new PointsPerPointsTypeBalance { PointsTypeCode = "2", PointsTypeDescription = "Stars", TotalPoints = 12.5m });
                 LogIn(phone);
                 OpenClubs(phone, all: false);
                 Assert.Equal(new[] { "Gardedex Friends", "Daldevo Club" }, Clubs(phone));
@@ -93,7 +91,7 @@ namespace ValreZo.Tests.Jobs
                 Assert.Contains("preferredSegmentText2 TextView \"Gold\"", screen);
                 Device.Tap("pointsTypeBalanceDetailButton");
                 Assert.True(phone.Shows("activity ValreZo.Clubs.ClubPointsActivity"), phone.Screen);
-                Assert.Contains("\"Stars\"", phone.Screen);
+                Assert.Contains("clubDescription TextView \"Gardedex Friends\"\n        clubFreeText TextView \"Gardedex\"\n        totalPoints TextView \"12.5\"\n        pointsTypeDescription TextView \"Stars\"", phone.Screen);
                 Device.Back();
                 Device.Tap("exercisePointButton");
                 Assert.True(phone.Shows("SfBarcode Code39 \"C-001-1\""), phone.Screen);
