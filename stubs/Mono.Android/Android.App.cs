@@ -124,7 +124,12 @@ namespace Android.App
         public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults) { }
 
         internal void PerformCreate() => OnCreate(null);
-        internal void PerformStart() => OnStart();
+        /// <summary>The activity's fragments start after it and stop with it.</summary>
+        internal void PerformStart()
+        {
+            OnStart();
+            Fragments.ForEach(fragment => fragment.PerformStart());
+        }
         internal void PerformRestart() => OnRestart();
         /// <summary>The activity's fragments resume after it and pause before it.</summary>
         internal void PerformResume()
@@ -138,7 +143,11 @@ namespace Android.App
             Fragments.ForEach(fragment => fragment.Resumed = false);
             OnPause();
         }
-        internal void PerformStop() => OnStop();
+        internal void PerformStop()
+        {
+            Fragments.ForEach(fragment => fragment.Started = false);
+            OnStop();
+        }
         internal void PerformDestroy() => OnDestroy();
         internal void PerformActivityResult(int requestCode, Result resultCode, Intent data) => OnActivityResult(requestCode, resultCode, data);
 
@@ -233,7 +242,7 @@ namespace Android.App
         public FragmentManager FragmentManager => Activity?.FragmentManager;
         public bool IsAdded => Activity != null;
         public bool IsRemoving { get; internal set; }
-        internal bool Resumed;
+        internal bool Started, Resumed;
 
         public virtual void OnCreate(Bundle savedInstanceState) { }
         public virtual View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState) => null;
@@ -252,8 +261,16 @@ namespace Android.App
             View = OnCreateView(new LayoutInflater(activity), container, null);
             if (View != null && container != null && View.Parent == null)
                 container.AddView(View);
-            OnStart();
+            PerformStart();
             PerformResume();
+        }
+
+        internal void PerformStart()
+        {
+            if (Started)
+                return;
+            Started = true;
+            OnStart();
         }
 
         internal void PerformResume()

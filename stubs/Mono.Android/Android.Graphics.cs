@@ -177,12 +177,24 @@ namespace Android.Media
 
     public class Ringtone : Java.Lang.Object
     {
-        public void Play() { }
+        readonly string uri;
+
+        internal Ringtone(string uri)
+        {
+            this.uri = uri;
+        }
+
+        /// <summary>The device keeps what it played (Device.Played) and writes it to its log.</summary>
+        public void Play()
+        {
+            Device.Played.Add(uri);
+            Device.LogWriter?.WriteLine("played " + uri);
+        }
     }
 
     public static class RingtoneManager
     {
-        public static Ringtone GetRingtone(Context context, Android.Net.Uri uri) => new Ringtone();
+        public static Ringtone GetRingtone(Context context, Android.Net.Uri uri) => new Ringtone(uri.ToString());
     }
 }
 

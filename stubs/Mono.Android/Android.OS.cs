@@ -292,9 +292,33 @@ namespace Android.Preferences
 
     public class PreferenceActivity : Android.App.Activity { }
 
+    /// <summary>Shows the preferences of an XML resource as the rows of a list (android:id/list), each by its key. A tapped
+    /// RingtonePreference opens the phone's tone picker and keeps the picked tone's URI in the default shared preferences
+    /// under its key.</summary>
     public class PreferenceFragment : Android.App.Fragment
     {
-        public void AddPreferencesFromResource(int preferencesResId) { }
+        readonly List<System.Xml.Linq.XElement> preferences = new List<System.Xml.Linq.XElement>();
+
+        static string Key(System.Xml.Linq.XElement preference) => (string)preference.Attribute(Device.AndroidXml + "key");
+
+        public void AddPreferencesFromResource(int preferencesResId)
+        {
+            using (var stream = Device.OpenResource(preferencesResId, "Xml"))
+                preferences.AddRange(System.Xml.Linq.XDocument.Load(stream).Root.Elements());
+        }
+
+        public override Android.Views.View OnCreateView(Android.Views.LayoutInflater inflater, Android.Views.ViewGroup container, Android.OS.Bundle savedInstanceState)
+        {
+            var list = new Android.Widget.ListView(Activity) { Id = Android.Resource.Id.List };
+            list.Adapter = new Android.Widget.ArrayAdapter(Activity, 0, preferences.Select(Key).ToList());
+            list.ItemClick += (sender, e) =>
+            {
+                var preference = preferences[e.Position];
+                if (preference.Name.LocalName == "RingtonePreference")
+                    Device.PickTone(Activity, uri => ((SharedPreferences)PreferenceManager.GetDefaultSharedPreferences(Activity)).PutString(Key(preference), uri));
+            };
+            return list;
+        }
     }
 }
 

@@ -14,7 +14,7 @@ namespace Android
 {
     public static partial class Device
     {
-        static readonly XNamespace AndroidXml = "http://schemas.android.com/apk/res/android";
+        internal static readonly XNamespace AndroidXml = "http://schemas.android.com/apk/res/android";
 
         /// <summary>The folder of res/ that holds each kind of Resource class that names a file.</summary>
         static readonly Dictionary<string, string> folders = new Dictionary<string, string>

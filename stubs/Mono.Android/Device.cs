@@ -29,6 +29,11 @@ namespace Android
         /// <summary>Where Android.Util.Log writes (nowhere while null).</summary>
         public static TextWriter LogWriter;
         public static readonly List<(string Name, string Phone)> Contacts = new List<(string, string)>();
+        /// <summary>The notification tones that the phone holds, as content URIs (their names are the last part).</summary>
+        public static readonly List<string> Tones = new List<string>
+        {
+            "content://media/internal/audio/media/Chime", "content://media/internal/audio/media/Bell", "content://media/internal/audio/media/Ping",
+        };
         public static readonly HashSet<string> DeniedPermissions = new HashSet<string>();
         public static readonly FingerprintSensor Fingerprint = new FingerprintSensor();
         /// <summary>The account that the Google and Facebook sign-in stand-ins answer with (none: sign-in cancelled).</summary>
@@ -77,6 +82,8 @@ namespace Android
         public static readonly List<Intent> Opened = new List<Intent>();
         /// <summary>Exceptions that reached the main thread's looper.</summary>
         public static readonly List<Exception> Crashes = new List<Exception>();
+        /// <summary>The sounds that ringtones played, in order.</summary>
+        public static readonly List<string> Played = new List<string>();
         /// <summary>Set by the scanner stand-in while it scans; the Scan action feeds it.</summary>
         public static Action<string> Scanner;
 
@@ -247,6 +254,7 @@ namespace Android
             Broadcasts.Clear();
             Opened.Clear();
             Crashes.Clear();
+            Played.Clear();
         });
 
         // ------------------------------------------------------------ activities
@@ -397,6 +405,10 @@ namespace Android
             dialog.IsShowing = false;
             return dialogs.Remove(dialog);
         }
+
+        /// <summary>The phone's tone picker: a list of its tones by name; the picked one's URI goes to picked.</summary>
+        internal static void PickTone(Context context, Action<string> picked) =>
+            new AlertDialog.Builder(context).SetItems(Tones.Select(uri => uri.Substring(uri.LastIndexOf('/') + 1)).ToArray(), (sender, e) => picked(Tones[e.Which])).Show();
 
         internal static void ShowToast(string text, int milliseconds) => toasts.Add((text, DateTime.UtcNow.AddMilliseconds(milliseconds)));
 
@@ -550,6 +562,7 @@ namespace Android
             foreach (var n in Notifications)
                 text.AppendLine($"notification {n.Key}: {n.Value}");
             Opened.Skip(Math.Max(0, Opened.Count - 3)).ToList().ForEach(i => text.AppendLine("opened " + i));
+            Played.Skip(Math.Max(0, Played.Count - 3)).ToList().ForEach(uri => text.AppendLine("played " + uri));
             return text.ToString();
         });
 

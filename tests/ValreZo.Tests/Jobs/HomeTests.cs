@@ -176,6 +176,28 @@ namespace ValreZo.Tests.Jobs
         }
 
         [Fact]
+        public void NotificationTone_PickedOnItsScreen_IsShownInTheSettings_AndPlayedForAPushedMessage()
+        {
+            AsApp(ApplicationTypeEnum.Point, phone =>
+            {
+                LogIn(phone);
+                Menu(phone, "User settings");
+                Assert.True(phone.Shows("soundNotificationMessageName TextView \"Default\""), phone.Screen);
+
+                Tap("SoundNotificationButton");
+                Device.Item("List", 0);
+                Assert.True(phone.Shows("[1] TextView \"Bell\""), phone.Screen);
+                Device.Item("List", 1);
+                Device.Back();
+                Assert.True(phone.Shows("soundNotificationMessageName TextView \"Bell\""), phone.Screen);
+
+                var dana = phone.State.Members.Single(member => member.User.CellularNumber == "0501234567");
+                Device.Push(new Dictionary<string, string> { ["message"] = phone.State.Notify(dana, "001", "001", "Gardedex", "Coats are back", null) });
+                Assert.True(phone.Shows("played content://media/internal/audio/media/Bell"), phone.Screen);
+            });
+        }
+
+        [Fact]
         public void About_OpensTheSite_SendsTheLog_AndTheOtherLanguageRestartsInTheOtherDirection()
         {
             AsApp(ApplicationTypeEnum.Point, phone =>
