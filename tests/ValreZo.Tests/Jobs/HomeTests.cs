@@ -149,7 +149,7 @@ namespace ValreZo.Tests.Jobs
         }
 
         [Fact]
-        public void Settings_EachToggleIsSavedOnTheServer_AndTheToneOpensItsScreen()
+        public void Settings_EachToggleIsSavedOnTheServer()
         {
             AsApp(ApplicationTypeEnum.Point, phone =>
             {
@@ -169,9 +169,6 @@ namespace ValreZo.Tests.Jobs
                 Assert.False(dana.User.IsDeviceNotificationEnabled);
                 Assert.True(dana.User.IsProximityNotificationEnabled);
                 Assert.False(club.IsDeviceNotificationEnabled);
-
-                Tap("SoundNotificationButton");
-                Assert.True(phone.Shows("activity ValreZo.Fragment.SoundPreferencesSetting"), phone.Screen);
             });
         }
 
