@@ -32,9 +32,10 @@ namespace Android
             new Android.Content.Res.Resources.NotFoundException("Resource ID #0x" + id.ToString("x"));
 
         /// <summary>The shipped file of a resource of one of these kinds; throws NotFoundException where the app ships none.</summary>
-        internal static Stream OpenResource(int id, params string[] kinds)
+        internal static Stream OpenResource(int id, params string[] kinds) => Open(id, FindResource(id, kinds));
+
+        static Stream Open(int id, (string Kind, string Name, Assembly Assembly) resource)
         {
-            var resource = FindResource(id, kinds);
             if (resource.Name != null && folders.TryGetValue(resource.Kind, out var folder))
             {
                 var prefix = "Resources/" + folder + "/" + resource.Name + ".";
@@ -63,18 +64,18 @@ namespace Android
                     throw NotFound(id);
             }
             else
-                OpenResource(id, kinds).Dispose();
+                Open(id, resource).Dispose();
         }
 
         /// <summary>Builds the view tree of a layout file: Android's widgets by their short names, other views by their full type
         /// names, android:id="@+id/name" through the Resource class of the layout's assembly.</summary>
         internal static View Inflate(Context context, int layoutId)
         {
-            var assembly = FindResource(layoutId, new[] { "Layout" }).Assembly;
+            var layout = FindResource(layoutId, new[] { "Layout" });
             XDocument document;
-            using (var stream = OpenResource(layoutId, "Layout"))
+            using (var stream = Open(layoutId, layout))
                 document = XDocument.Load(stream);
-            var root = Build(context, document.Root, assembly);
+            var root = Build(context, document.Root, layout.Assembly);
             root.LayoutId = layoutId;
             return root;
         }
