@@ -106,7 +106,7 @@ namespace Android.Graphics.Drawables
 
         public static Drawable CreateFromPath(string pathName) => new Drawable();
 
-        public override string ToString() => Device.ResourceName(ResourceId) ?? GetType().Name;
+        public override string ToString() => Device.ResourceName(ResourceId, "Drawable", "Mipmap", "Color") ?? GetType().Name;
     }
 
     public class ColorDrawable : Drawable

@@ -411,7 +411,7 @@ namespace Android.Views
 
         public int LayoutId { get; }
 
-        internal override string Describe() => Device.ResourceName(LayoutId) ?? "";
+        internal override string Describe() => Device.ResourceName(LayoutId, "Layout") ?? "";
     }
 
     public class LayoutInflater : Java.Lang.Object

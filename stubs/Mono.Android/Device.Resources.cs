@@ -68,7 +68,7 @@ namespace Android
         }
 
         /// <summary>Builds the view tree of a layout file: Android's widgets by their short names, other views by their full type
-        /// names, android:id="@+id/name" through the Resource class of the layout's assembly.</summary>
+        /// names, android:id="@+id/name" through the Resource class of the layout's assembly, android:visibility as given.</summary>
         internal static View Inflate(Context context, int layoutId)
         {
             var layout = FindResource(layoutId, new[] { "Layout" });
@@ -91,6 +91,8 @@ namespace Android
                     : ResourceClasses().Where(t => t.Assembly == assembly).Concat(ResourceClasses()).SelectMany(Entries)
                         .FirstOrDefault(e => e.Kind == "Id" && e.Name == name).Value;
             }
+            if ((string)element.Attribute(AndroidXml + "visibility") is string visibility)
+                view.Visibility = Enum.Parse<ViewStates>(visibility, true);
             foreach (var child in element.Elements())
                 ((ViewGroup)view).AddView(Build(context, child, assembly));
             return view;

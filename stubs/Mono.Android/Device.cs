@@ -490,9 +490,8 @@ namespace Android
                 .Value;
         }
 
-        /// <summary>The name of a resource value (the app's name first), or null.</summary>
-        internal static string ResourceName(int value) => value == 0 ? null
-            : ResourceClasses().SelectMany(Entries).Where(e => e.Value == value).Select(e => e.Name).FirstOrDefault();
+        /// <summary>The name of a resource value among the given kinds (the app's name first), or null.</summary>
+        internal static string ResourceName(int value, params string[] kinds) => value == 0 ? null : FindResource(value, kinds).Name;
 
         static bool IdNamed(View view, string name) => view.Id != 0 &&
             ResourceClasses().SelectMany(Entries).Any(e => e.Kind == "Id" && e.Value == view.Id && e.Name == name);
@@ -573,10 +572,10 @@ namespace Android
             var line = new StringBuilder(new string(' ', depth * 2));
             if (row != null)
                 line.Append("[" + row + "] ");
-            var name = ResourceName(view.Id) ?? (view.Id == 0 ? "" : "#" + view.Id.ToString("x"));
+            var name = ResourceName(view.Id, "Id") ?? (view.Id == 0 ? "" : "#" + view.Id.ToString("x"));
             line.Append(name.Length > 0 ? name + " " + view.GetType().Name : view.GetType().Name);
             if (view.LayoutId != 0)
-                line.Append(" @layout/" + FindResource(view.LayoutId, new[] { "Layout" }).Name);
+                line.Append(" @layout/" + ResourceName(view.LayoutId, "Layout"));
             var state = view.Describe();
             if (state.Length > 0)
                 line.Append(" " + state);

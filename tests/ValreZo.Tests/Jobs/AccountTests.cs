@@ -87,6 +87,7 @@ namespace ValreZo.Tests.Jobs
                 Device.Tap("medusaModify_Ok_btn");
 
                 Assert.True(phone.Shows("Email confirmation."), phone.Screen);
+                Assert.Contains("BarcodeText EditText", phone.Screen);
                 var avi = phone.State.ByCellular("0541112222");
                 Assert.Equal("fcm-" + Device.AndroidId, avi.User.NotificationId);
                 Device.Type("BarcodeText", avi.EmailCode);

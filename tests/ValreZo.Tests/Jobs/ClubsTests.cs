@@ -91,6 +91,7 @@ namespace ValreZo.Tests.Jobs
                 Assert.Contains("preferredSegmentText2 TextView \"Gold\"", screen);
                 Device.Tap("pointsTypeBalanceDetailButton");
                 Assert.True(phone.Shows("activity ValreZo.Clubs.ClubPointsActivity"), phone.Screen);
+                Assert.Contains("clubImage ImageView image http", phone.Screen);
                 Assert.Contains("clubDescription TextView \"Gardedex Friends\"\n        clubFreeText TextView \"Gardedex\"\n        totalPoints TextView \"12.5\"\n        pointsTypeDescription TextView \"Stars\"", phone.Screen);
                 Device.Back();
                 Device.Tap("exercisePointButton");

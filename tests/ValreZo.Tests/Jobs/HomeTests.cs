@@ -254,6 +254,7 @@ namespace ValreZo.Tests.Jobs
                 Tap("OrderNowButton");
                 Assert.True(phone.Shows("branchesName TextView \"Norvoria\""), phone.Screen);
                 Assert.Contains("branchesName TextView \"Gardedex\"", phone.Screen);
+                Assert.Contains("branchesImage ImageView image http", phone.Screen);
                 Assert.DoesNotContain("Daldevo", phone.Screen);
 
                 Device.Type("chainsSearch", "VOR");

@@ -78,6 +78,7 @@ namespace ValreZo.Tests.Jobs
                 Device.Tap("messageRelative", 0);
                 Assert.True(phone.Shows("campaignHeadlineText TextView \"Up to 30% off coats\""), phone.Screen);
                 Device.Tap("layoutFlip");
+                Assert.Contains("couponImage ImageView image http", phone.Screen);
                 Device.Tap("couponInformation");
                 Assert.True(phone.Shows("couponTitle TextView \"Coat coupon\""), phone.Screen);
                 Device.Tap("back");

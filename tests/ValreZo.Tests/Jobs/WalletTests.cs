@@ -65,9 +65,11 @@ namespace ValreZo.Tests.Jobs
                 OpenWallet(phone);
                 Assert.Equal(new[] { "7290000000009", "7290000000001", "7290000000008" }, Values(phone.Screen, "cardNumber"));
                 Assert.Equal(new[] { "500.0", "150.0", "20.0" }, Values(phone.Screen, "balence"));
+                Assert.Contains("creditCardImage ImageView image http", phone.Screen);
 
                 Device.Tap("walletClubPointsRelative");
                 Assert.True(phone.Shows("totalPoints TextView \"350\""), phone.Screen);
+                Assert.Contains("clubImageLogo ImageView image http", phone.Screen);
                 Device.Tap("walletSalesCouponsRelative");
                 Assert.True(phone.Shows("@layout/wallet_sales_coupons"), phone.Screen);
                 Device.Tap("wallet_credit_cards_current");
@@ -112,6 +114,7 @@ namespace ValreZo.Tests.Jobs
                 LogIn(phone);
                 Device.Item("ListSlideMenu", 4);
                 Assert.True(phone.Shows("viewAddGiftCardRowItem_TextViewName TextView \"Gardedex\""), phone.Screen);
+                Assert.Contains("viewAddGiftCardRowItem_ImageViewLogo ImageView image http", phone.Screen);
                 Device.Item("addgiftcard_srt_branches", 0);
                 Assert.True(phone.Shows("activity ValreZo.Wallet.PreBuyGiftCardActivity"), phone.Screen);
                 Device.Type("editText", "1200", 0);
@@ -126,6 +129,7 @@ namespace ValreZo.Tests.Jobs
                 phone.State.ApprovalsLeft = 1;
                 Device.Tap("okButton");
                 Assert.True(phone.Shows("successText TextView \"Gift card purchase has succeeded\""), phone.Screen);
+                Assert.Contains("faildRelative RelativeLayout (gone)", phone.Screen);
                 Device.Tap("finish");
                 Assert.True(OnMain(screen => Values(screen, "balence").Contains("120.0")), phone.Screen);
                 Assert.False(phone.State.GiftCards.Single(card => card.Owner == "M1" && card.MoneyBalance == 120).IsPendingBenefit);
@@ -137,7 +141,7 @@ namespace ValreZo.Tests.Jobs
         {
             using (var phone = new Phone())
             {
-                Device.Contacts.Add(("Noam Cohen", "052-765-4321"));
+                AndroidDevice.Program.Do("contact Noam Cohen 052-765-4321");
                 phone.State.ApprovalsLeft = 1;
                 LogIn(phone);
                 OpenWallet(phone);
@@ -145,6 +149,7 @@ namespace ValreZo.Tests.Jobs
                 Device.Item("addgiftcard_srt_branches", 1);
                 Assert.True(phone.Shows("activity ValreZo.Wallet.PreBuyGiftCardActivity"), phone.Screen);
                 Device.Type("editText", "80", 0);
+                Assert.Contains("forFriendLayout RelativeLayout (gone)", phone.Screen);
                 Device.Tap("forFriend");
                 Device.Tap("contacts");
                 Device.Item("contacts", 0);
