@@ -365,12 +365,14 @@ namespace Cache
 
         #region Protected Methods
         /// <summary>
-        /// Runs without the instance lock, so callers must take care of concurrent access
-        /// themselves.
+        /// Takes the instance lock, like the other reads and writes of the dictionary.
         /// </summary>
         protected void RemoveCacheKey(T cacheKey)
         {
-            cache.Remove(cacheKey);   
+            lock (lockObject)
+            {
+                cache.Remove(cacheKey);
+            }
         }
         #endregion
 
