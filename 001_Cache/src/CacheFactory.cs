@@ -41,10 +41,15 @@ namespace Cache
         }
 
         /// <summary>
-        /// Always a new instance with no callbacks registered; the flag is ignored.
+        /// A new instance with no callbacks registered when the flag is set; otherwise the shared instance.
         /// </summary>
         public static T GetCache<T>(bool createNewCache) where T : ICache, new()
         {
+            if (!createNewCache)
+            {
+                return GetCache<T>();
+            }
+
             return new T();
         }
 
