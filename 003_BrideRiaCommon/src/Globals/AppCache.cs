@@ -115,7 +115,7 @@ namespace BrideRia.Common.Globals
         {
             // The member must have confirmed biometrics and the device must still support and hold
             // biometric data; any one false returns false.
-            if(AppCache.CurrentMobileUser.BiometricConfirmed && await BiometricManager.Current.BiometricSupported() && await BiometricManager.Current.BiometricDataExists())
+            if(AppCache.CurrentMobileUser?.BiometricConfirmed == true && await BiometricManager.Current.BiometricSupported() && await BiometricManager.Current.BiometricDataExists())
             {
                 return true;
             }
