@@ -39,6 +39,7 @@ namespace BrideRia.Common.Globals.Helpers
             catch (Exception ex)
             {
                 // An exception is treated as a failed removal, so the method returns false.
+                AlertDialog.Current.HideProgress();
                 AlertDialog.Current.Failed(RemoveUserAccountFromPointAppFailed.DisplayValue, 3000);
                 Log.Current.LogError(ex);
             }
