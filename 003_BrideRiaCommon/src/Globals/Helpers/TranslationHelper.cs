@@ -55,9 +55,9 @@ namespace BrideRia.Common.Globals.Helpers
 
             foreach (var kvp in merge)
             {
-                // Values are not escaped, so a double quote inside a translation breaks its field;
+                // Double quotes inside values are doubled so each field stays intact;
                 // rows follow dictionary enumeration order.
-                csvString += string.Format("\"{0}\",\"{1}\",\"{2}\"" + "\r\n", kvp.Key, kvp.Value.Hebrew, kvp.Value.English);
+                csvString += string.Format("\"{0}\",\"{1}\",\"{2}\"" + "\r\n", kvp.Key.Replace("\"", "\"\""), kvp.Value.Hebrew.Replace("\"", "\"\""), kvp.Value.English.Replace("\"", "\"\""));
             }
 
             return csvString;
