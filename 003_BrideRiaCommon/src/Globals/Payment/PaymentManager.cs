@@ -177,7 +177,7 @@ namespace BrideRia.Common.Globals.Payment
                 baseAddress = urlParts[0];
                 if (urlParts.Length > 1)
                 {
-                    foreach (var strings in urlParts[1].Split(new char[] {'&'}).Select(s => s.Split(new char[] {'='})))
+                    foreach (var strings in urlParts[1].Split(new char[] {'&'}).Select(s => s.Split(new char[] {'='}, 2)))
                         parameters.Add(strings[0], strings[1]);
                 }
             }
