@@ -36,21 +36,29 @@ namespace BrideRia.Common.Services.IdentityNumber
         public async void EditUserIdentityNumber(string userId, IdentityNumberViewModel viewModel)
         {
             OnStart();
-            var mobileUser = await MobileUserService.EditUserIdentityNumber(Globals.Global.ApiAddress, userId, viewModel.Pincode, viewModel.BiometricConfirmed);
-            AlertDialog.Current.HideProgress();
-
-            if (mobileUser != null && mobileUser.IdentityNumber.Equals(userId))
+            try
             {
-                AppCache.CurrentMobileUser = (BrideRiaUser)mobileUser;
-                AppCache.HideIdentityNumberDialog();
+                var mobileUser = await MobileUserService.EditUserIdentityNumber(Globals.Global.ApiAddress, userId, viewModel.Pincode, viewModel.BiometricConfirmed);
+                AlertDialog.Current.HideProgress();
 
-                if(viewModel.SuccessAction != null)
+                if (mobileUser != null && mobileUser.IdentityNumber.Equals(userId))
                 {
-                    viewModel.SuccessAction.Invoke();
+                    AppCache.CurrentMobileUser = (BrideRiaUser)mobileUser;
+                    AppCache.HideIdentityNumberDialog();
+
+                    if(viewModel.SuccessAction != null)
+                    {
+                        viewModel.SuccessAction.Invoke();
+                    }
                 }
+                else
+                    AlertDialog.Current.Failed(IdentityNumberViewModel.FailedMessage.DisplayValue, 3000);
             }
-            else
+            catch (Exception)
+            {
+                AlertDialog.Current.HideProgress();
                 AlertDialog.Current.Failed(IdentityNumberViewModel.FailedMessage.DisplayValue, 3000);
+            }
         }
         #endregion
     }
