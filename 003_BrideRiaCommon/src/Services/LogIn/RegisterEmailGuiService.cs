@@ -13,7 +13,7 @@ namespace BrideRia.Common.Services.LogIn
 {
     public class RegisterEmailGuiService : BaseGuiService
 	{
-		public static string EmailPattern = @"[a-zA-Z0-9._-]+@[a-z]+\.+[a-z]+";
+		public static string EmailPattern = @"^[^@\s]+@[a-zA-Z0-9-]+(\.[a-zA-Z0-9-]+)+$";
 
 		#region Properties
 
