@@ -10,6 +10,7 @@ using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
 using Jalnerio.Native.Core.ServiceInterfaces.InputDialog;
 using System;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Threading.Tasks;
 using io = Jalnerio.aNative.Core.IO;
 using BrideRia.ServiceInterface.UserManagement;
@@ -49,9 +50,22 @@ namespace BrideRia.Common.Services.LogIn
 
         public static string RandomString(int length)
         {
-            Random random = new Random();
-            return new string(Enumerable.Repeat("abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789", length)
-              .Select(s => s[random.Next(s.Length)]).ToArray()) + "aA0";
+            const string chars = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
+            var result = new char[length];
+            using (var rng = RandomNumberGenerator.Create())
+            {
+                var buffer = new byte[1];
+                int limit = 256 - (256 % chars.Length);
+                for (int i = 0; i < length;)
+                {
+                    rng.GetBytes(buffer);
+                    if (buffer[0] < limit)
+                    {
+                        result[i++] = chars[buffer[0] % chars.Length];
+                    }
+                }
+            }
+            return new string(result) + "aA0";
         }
 
         public static string RandomPassword()
