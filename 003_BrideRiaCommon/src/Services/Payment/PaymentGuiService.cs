@@ -10,14 +10,15 @@ namespace BrideRia.Common.Services.Payment
     public class PaymentGuiService : BaseGuiService
     {
         /// <summary>
-        /// The call is not awaited, so the catch only sees errors thrown before the task is
-        /// returned; the save result is ignored.
+        /// Because this is async void, callers cannot wait for it; failures and an unsaved
+        /// result are only logged.
         /// </summary>
-        public void Savej5(PaymentModel payment)
+        public async void Savej5(PaymentModel payment)
         {
             try
             {
-                PaymentService.SaveJ5(Global.ApiAddress, payment);
+                if (!await PaymentService.SaveJ5(Global.ApiAddress, payment))
+                    Log.Current.LogError(new Exception("J5 payment was not saved."));
             }
             catch (Exception e)
             {
