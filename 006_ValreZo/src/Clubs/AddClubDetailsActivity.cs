@@ -979,6 +979,7 @@ namespace ValreZo.Clubs
                 if (ChangeRequiredColorEditText(firstName, 1) 
                     && ChangeRequiredColorEditText(lastName, 2)
                     && ChangeRequiredColorEditText(userIdHint, 3)
+                    && (requiredGender || viewModel.POSCustomerCards.Count <= 4 || !viewModel.POSCustomerCards[4].RequiredField)
                     && ChangeRequiredColorEditText(phone, 5)
                     && ChangeRequiredColorEditText(cellularPhone, 6)
                     && ChangeRequiredColorEditText(address, 7)

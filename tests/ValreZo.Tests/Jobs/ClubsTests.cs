@@ -125,10 +125,12 @@ namespace ValreZo.Tests.Jobs
                 // The form's own checks: required fields (gender, city, the mailing consent) and then the regulations.
                 Device.Tap("payContinueButton");
                 Assert.Contains("toast \"Fill in the missing details\"", phone.Screen);
-                Device.Tap("genderButton");
-                Device.Item("List", 1);
                 Device.Type("editText", "Tel Aviv", 3);
                 Device.Tap("mailingPermit");
+                Device.Tap("payContinueButton");
+                Assert.DoesNotContain("Please confirm the regulations", phone.Screen);
+                Device.Tap("genderButton");
+                Device.Item("List", 1);
                 Device.Type("editText", "050123456789", 2);
                 Device.Tap("payContinueButton");
                 Assert.Contains("toast \"Please confirm the regulations terms and conditions\"", phone.Screen);
