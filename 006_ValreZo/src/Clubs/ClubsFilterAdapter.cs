@@ -113,9 +113,12 @@ namespace ValreZo.Clubs
 
 				if (viewModel.ClubCategoryViewModels[holder.position].IsShow)
 				{
-					// Rows are redrawn on every scroll, so a checked category can be appended to
-					// the summary more than once.
-					AddCategory(holder.position);
+					// Rows are redrawn on every scroll, so a checked category is appended to
+					// the summary only when it is not listed there yet.
+					if (!IsCategoryListed(viewModel.ClubCategoryViewModels[holder.position].CategoryModel.CategoryDescription))
+					{
+						AddCategory(holder.position);
+					}
 					holder.checkBox.Checked = true;
 				}
 				else
@@ -157,6 +160,18 @@ namespace ValreZo.Clubs
 					}
 				}
 			});
+		}
+
+		private bool IsCategoryListed(string description)
+		{
+			foreach (var entry in (filterResult.Text ?? "").Split(','))
+			{
+				if (entry.Trim() == (description ?? "").Trim())
+				{
+					return true;
+				}
+			}
+			return false;
 		}
 
 		public void AddCategory(int position)
