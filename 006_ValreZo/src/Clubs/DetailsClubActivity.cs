@@ -54,6 +54,7 @@ public ClubViewModel viewModel;
 		private TextView preferredSegmentText2;
 		private BottomToolBar bottomToolBar;
 		private ImageView clubColorImage;
+		private Timer campaignTimer;
 
 		protected override void OnCreate(Bundle bundle)
 		{
@@ -191,9 +192,8 @@ public ClubViewModel viewModel;
 		{
 			exercise.Text = ClubViewModel.EntitlementExecution.DisplayValue;
 			exercisePointText.Text = ClubViewModel.EntitlementsAvailable.DisplayValue;
-			// Unlike the points balance, this has no null guard, so a null wallet item throws here
-			// and SafeExecute cuts off the steps after it.
-			exercisePoint.Text = viewModel.walletClubPointsClubItem.TotalCouponEligibility.ToString("0.##");
+			// Like the points balance, a null wallet item leaves the text empty.
+			exercisePoint.Text = viewModel.walletClubPointsClubItem?.TotalCouponEligibility.ToString("0.##") ?? string.Empty;
 			exercisePointButton.Click += (sender, eventArgs) =>
 			{
 				SafeExecute.Action(async () =>
@@ -257,7 +257,7 @@ public ClubViewModel viewModel;
 				moreDetails.Text = viewModel.detailsCampaign[position];
 				// Timer callbacks run on a pool thread, so the view work is posted to the UI
 				// thread.
-				Timer timer = new Timer(obj =>
+				campaignTimer = new Timer(obj =>
 				{
                     RunOnUiThread(() =>
                     {
@@ -286,6 +286,13 @@ public ClubViewModel viewModel;
                     });
                 }, null, 0, 10000);
 			}
+		}
+
+		protected override void OnDestroy()
+		{
+			campaignTimer?.Dispose();
+			campaignTimer = null;
+			base.OnDestroy();
 		}
 
 		private void CertificationsOnClick(object sender, EventArgs eventArgs)
