@@ -141,6 +141,7 @@ namespace ValreZo.Fragment
             public ToggleButton switcher;
             public ImageView image;
             public int position;
+            public int group;
         }
         UserSettingViewModel viewModel;
         UserSettingGuiService guiService;
@@ -278,9 +279,10 @@ namespace ValreZo.Fragment
 
             SafeExecute.Action(() =>
             {
-                // Child rows store only the child index; the group is taken from the groupPosition
-                // captured when the handler was first attached.
+                // Child rows store the child index and group on every bind; the click handler
+                // reads both at click time.
                 holder.position = childPosition;
+                holder.group = groupPosition;
                 ItemSetting Item;
                 if (groupPosition == GROUP_MESSAGE_SETTINGS)
                 {
@@ -304,13 +306,12 @@ namespace ValreZo.Fragment
 
                 if (!holder.switcher.HasOnClickListeners)
                 {
-                    // This handler keeps the groupPosition of the first bind, while
-                    // holder.position follows later binds. A row reused from a different group
-                    // would then write into the other group's list.
+                    // This handler reads holder.group and holder.position, which follow later
+                    // binds, so a row reused from a different group writes into its current list.
                     holder.switcher.Click += (o, e) =>
                     {
                         int position = holder.position;
-                        if (groupPosition == GROUP_MESSAGE_SETTINGS)
+                        if (holder.group == GROUP_MESSAGE_SETTINGS)
                         {
                             if (holder.switcher.Checked)
                                 viewModel.RetailChainsUserSettingList[position].MessageEnabled = true;
