@@ -720,16 +720,19 @@ namespace ValreZo.Fragment
             }
 
             // Loading waits for layout because Image.Width is 0 before measurement. Resize(width,
-            // 0) lets Picasso keep the aspect ratio. A handler is added on every bind and is never
-            // removed, so a recycled holder reloads using the ImagePath current at the time of
-            // layout.
-            itemHolder.Frame.ViewTreeObserver.GlobalLayout += (e, i) =>
+            // 0) lets Picasso keep the aspect ratio. A handler is added once per holder, so a
+            // recycled holder reloads using the ImagePath current at the time of layout.
+            if (!itemHolder.IsLayoutHandlerSet)
             {
-                if (!string.IsNullOrEmpty(itemHolder.ImagePath))
+                itemHolder.IsLayoutHandlerSet = true;
+                itemHolder.Frame.ViewTreeObserver.GlobalLayout += (e, i) =>
                 {
-                    Picasso.With(context).Load(itemHolder.ImagePath).Resize(itemHolder.Image.Width, 0).Into(itemHolder.Image);
-                }
-            };
+                    if (!string.IsNullOrEmpty(itemHolder.ImagePath))
+                    {
+                        Picasso.With(context).Load(itemHolder.ImagePath).Resize(itemHolder.Image.Width, 0).Into(itemHolder.Image);
+                    }
+                };
+            }
         }
 
         public override int ItemCount
@@ -749,6 +752,7 @@ namespace ValreZo.Fragment
         {
             public int Position { get; set; }
             public string ImagePath { get; set; }
+            public bool IsLayoutHandlerSet { get; set; }
             public ImageView Image { get; private set; }
             public ImageView TitleCaptionImage { get; private set; }
             public TextView Caption { get; private set; }
