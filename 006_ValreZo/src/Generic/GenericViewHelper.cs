@@ -225,8 +225,8 @@ namespace ValreZo.Generic
             {
                 case GenericSizeType.Dp:
                     {
-                        // A Dp size is divided by density, so 100 at a density of 2.0 becomes 50.
-                        value = ConvertPixelsToDp(size.Value);
+                        // A Dp size is multiplied by density, so 100 at a density of 2.0 becomes 200.
+                        value = ConvertDpToPixels(size.Value);
                     }
                     break;
                 case GenericSizeType.Percent:
@@ -449,8 +449,8 @@ namespace ValreZo.Generic
         /// </summary>
         public static int ConvertPercentToDp(GenericSize size)
         {
-            // When an action bar exists but has no custom view, this throws.
-            int actionbarSize = ((Android.App.Activity)AppShell.Current.GetCurrrentView()).ActionBar != null ? ((Android.App.Activity)AppShell.Current.GetCurrrentView()).ActionBar.CustomView.Height : 0;
+            // When there is no action bar or it has no custom view, its size counts as zero.
+            int actionbarSize = ((Android.App.Activity)AppShell.Current.GetCurrrentView()).ActionBar?.CustomView?.Height ?? 0;
             int maxValue = size.Type == GenericSizeType.Percent 
                 ? GetDisplayMetrics().HeightPixels - actionbarSize: GetDisplayMetrics().WidthPixels;
             float referenceToPixel = maxValue / 100f;
