@@ -103,9 +103,9 @@ namespace ValreZo.IdentityNumber
                 userId.editText.Hint = IdentityNumberViewModel.Hint.DisplayValue; 
                 userId.SetType(CustomValidateEditText.TypeText.UserId); 
                 userId.required = true;
-                // The Done key submits without checking for a pincode first, unlike the save
+                // The Done key follows the same path as the save
                 // button.
-                userId.SetDoneAction(() => {(new IdentityNumberGuiService()).EditUserIdentityNumber(userId.editText.Text, viewModel); });
+                userId.SetDoneAction(() => { saveButton.PerformClick(); });
             });
         }
 
