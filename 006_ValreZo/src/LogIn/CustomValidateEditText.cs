@@ -338,11 +338,11 @@ namespace ValreZo.LogIn
 
 		/// <summary>
 		/// This compares against maxLenght, not the filter length. With maxLenght at its default of
-		/// -1, this never returns true.
+		/// -1, it compares against the default password length of 4.
 		/// </summary>
 		public bool ValidatePassword()
 		{
-			if (editText.Text.Length == maxLenght)
+			if (editText.Text.Length == (maxLenght == -1 ? 4 : maxLenght))
 			{
 				return true;
 			}
