@@ -329,11 +329,8 @@ namespace ValreZo.LogIn
         {
             SafeExecute.Action(() =>
             {
-                // Non-short-circuit & runs every Validate() so each field shows its own error; a
-                // checked fingerprint box lets the save go ahead even when a field fails
-                // validation.
-                if ((firstName.Validate() & lastName.Validate() & mobilePhone.Validate() & email.Validate() & city.Validate())
-                     || biometricConfirmCheckBox.Checked)
+                // Non-short-circuit & runs every Validate() so each field shows its own error.
+                if (firstName.Validate() & lastName.Validate() & mobilePhone.Validate() & email.Validate() & city.Validate())
                 {
                     // A changed phone or email must be confirmed first; on confirm,
                     // ContinueEditUser builds the request instead of this branch. Equals throws if

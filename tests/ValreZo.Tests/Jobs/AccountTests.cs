@@ -308,6 +308,22 @@ namespace ValreZo.Tests.Jobs
             }
         }
 
+        [Fact]
+        public void EditProfile_WithTheFingerprintChecked_StillRefusesAnEmptyName()
+        {
+            using (var phone = SignedIn(point: true))
+            {
+                OpenProfile(phone);
+                Device.Type("editText", "", 0);
+                Device.Tap("chb_biometric_confirm");
+                Device.Tap("btn_next_step");
+
+                Assert.True(phone.Shows("activity ValreZo.LogIn.EditEmailUserActivity"), phone.Screen);
+                var dana = phone.State.ByCellular(Dana).User;
+                Assert.Equal(("Dana", false), (dana.FirstName, dana.BiometricConfirmed));
+            }
+        }
+
         /// <summary>The bar's user button, and the PIN (or a finger) it asks for.</summary>
         static void OpenProfile(Phone phone, bool finger = false)
         {
