@@ -105,9 +105,9 @@ namespace ValreZo.LogIn
 						nextElement.GetLocationInWindow(location);
 
 						// The window position is turned into scroll content coordinates by adding
-						// ScrollY. Then the element height and the viewport height are subtracted.
-						// For example, y=900, ScrollY=200, height=100 and viewport=600 gives 400.
-						int toScroll = ((location[1] + scrollview.ScrollY) - nextElement.Height) - scrollview.Height;
+						// ScrollY. Then the element height is added and the viewport height is subtracted.
+						// For example, y=900, ScrollY=200, height=100 and viewport=600 gives 600.
+						int toScroll = ((location[1] + scrollview.ScrollY) + nextElement.Height) - scrollview.Height;
 
 						scrollview.ScrollTo(0, toScroll);
 						return;
