@@ -227,15 +227,18 @@ namespace ValreZo.LogIn
 
         private void GenderDialogSelected(object sender, DialogClickEventArgs args)
         {
-            genderButton.SetBackgroundResource(Resource.Drawable.SendEmailBox);
-            // Setting the label and the view model value together keeps what the user sees in line
-            // with what ValidateGender checks.
-            genderButton.Text = GenderHelper.GenderDescriptions[args.Which];
-            // GenderDescriptions and GenderCodes are read with the same index, so the two arrays
-            // must stay in the same order and length. Otherwise the label shown and the gender
-            // stored will differ.
-            viewModel.UserGender = (GenderEnum)GenderHelper.GenderCodes[args.Which];
-            ValidateGender(genderButton);
+            SafeExecute.Action(() =>
+            {
+                genderButton.SetBackgroundResource(Resource.Drawable.SendEmailBox);
+                // Setting the label and the view model value together keeps what the user sees in line
+                // with what ValidateGender checks.
+                genderButton.Text = GenderHelper.GenderDescriptions[args.Which];
+                // GenderDescriptions and GenderCodes are read with the same index, so the two arrays
+                // must stay in the same order and length. Otherwise the label shown and the gender
+                // stored will differ.
+                viewModel.UserGender = (GenderEnum)GenderHelper.GenderCodes[args.Which];
+                ValidateGender(genderButton);
+            });
         }
 
         private void NextButtonOnClick(object sender, EventArgs eventArgs)
