@@ -325,7 +325,7 @@ namespace ValreZo.Main
         }
 
         /// <summary>
-        /// Only the hide path does anything here; calling it with true changes nothing.
+        /// Hiding clears and disables the end button; showing enables it and routes taps to EndBarButtonAction.
         /// </summary>
         public override void SetEndBarButton(bool show = true)
         {
@@ -339,11 +339,17 @@ namespace ValreZo.Main
                 if (!EndBarButton.HasOnClickListeners)
                     EndBarButton.Click += (sender, args) => { DO_NOTHING();  };          
             }
+            else
+            {
+                EndBarButton.Enabled = true;
+                EndBarButton.Click -= EndBarButtonOnClick;
+                EndBarButton.Click += EndBarButtonOnClick;
+            }
         }
 
         private void EndBarButtonOnClick(object sender, EventArgs eventArgs)
         {
-            EndBarButtonAction();
+            EndBarButtonAction?.Invoke();
         }
 
         /// <summary>
