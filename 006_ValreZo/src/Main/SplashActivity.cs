@@ -75,7 +75,8 @@ namespace ValreZo.Main
                 // The logo starts fully transparent; ConfigureAnimation fades it in.
                 JalnerioLogo.Alpha = 0;
 
-                Configure();                 
+                Configure().ContinueWith(t => Log.Error("SplashActivity", t.Exception.ToString()),
+                    TaskContinuationOptions.OnlyOnFaulted);
             });
 		}
 
