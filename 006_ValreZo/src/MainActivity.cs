@@ -85,8 +85,8 @@ namespace ValreZo
                 // The second call replaces the first; the window ends up with AdjustPan.
                 Window.SetSoftInputMode(SoftInput.AdjustPan);
 
-                // With no view model, Pager and slideMenu stay null; Refresh and BackOnClick still
-                // dereference Pager.
+                // With no view model, Pager and slideMenu stay null; Refresh still dereferences
+                // Pager.
                 if (viewModel != null)
                 {
                     Pager = AppShell.CreatePager(
@@ -165,7 +165,7 @@ namespace ValreZo
             {
                 slideMenu.SlideView.Close();
             }
-            else if (Pager.GetCurrentPage() == 0)
+            else if (Pager == null || Pager.GetCurrentPage() == 0)
             {
                 Jalnerio.aNative.Core.AlertDialog.AlertDialog.Current.ShowAlert(AppShell.CloseAppAlertMessage.DisplayValue,
                     "",
