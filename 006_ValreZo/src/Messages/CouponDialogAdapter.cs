@@ -90,14 +90,14 @@ namespace ValreZo.Messages
                 var aq = new Com.Androidquery.AQuery(convertView);
                 aq.Id(Resource.Id.couponImage).Image(coupon.CouponImage, true, true, 400, 0);
 
-                // Only the first coupon bound to a recycled row gets a click handler, and it keeps
-                // that coupon even after the row is rebound.
+                // A recycled row gets one click handler, which reads the coupon the row
+                // currently shows.
                 if (!holder.information.HasOnClickListeners)
                     holder.information.Click += (e, i) => 
                     {
                         SafeExecute.Action(() =>
                         {
-                            ShowCouponDetails(coupon);
+                            ShowCouponDetails(Campaign.CampaignCoupons[holder.position]);
                         });
                     };
 
