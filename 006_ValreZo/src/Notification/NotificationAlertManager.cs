@@ -68,8 +68,14 @@ namespace ValreZo.Notification
                         TaskCompletionSource<bool> refreshMessagesTaskCompletionSource = new TaskCompletionSource<bool>();
                         AppShell.Current.RunOnMainThread(async () =>
                         {
-                            await new MessagesGuiService().RefreshMessages(currentPage.View);
-                            refreshMessagesTaskCompletionSource.SetResult(true);
+                            try
+                            {
+                                await new MessagesGuiService().RefreshMessages(currentPage.View);
+                            }
+                            finally
+                            {
+                                refreshMessagesTaskCompletionSource.SetResult(true);
+                            }
                         });
                         await refreshMessagesTaskCompletionSource.Task;
                     }
@@ -138,9 +144,8 @@ namespace ValreZo.Notification
 
                 var notification = builder.Build();
                 manager.Notify(counter, notification);
-                // Next id is 2n+1: 0, 1, 3, 7, 15… The values stay distinct until the int
-                // overflows.
-                counter = counter + counter + 1;
+                // Next id is n+1: 0, 1, 2, 3… so each notification gets a distinct id.
+                counter = counter + 1;
             });
         }
 
