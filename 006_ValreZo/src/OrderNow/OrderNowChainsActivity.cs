@@ -197,6 +197,10 @@ namespace ValreZo.OrderNow
                         aq.Id(Resource.Id.branchesImage).Image(viewModel.RetailChainsSearch.Chains[holder.position].Logo, true, true, 300, 0);
                     }
                 }
+                else
+                {
+                    convertView.FindViewById<ImageView>(Resource.Id.branchesImage).SetImageDrawable(null);
+                }
 
                 holder.branchesName.Text = viewModel.RetailChainsSearch.Chains[holder.position].ChainName;
             });
