@@ -194,6 +194,7 @@ namespace ValreZo.Wallet
             SafeExecute.Action(() =>
             {
                 holder.position = position;
+                convertView.FindViewById<ImageView>(Resource.Id.viewAddGiftCardRowItem_ImageViewLogo).SetImageDrawable(null);
 
                 if (viewModel.RetailChainsSearch.Chains[holder.position].Logo != null)
                 {
