@@ -182,6 +182,7 @@ namespace ValreZo.Wallet
 
                 barcode.SymbologySettings = setting;
 
+                holder.couponImage.RemoveAllViews();
                 holder.couponImage.AddView(barcode);
                 // The row's barcode container is turned 90 degrees, so the code runs along the
                 // row's height.
@@ -196,71 +197,75 @@ namespace ValreZo.Wallet
                     };
                 }
 
-                if (!holder.clickRelative.HasOnClickListeners)
+                if (holder.clickHandler != null)
                 {
-                    // Tapping a row shows the barcode enlarged in a dialog, with fixed 250 px bars
-                    // and a narrow bar width of 5.
-                    holder.clickRelative.Click += (e, i) =>
-                    {
-                        SafeExecute.Action(() =>
-                        {
-                            Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(context);
-
-                            LinearLayout anotherLayout = new LinearLayout(context);
-                            LinearLayout.LayoutParams param = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
-                            anotherLayout.LayoutParameters = param;
-                            anotherLayout.SetBackgroundColor(Color.White);
-
-                            setting.BarHeight = 250;
-                            setting.NarrowBarWidth = 5;
-
-                            barcode.SymbologySettings = setting;
-
-                            barcode.Rotation = 90;
-                            // A view can have only one parent. The barcode is detached from the
-                            // row before it is added to the dialog layout.
-                            holder.couponImage.RemoveView(barcode);
-                            anotherLayout.RemoveView(barcode);
-                            anotherLayout.AddView(barcode);
-
-                            builder.SetView(anotherLayout);
-                            Dialog dialog = builder.Create();
-                            dialog.DismissEvent += (object seender, EventArgs fda) =>
-                            {
-                                // Frees the barcode from the dialog layout on dismiss, so it no
-                                // longer has a parent there.
-                                anotherLayout.RemoveView(barcode);
-                            };
-                            // On dismiss, a new small barcode is built with the same row settings
-                            // and put back into the row container.
-                            dialog.DismissEvent += (object seender, EventArgs fda) =>
-                            {
-                                SafeExecute.Action(() =>
-                                {
-                                    SfBarcode norBarcode = new SfBarcode(context);
-                                    norBarcode.Text = walletSalesCouponViewModel.Coupon.CouponCode;
-
-                                    Typeface typeface = Typeface.Create("helvetica", TypefaceStyle.Bold);
-                                    norBarcode.TextFont = typeface;
-
-                                    norBarcode.SetBackgroundColor(Color.White);
-                                    norBarcode.Symbology = BarcodeSymbolType.Code39;
-                                    norBarcode.TextSize = (int)(10 * context.Resources.DisplayMetrics.Density + 0.5f);
-
-                                    setting = new Code39Settings();
-                                    setting.BarHeight = (int)(35 * context.Resources.DisplayMetrics.Density + 0.5f);
-                                    setting.NarrowBarWidth = 1;
-
-                                    norBarcode.SymbologySettings = setting;
-
-                                    holder.couponImage.AddView(norBarcode);
-                                    holder.couponImage.Rotation = 90;
-                                });
-                            };
-                            dialog.Show();
-                        });
-                    };
+                    holder.clickRelative.Click -= holder.clickHandler;
                 }
+
+                // Tapping a row shows the barcode enlarged in a dialog, with fixed 250 px bars
+                // and a narrow bar width of 5.
+                holder.clickHandler = (e, i) =>
+                {
+                    SafeExecute.Action(() =>
+                    {
+                        Android.App.AlertDialog.Builder builder = new Android.App.AlertDialog.Builder(context);
+
+                        LinearLayout anotherLayout = new LinearLayout(context);
+                        LinearLayout.LayoutParams param = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+                        anotherLayout.LayoutParameters = param;
+                        anotherLayout.SetBackgroundColor(Color.White);
+
+                        setting = new Code39Settings();
+                        setting.BarHeight = 250;
+                        setting.NarrowBarWidth = 5;
+
+                        barcode.SymbologySettings = setting;
+
+                        barcode.Rotation = 90;
+                        // A view can have only one parent. The barcode is detached from the
+                        // row before it is added to the dialog layout.
+                        holder.couponImage.RemoveView(barcode);
+                        anotherLayout.RemoveView(barcode);
+                        anotherLayout.AddView(barcode);
+
+                        builder.SetView(anotherLayout);
+                        Dialog dialog = builder.Create();
+                        dialog.DismissEvent += (object seender, EventArgs fda) =>
+                        {
+                            // Frees the barcode from the dialog layout on dismiss, so it no
+                            // longer has a parent there.
+                            anotherLayout.RemoveView(barcode);
+                        };
+                        // On dismiss, a new small barcode is built with the same row settings
+                        // and put back into the row container.
+                        dialog.DismissEvent += (object seender, EventArgs fda) =>
+                        {
+                            SafeExecute.Action(() =>
+                            {
+                                SfBarcode norBarcode = new SfBarcode(context);
+                                norBarcode.Text = walletSalesCouponViewModel.Coupon.CouponCode;
+
+                                Typeface typeface = Typeface.Create("helvetica", TypefaceStyle.Bold);
+                                norBarcode.TextFont = typeface;
+
+                                norBarcode.SetBackgroundColor(Color.White);
+                                norBarcode.Symbology = BarcodeSymbolType.Code39;
+                                norBarcode.TextSize = (int)(10 * context.Resources.DisplayMetrics.Density + 0.5f);
+
+                                setting = new Code39Settings();
+                                setting.BarHeight = (int)(35 * context.Resources.DisplayMetrics.Density + 0.5f);
+                                setting.NarrowBarWidth = 1;
+
+                                norBarcode.SymbologySettings = setting;
+
+                                holder.couponImage.AddView(norBarcode);
+                                holder.couponImage.Rotation = 90;
+                            });
+                        };
+                        dialog.Show();
+                    });
+                };
+                holder.clickRelative.Click += holder.clickHandler;
             });
 
             return convertView;
@@ -289,6 +294,7 @@ namespace ValreZo.Wallet
             public LinearLayout couponImage;
             public TextView detailsCoupon;
             public int Position;
+            public EventHandler clickHandler;
         }
     }
 }
