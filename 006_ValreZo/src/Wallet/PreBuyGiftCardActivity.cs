@@ -342,8 +342,8 @@ namespace ValreZo.Wallet
         }
 
         /// <summary>
-        /// This filter builds the candidate by appending the inserted text to the existing text and
-        /// ignores dstart and dend. Returning an empty string rejects the input; returning null
+        /// This filter builds the candidate by replacing the dstart..dend range of the existing
+        /// text with the inserted text. Returning an empty string rejects the input; returning null
         /// accepts it unchanged.
         /// </summary>
         public class PriceFilter : Java.Lang.Object, Android.Text.IInputFilter
@@ -359,7 +359,8 @@ namespace ValreZo.Wallet
 
             public Java.Lang.ICharSequence FilterFormatted(Java.Lang.ICharSequence source, int start, int end, Android.Text.ISpanned dest, int dstart, int dend)
             {
-                string val = dest.ToString() + source.ToString();
+                string destText = dest.ToString();
+                string val = destText.Substring(0, dstart) + source.ToString().Substring(start, end - start) + destText.Substring(dend);
                 string[] vals = val.Split('.');
                 // At most one decimal point is allowed. "1.2.3" splits into 3 parts and is
                 // rejected.
@@ -381,9 +382,10 @@ namespace ValreZo.Wallet
                     return new Java.Lang.String("");
 
                 }
-                if (!val.Equals(""))
+                double parsed;
+                if (!val.Equals("") && double.TryParse(val, out parsed))
                 {
-                    if (Convert.ToDouble(val) < minValue || Convert.ToDouble(val) > maxValue)
+                    if (parsed < minValue || parsed > maxValue)
                     {
                         return new Java.Lang.String("");
                     }

@@ -317,6 +317,7 @@ namespace ValreZo.Tests.Jobs
         [InlineData("12.3", "4", true)]
         [InlineData("12.34", "5", false)]
         [InlineData("12.", ".", false)]
+        [InlineData("", ".", true)]
         public void GiftCardAmount_KeysKeepItBetween1And1000WithTwoDecimals(string typed, string key, bool accepted)
         {
             var result = new PreBuyGiftCardActivity.PriceFilter(1f, 1000f).FilterFormatted(new Java.Lang.String(key), 0, 1, new Typed(typed), typed.Length, typed.Length);
