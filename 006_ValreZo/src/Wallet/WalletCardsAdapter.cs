@@ -113,7 +113,8 @@ namespace ValreZo.Wallet
                     // card now shown in that row.
                     holder.frameWalletGiftCards.Tag = holder.position;
                     // A handler is attached only the first time this frame shows a pending
-                    // benefit. Later it stays even when the row is reused for a plain card.
+                    // benefit. It stays when the row is reused for a plain card, and a tap there
+                    // does nothing.
                     if (!holder.frameWalletGiftCards.HasOnClickListeners)
                     {
                         holder.frameWalletGiftCards.Click += async (object e, EventArgs i) =>
@@ -123,6 +124,8 @@ namespace ValreZo.Wallet
                             // editor gets the card at the stored index, not the card from the
                             // first bind.
                             card = viewModel.Cards[(int)holder.frameWalletGiftCards.Tag];
+                            if (!card.IsPendingBenefit)
+                                return;
                             currentChain = viewModel.RetailChains.Chains.Find(chain => chain.ChainCode.Equals(card.ChainCode));
                             new PendingBenefitsGuiService().EditBenefits(card, currentChain);
 
@@ -132,6 +135,7 @@ namespace ValreZo.Wallet
                 else
                 {
                     holder.GiftImage.Visibility = ViewStates.Gone;
+                    holder.frameWalletGiftCards.Tag = holder.position;
                     // A transparent foreground clears the pressed state selector left over from a
                     // pending benefit row that used this view before.
                     holder.frameWalletGiftCards.Foreground = new ColorDrawable(Android.Graphics.Color.Transparent);
