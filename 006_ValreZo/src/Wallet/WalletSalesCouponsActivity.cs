@@ -519,6 +519,7 @@ namespace ValreZo.Wallet
                 barcode.SymbologySettings = setting;
                 holder.couponImage.RemoveAllViews();
                 holder.couponImage.AddView(barcode);
+                holder.barcode = barcode;
                 // The container is turned 90 degrees, so the barcode is drawn on its side in the
                 // cell.
                 holder.couponImage.Rotation = 90;
@@ -531,9 +532,8 @@ namespace ValreZo.Wallet
                     };
                 }
 
-                // The tap handler is added only the first time a cell is created, so on a reused
-                // cell its captured barcode, holder and coupon are those of the first bind, not
-                // the current position.
+                // The tap handler is added only the first time a cell is created, so it reads the
+                // barcode and coupon of the current bind through the holder.
                 if (!holder.clickRelative.HasOnClickListeners)
                 {
                     holder.clickRelative.Click += delegate(object e, EventArgs i)
@@ -543,23 +543,26 @@ namespace ValreZo.Wallet
                             /**********************************************************
                                 * here we show an dialog with the barcode bigger
                                 * *******************************************************/
+                            var tappedBarcode = holder.barcode;
+                            var tappedCoupon = viewModel.walletSalesCouponSearchViewModels[holder.Position];
                             AlertDialog.Builder builder = new AlertDialog.Builder(context);
                             LinearLayout anotherLayout = new LinearLayout(context);
                             LinearLayout.LayoutParams param = new LinearLayout.LayoutParams(LinearLayout.LayoutParams.WrapContent, LinearLayout.LayoutParams.WrapContent);
                             anotherLayout.LayoutParameters = param;
                             anotherLayout.SetBackgroundColor(Color.White);           
-                            // The same settings object is changed in place to enlarge the barcode
-                            // for the dialog.
+                            // A new settings object enlarges the barcode for the dialog, leaving
+                            // the other cells' settings as they are.
+                            setting = new Code39Settings();
                             setting.BarHeight = 250;
                             setting.NarrowBarWidth = 5;
 
-                            barcode.SymbologySettings = setting;
-                            barcode.Rotation = 90;
+                            tappedBarcode.SymbologySettings = setting;
+                            tappedBarcode.Rotation = 90;
                             // A view can have only one parent, so the barcode must leave the cell
                             // before the dialog layout can take it.
-                            holder.couponImage.RemoveView(barcode);
-                            anotherLayout.RemoveView(barcode);
-                            anotherLayout.AddView(barcode);
+                            holder.couponImage.RemoveView(tappedBarcode);
+                            anotherLayout.RemoveView(tappedBarcode);
+                            anotherLayout.AddView(tappedBarcode);
                             builder.SetView(anotherLayout);
 
                             Dialog dialog = builder.Create();
@@ -567,7 +570,7 @@ namespace ValreZo.Wallet
                             // leaves the dialog first, then a new small one is put in the cell.
                             dialog.DismissEvent += delegate
                                 {
-                                    anotherLayout.RemoveView(barcode);
+                                    anotherLayout.RemoveView(tappedBarcode);
                                 };
 
                             dialog.DismissEvent += delegate
@@ -579,7 +582,7 @@ namespace ValreZo.Wallet
                                     *  replace with the barcode that is inside the dialog
                                     *******************************************/
                                             SfBarcode newBarcode = new SfBarcode(context);
-                                            newBarcode.Text = walletSalesCouponViewModel.Coupon.CouponCode;
+                                            newBarcode.Text = tappedCoupon.Coupon.CouponCode;
                                             newBarcode.TextFont = Typeface.Create("helvetica", TypefaceStyle.Bold);
                                             newBarcode.SetBackgroundColor(Color.White);
                                             newBarcode.Symbology = BarcodeSymbolType.Code39;
@@ -592,6 +595,7 @@ namespace ValreZo.Wallet
                                             };
                                             newBarcode.SymbologySettings = setting;
                                             holder.couponImage.AddView(newBarcode);
+                                            holder.barcode = newBarcode;
                                             holder.couponImage.Rotation = 90;
                                         });
                                 };
@@ -627,6 +631,7 @@ namespace ValreZo.Wallet
             public TextView detailsCoupon;
             public LinearLayout couponImage;
             public ImageView logoClub;
+            public SfBarcode barcode;
             public int Position;
         }
     }
