@@ -149,26 +149,28 @@ namespace ValreZo.WebPayment
             }
 
             /// <summary>
-            /// Returning true cancels every navigation inside the view, including redirects that
-            /// are not landing pages.
+            /// Returning true cancels navigation to a landing page; other links and redirects load
+            /// in the view.
             /// </summary>
             public override bool ShouldOverrideUrlLoading(WebView view, string url)
             {
+                bool isLandingPage = false;
                 SafeExecute.Action(() =>
                 {
                     string outUrl = "";
                     Dictionary<string, string> urlRes = PaymentManager.ParseUrl(url, out outUrl);
                     outUrl = outUrl.ToLower();
                     // Both sides are lower-cased, so the landing page match ignores case; any
-                    // other URL is ignored.
+                    // other URL loads normally.
                     if (outUrl.StartsWith("https://SuccessfullInitializingLandingPage".ToLower()) || outUrl.StartsWith("https://UnsuccessfullInitializingLandingPage".ToLower()))
                     {
+                        isLandingPage = true;
                         PaymentTransactionCompleteAction(PaymentManager.ParsePaymentTransactionRespons(urlRes));
                     }
 
                 });
 
-                return true;
+                return isLandingPage;
             }
         }
     }

@@ -295,7 +295,7 @@ namespace ValreZo.Tests.Jobs
         {
             WebPaymentTransactionRespons completed = null;
 
-            Assert.True(new WebPaymantActivity.WebPaymentClient(response => completed = response).ShouldOverrideUrlLoading(null, url));
+            Assert.Equal(success != null, new WebPaymantActivity.WebPaymentClient(response => completed = response).ShouldOverrideUrlLoading(null, url));
 
             Assert.Equal(success, completed?.IsSuccess);
             Assert.Equal(success == null ? null : "P1", completed?.PelecardTransactionId);
