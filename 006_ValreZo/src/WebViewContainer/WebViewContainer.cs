@@ -85,7 +85,7 @@ namespace ValreZo.WebViewContainer
                     ClearCache();
                     WebView.Settings.JavaScriptEnabled = true;
                     WebView.Settings.DomStorageEnabled = true;
-                    WebView.SetWebContentsDebuggingEnabled(true);
+                    WebView.SetWebContentsDebuggingEnabled((ApplicationInfo.Flags & ApplicationInfoFlags.Debuggable) != 0);
 
                     // A plain WebViewClient keeps link navigation inside this WebView instead of
                     // handing it to another app.
