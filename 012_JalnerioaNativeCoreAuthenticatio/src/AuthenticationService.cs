@@ -124,11 +124,11 @@ namespace Jalnerio.aNative.Core.Authentication.Models
                     // Error types are picked by exact, case-sensitive matching of the server's
                     // message text. Any change to that wording on the server side drops the result
                     // to AuthenticationError.
-                    if (oLoginErrorDTO.Error_Description.Equals("The user name or password is incorrect."))
+                    if (oLoginErrorDTO.Error_Description == "The user name or password is incorrect.")
                         oResponseDTO = new AuthenticationLoginResponseDTO(AuthenticationLoginErrorTypeEnum.UserPasswordError);
-                    else if (oLoginErrorDTO.Error_Description.Equals("User did not confirm email."))
+                    else if (oLoginErrorDTO.Error_Description == "User did not confirm email.")
                         oResponseDTO.ErrorType = AuthenticationLoginErrorTypeEnum.EmailConfirmationError;
-                    else if (oLoginErrorDTO.Error_Description.Equals("User did not confirm cellular number."))
+                    else if (oLoginErrorDTO.Error_Description == "User did not confirm cellular number.")
                         oResponseDTO.ErrorType = AuthenticationLoginErrorTypeEnum.CellularNamberConfirmationError;
                     else
                         oResponseDTO = new AuthenticationLoginResponseDTO(AuthenticationLoginErrorTypeEnum.AuthenticationError);
@@ -177,13 +177,13 @@ namespace Jalnerio.aNative.Core.Authentication.Models
                 {
                     oLoginErrorDTO = JsonConvert.DeserializeObject<AuthenticationLoginErrorDTO>(_sResponse);
 
-                    if (oLoginErrorDTO.Error_Description.Equals("The user name or password is incorrect."))
+                    if (oLoginErrorDTO.Error_Description == "The user name or password is incorrect.")
                         oResponseDTO = new AuthenticationLoginResponseDTO(AuthenticationLoginErrorTypeEnum.UserPasswordError);
-                    else if (oLoginErrorDTO.Error_Description.Equals("User did not confirm email."))
+                    else if (oLoginErrorDTO.Error_Description == "User did not confirm email.")
                         oResponseDTO.ErrorType = AuthenticationLoginErrorTypeEnum.EmailConfirmationError;
-                    else if (oLoginErrorDTO.Error_Description.Equals("User did not confirm cellular number."))
+                    else if (oLoginErrorDTO.Error_Description == "User did not confirm cellular number.")
                         oResponseDTO.ErrorType = AuthenticationLoginErrorTypeEnum.CellularNamberConfirmationError;
-                    else if (oLoginErrorDTO.Error_Description.Equals("External user is not registered"))
+                    else if (oLoginErrorDTO.Error_Description == "External user is not registered")
                         oResponseDTO = new AuthenticationLoginResponseDTO(AuthenticationLoginErrorTypeEnum.ExternalUserNotExistsError);
                     else
                         oResponseDTO = new AuthenticationLoginResponseDTO(AuthenticationLoginErrorTypeEnum.AuthenticationError);
