@@ -160,7 +160,10 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers
                         else
                         {
 
-                            bitmap = BitmapFactory.DecodeStream(new URL(ImageUrl).OpenStream());
+                            using (var input = new URL(ImageUrl).OpenStream())
+                            {
+                                bitmap = BitmapFactory.DecodeStream(input);
+                            }
 
                             // NewSize is overwritten with the fitted size, so running the same
                             // task again fits against that result instead of the original frame.
