@@ -50,6 +50,12 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.BeaconManager
         
         public override StartCommandResult OnStartCommand(Intent intent, StartCommandFlags flags, int startId)
         {
+            if (beaconManager != null)
+            {
+                beaconManager.EnteredRegion -= OnEnteredRegion;
+                beaconManager.ExitedRegion -= OnExitedRegion;
+                beaconManager.Disconnect();
+            }
             beaconManager = new EstimoteSdk.BeaconManager(Application.Context);
             // Background scanning runs for 5 seconds, then waits 25 seconds, in a 30-second cycle.
             beaconManager.SetBackgroundScanPeriod(TimeUnit.Seconds.ToMillis(5), TimeUnit.Seconds.ToMillis(25));
