@@ -210,6 +210,9 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
         {
 
             AlertDialog = new Dialog((Context)ServiceProvider.GetService<IAppShell>().GetCurrrentView());
+            // The buttons close this alert, so an alert opened over an earlier one leaves the
+            // earlier one to be answered and closed by its own buttons.
+            Dialog alert = AlertDialog;
             AlertDialog.Window.RequestFeature(WindowFeatures.NoTitle);
             AlertDialog.SetContentView(Resource.Layout.dialog_navigation_text);
             // A height of -2 is WRAP_CONTENT, so the alert grows with its text while the width
@@ -227,12 +230,11 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
             TextView titleView = AlertDialog.FindViewById<TextView>(Resource.Id.Title);
             SetTextViewParams(titleView, title, TitleTextSize, TextColor);
 
-            // This also repoints the shared DetailsProgress at the alert's text view. Later
-            // Progress, Succeeded and Failed calls that reuse a showing Dialog then write their
-            // text here.
-            DetailsProgress = AlertDialog.FindViewById<TextView>(Resource.Id.Details);
-            SetTextViewParams(DetailsProgress, subTitle, SubTitleTextSize, TextColor);
-            DetailsProgress.MovementMethod = new ScrollingMovementMethod();
+            // The alert's text view is kept local, so the shared DetailsProgress stays on the
+            // progress dialog.
+            TextView detailsView = AlertDialog.FindViewById<TextView>(Resource.Id.Details);
+            SetTextViewParams(detailsView, subTitle, SubTitleTextSize, TextColor);
+            detailsView.MovementMethod = new ScrollingMovementMethod();
 
             TextView yesView = AlertDialog.FindViewById<TextView>(Resource.Id.yes);
             TextView noView = AlertDialog.FindViewById<TextView>(Resource.Id.no);
@@ -270,7 +272,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 closeView.Visibility = ViewStates.Visible;
                 closeView.Click += delegate
                 {
-                    HideAlert();
+                    alert.Dismiss();
                 };
             }
 
@@ -292,7 +294,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     yesView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                         done();
                     };
                 }
@@ -300,7 +302,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     yesView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                     };
                 }
 
@@ -308,7 +310,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     noView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                         cancel();
                     };
                 }
@@ -316,7 +318,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     noView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                     };
                 }
             }
@@ -330,7 +332,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     OkView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                         cancel();
                     };
                 }
@@ -338,7 +340,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     OkView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                     };
                 }
             }
@@ -352,7 +354,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     OkView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                         done();
                     };
                 }
@@ -360,7 +362,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
                 {
                     OkView.Click += delegate
                     {
-                        HideAlert();
+                        alert.Dismiss();
                     };
                 }
             }
