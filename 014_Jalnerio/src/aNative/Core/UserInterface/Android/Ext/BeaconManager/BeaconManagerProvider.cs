@@ -29,7 +29,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
         /// </summary>
         private const long DEFAULT_LOG_RECORD_SAVE_PERIOD = 24 * 60 * 60 * 1000; // 24 hours
         private const long DEFAULT_SERVER_UPDATE_PERIOD = 1 * 60 * 1000; // 1 minute
-        private static long LogSaveTimeout;
+        private static long LogSaveTimeout = DEFAULT_LOG_RECORD_SAVE_PERIOD;
         private static long ServerUpdatePeriod;
 
         private EstimoteSdk.BeaconManager beaconManager;
@@ -285,7 +285,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
             foreach (var key in visitedRegions.Keys)
             {
                 visitedRegions.TryGetValue(key, out var visitedDate);
-                if (DateTime.Now.Millisecond - visitedDate.Millisecond > LogSaveTimeout)
+                if ((long)(DateTime.Now - visitedDate).TotalMilliseconds > LogSaveTimeout)
                 {
                     listToRemove.Add(key);
                 }
