@@ -219,7 +219,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices
         /// </summary>
         public void RunOnMainThread(Action action)
         {
-            var currentActivity = this.GetCurrrentView() as BaseActivity;
+            var currentActivity = BaseActivity.CurrentActivity != null ? this.GetCurrrentView() as BaseActivity : null;
             if (currentActivity != null)
             {
                 Logger.Log.Current.LogInfo("RunOnMainThread. currentActivity = " + currentActivity.GetType());
