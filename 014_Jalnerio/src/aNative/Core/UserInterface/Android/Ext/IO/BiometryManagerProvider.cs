@@ -119,7 +119,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.IO
                                                           {
                                                               // move to settings
                                                               Intent settingsIntent = new Intent("android.settings.SECURITY_SETTINGS");
-                                                              settingsIntent.SetData(global::Android.Net.Uri.Parse("package:" + context.PackageName));
+
                                                               // The settings screen is opened only if some
                                                               // activity can resolve the intent, which avoids
                                                               // ActivityNotFoundException.
