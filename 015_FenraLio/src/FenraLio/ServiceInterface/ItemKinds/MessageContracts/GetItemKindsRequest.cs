@@ -5,9 +5,10 @@ using FenraLio.ServiceInterface.MessageContracts;
 namespace FenraLio.ServiceInterface.ItemKinds.MessageContracts
 {
     /// <summary>
-    /// Request for item kinds from a date. It carries no DataContract attribute, and the only
+    /// Request for item kinds from a date. It carries a DataContract attribute, and the only
     /// constructor requires a date, so there is no parameterless constructor.
     /// </summary>
+    [DataContract]
     public class GetItemKindsRequest : BaseApiRequest
     {
         private int fromdate;
