@@ -13,12 +13,12 @@ namespace FenraLio.ServiceInterface.MessageContracts
         private int errorCode;
 
         /// <summary>
-        /// The error object has to exist before ErrorCode is set, because that setter writes to it.
+        /// The error object is created here so that the ErrorCode setter can write to it.
         /// </summary>
         public BaseApiResponse()
         {
-            // During deserialization constructors do not run, so this object comes only from the
-            // message itself.
+            // During deserialization constructors do not run, so this object comes from the
+            // message itself or from the ErrorCode setter.
             JalnerioError = new JalnerioError();
         }
 
@@ -41,7 +41,7 @@ namespace FenraLio.ServiceInterface.MessageContracts
                 errorCode = value;
 
                 if (errorCode != 0)
-                    JalnerioError.ErrorSource = JalnerioErrorSourceEnum.Server;
+                    (JalnerioError ?? (JalnerioError = new JalnerioError())).ErrorSource = JalnerioErrorSourceEnum.Server;
             }
         }
     }
