@@ -83,11 +83,11 @@ namespace FenraLio.ServiceInterface.Points.DataContracts
         /// </summary>
         public string ClubPointTypeKey
         {
-            // Plain concatenation with no separator, so club "A1" with type 23 and club "A12" with
-            // type 3 both give "A123".
+            // Club code and type id are joined with a separator that an integer id never contains,
+            // so the last separator splits the key unambiguously.
             get
             {
-                return ClubCode + PointsTypeID;
+                return ClubCode + "|" + PointsTypeID;
             }
         }
     }
