@@ -21,7 +21,7 @@ namespace WeldaNia.Common.Currencies
 
 		/// <summary>
 		/// Not a data member; only the bool and date derived from the raw values are sent, and
-		/// their empty setters ignore incoming values.
+		/// their setters convert incoming values back into the raw values.
 		/// </summary>
 		private String ParticipatingInPOSInternal { get; set; }
 
@@ -32,7 +32,7 @@ namespace WeldaNia.Common.Currencies
 			{
 				return PriorityBoolConverter.ConvertToBool(ParticipatingInPOSInternal);
 			}
-			set{}
+			set { ParticipatingInPOSInternal = PriorityBoolConverter.ConvertToString(value); }
 		}
 
 		private int ExchangeDateInternal { get; set; }
@@ -44,7 +44,7 @@ namespace WeldaNia.Common.Currencies
 			{
 				return PrioriPOSDateTime.ConvertToDateValue(ExchangeDateInternal);
 			}
-			set{}
+			set { ExchangeDateInternal = PrioriPOSDateTime.ConvertToInternalValue(value); }
 		}
 	}
 }
