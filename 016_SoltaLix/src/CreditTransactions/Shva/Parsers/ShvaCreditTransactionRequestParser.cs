@@ -222,9 +222,9 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
         protected void ParseCreditCardValidUntil(ShvaCreditTransactionRequest request, StringBuilder resultRequestParse)
         {
             string creditCardValidUntil = request.FormattedCreditCardValidUntil;
-            // Throws if the expiry was never set, because creditCardValidUntil would be null; even
-            // when masking, the expiry is required.
-            if (hideCreditCardNumber)
+            // An expiry that was never set is null and is left as it is; otherwise it is masked
+            // keeping its length.
+            if (hideCreditCardNumber && creditCardValidUntil != null)
             {
                 var creditCardValidUntilEmptyValue = new string('*', creditCardValidUntil.Length);
                 creditCardValidUntil = creditCardValidUntilEmptyValue;
@@ -393,15 +393,15 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
             string creditCardNumber = request.CreditCardNumber;
             string hiddenCreditCardNumber;
 
-            // Throws for a number shorter than 4 characters; the log always shows only the last 4
-            // digits whatever the masking flag says.
-            if (creditCardNumber != null)
+            // A number shorter than 4 characters is masked completely; the log always shows only
+            // the last 4 digits whatever the masking flag says.
+            if (creditCardNumber != null && creditCardNumber.Length >= 4)
             {
                 hiddenCreditCardNumber = new string('*', creditCardNumber.Length - 4) + creditCardNumber.Substring(creditCardNumber.Length - 4, 4);
             }
             else
             {
-                hiddenCreditCardNumber = String.Empty;
+                hiddenCreditCardNumber = creditCardNumber == null ? String.Empty : new string('*', creditCardNumber.Length);
             }
 
             if (!string.IsNullOrEmpty(creditCardNumber))
