@@ -266,7 +266,7 @@ using System.Globalization;
         public static bool DateIsInCurrentMonth(DateTime date)
         {
             bool isInSameMonth = false;
-            if (date.Month == DateTime.Now.Month)
+            if (date.Month == DateTime.Now.Month && date.Year == DateTime.Now.Year)
             {
                 isInSameMonth = true;
             }
