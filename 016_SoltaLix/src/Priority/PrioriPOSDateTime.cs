@@ -103,8 +103,8 @@ namespace SoltaLix.Priority
                                     curStringToConvert.Substring(2, 2) + "/" +
                                     "20" + curStringToConvert.Substring(4, 2);
 
-                if (DateTime.TryParseExact(dateString, DateTimeFormatInfo.CurrentInfo.ShortDatePattern,
-                                            DateTimeFormatInfo.CurrentInfo, DateTimeStyles.AssumeLocal,
+                if (DateTime.TryParseExact(dateString, "dd/MM/yyyy",
+                                            CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal,
                                             out dateTime))
                 {
                     return dateTime;
