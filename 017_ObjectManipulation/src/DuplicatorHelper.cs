@@ -29,7 +29,10 @@ namespace ObjectManipulation
             // auto-property backing fields; inherited fields are not copied here.
             foreach (var field in typeof(T).GetTypeInfo().DeclaredFields)
             {
-                field.SetValue(returnObject, field.GetValue(objectToDuplicate));
+                if (!field.IsStatic)
+                {
+                    field.SetValue(returnObject, field.GetValue(objectToDuplicate));
+                }
             }
 
             // Properties are copied after the fields, so a property setter has the final say over
@@ -65,23 +68,25 @@ namespace ObjectManipulation
 
             foreach (var field in typeof(T).GetTypeInfo().DeclaredFields)
             {
-                // Fields are matched by name only; a same-named field on K must also be assignable
-                // from T's FieldInfo, or SetValue throws.
-                if(typeof(K).GetTypeInfo().GetDeclaredField(field.Name) != null)
+                // Fields are matched by name only; a same-named field on K must also accept the
+                // type of the value read from T, or SetValue throws.
+                var targetField = typeof(K).GetTypeInfo().GetDeclaredField(field.Name);
+                if(targetField != null && !targetField.IsStatic)
                 {
-                    field.SetValue(targetObject, field.GetValue(originalObject));
+                    targetField.SetValue(targetObject, field.GetValue(originalObject));
                 }
             }
 
             foreach (var propertyInfo in typeof(T).GetRuntimeProperties())
             {
-                // The setter checked is the one on T's property, but it is invoked on the K
-                // target, so K must be T or derive from it for this call to succeed.
-                if (typeof(K).GetRuntimeProperty(propertyInfo.Name) != null && propertyInfo.SetMethod != null)
+                // The value read from T's property is written through K's property of the same
+                // name, so K need not be T or derive from it.
+                var targetProperty = typeof(K).GetRuntimeProperty(propertyInfo.Name);
+                if (targetProperty != null && targetProperty.SetMethod != null)
                 {
                     if (shouldIgnoreInDuplicateDelegate == null || !shouldIgnoreInDuplicateDelegate(propertyInfo))
                     {
-                        propertyInfo.SetValue(targetObject, propertyInfo.GetValue(originalObject, null), null);
+                        targetProperty.SetValue(targetObject, propertyInfo.GetValue(originalObject, null), null);
                     }
                 }
             }
@@ -191,9 +196,12 @@ namespace ObjectManipulation
                             {
                                 // An IMergeable list builds the combined result itself, and that
                                 // result replaces the property value. With no property, as at the
-                                // top level, currentPropertyInfo is null here.
+                                // top level, the result is not assigned back.
                                 var newValues = mergeable.MergeLists((IList) originalValue, (IList) modifierValue);
-                                currentPropertyInfo.SetValue(originalContainerObject, newValues, null);
+                                if (currentPropertyInfo != null)
+                                {
+                                    currentPropertyInfo.SetValue(originalContainerObject, newValues, null);
+                                }
                                 return;
                             }
                             foreach (var itemToMergeFrom in objectToMergeWith)
@@ -244,7 +252,10 @@ namespace ObjectManipulation
                     // alone. bool is never empty, so false still overwrites true.
                     if (OriginalValueShouldBeOverriden(modifierValue, overrideObjectToMergeToWithEmptyValuesFromObjectToMergeWith))
                     {
-                        currentPropertyInfo.SetValue(originalContainerObject, modifierValue, null);
+                        if (currentPropertyInfo != null)
+                        {
+                            currentPropertyInfo.SetValue(originalContainerObject, modifierValue, null);
+                        }
                         return;
                     }
                 }
