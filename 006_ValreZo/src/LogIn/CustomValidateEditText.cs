@@ -24,7 +24,7 @@ namespace ValreZo.LogIn
 		public enum TypeText { Email, UserId, Name, Number, NumberDecimal, PhoneNumber, Password }
 		public TypeText Type;
 
-		private string EmailPattern = "[a-zA-Z0-9._-]+@[a-z]+\\.+[a-z]+";
+		private string EmailPattern = "^[^@\\s]+@[a-zA-Z0-9-]+(\\.[a-zA-Z0-9-]+)+$";
 
 		public RelativeLayout parentRelative;
 		public RelativeLayout relative;

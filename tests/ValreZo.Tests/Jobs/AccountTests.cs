@@ -444,6 +444,8 @@ namespace ValreZo.Tests.Jobs
         [InlineData(CustomValidateEditText.TypeText.UserId, "12345678x", false)]
         [InlineData(CustomValidateEditText.TypeText.Email, "dana@example.com", true)]
         [InlineData(CustomValidateEditText.TypeText.Email, "dana@example", false)]
+        [InlineData(CustomValidateEditText.TypeText.Email, "dana@mail-2.example.co.il", true)]
+        [InlineData(CustomValidateEditText.TypeText.Email, "dana@example.com, noam@example.com", false)]
         [InlineData(CustomValidateEditText.TypeText.PhoneNumber, "0501234567", true)]
         [InlineData(CustomValidateEditText.TypeText.PhoneNumber, "050123456", false)]
         [InlineData(CustomValidateEditText.TypeText.Name, "", false)]
