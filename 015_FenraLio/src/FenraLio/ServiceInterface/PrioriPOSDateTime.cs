@@ -157,14 +157,11 @@ namespace FenraLio.ServiceInterface
             // If the string contains exactly six digits we expect a string value to be converted with DateTime.Parse to a valid date value
             if (curStringToConvert.Length == 6)
             {
-                DateTimeFormatInfo myDTFI = DateTimeFormatInfo.CurrentInfo;
                 // The digits are rebuilt as "aa/bb/20cc", so the two-digit year always lands in
                 // 2000-2099. Example: "150324" becomes "15/03/2024".
                 string dateString = curStringToConvert.Substring(0, 2) + "/" + curStringToConvert.Substring(2, 2) + "/20" + curStringToConvert.Substring(4, 2);
-                // Parsing uses the current culture's short date pattern, so the first two digits
-                // are read as day or month depending on that culture, and patterns that are not
-                // slash-separated two-digit forms fail.
-                if (DateTime.TryParseExact(dateString, myDTFI.ShortDatePattern, myDTFI, DateTimeStyles.AssumeLocal, out result) == false)
+                // Parsed as day/month/year whatever the current culture.
+                if (DateTime.TryParseExact(dateString, "dd/MM/yyyy", CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result) == false)
                 {
                     // If the conversion did not work use the actual date value
                     return DateTime.Today;
