@@ -277,7 +277,7 @@ namespace ValreZo.Clubs
 		void hideKeyboard()
 		{
 			var inputMethodManager = Activity.GetSystemService(Android.Content.Context.InputMethodService) as InputMethodManager;
-			inputMethodManager.HideSoftInputFromWindow(searchEdit.WindowToken, 0);
+			inputMethodManager.HideSoftInputFromWindow(searchEdit.WindowToken, HideSoftInputFlags.None);
 		}
 
 		void ShowKeyboard(EditText editText)
@@ -364,7 +364,7 @@ namespace ValreZo.Clubs
 				searchEdit.ClearFocus();
 
 				var inputMethodManager = Activity.GetSystemService(Android.Content.Context.InputMethodService) as InputMethodManager;
-				inputMethodManager.HideSoftInputFromWindow(searchEdit.WindowToken, 0);
+				inputMethodManager.HideSoftInputFromWindow(searchEdit.WindowToken, HideSoftInputFlags.None);
 
 				ClearAllFilters();
 				ClearSearch();

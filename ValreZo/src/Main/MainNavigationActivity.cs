@@ -116,7 +116,7 @@ namespace ValreZo.Main
             var AndroidNavLayout = AppShell.RTLDirection ? Resource.Layout.GenericMainNavigationBar : Resource.Layout.MainNavigationBar;
 
             // customize the custom title bar
-            if ((int) Build.VERSION.SdkInt < 21)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
             {
                 SupportActionBar.SetCustomView(AndroidNavLayout);
             }
@@ -364,13 +364,13 @@ namespace ValreZo.Main
                 SetEndBarButton(false);
         }
 
-        protected override void SetStartBarButton(int image = 0, System.Action action = null)
+        protected override void SetStartBarButton(int image = BACK_IMAGE, System.Action action = null)
         {
             if (!StartBarButton.HasOnClickListeners)
                 StartBarButton.Click += StartButtonOnClick;
 
-            // Zero means use the default back arrow, mirrored in right-to-left layouts.
-            if (image == 0)
+            // BACK_IMAGE means the default back arrow, mirrored in right-to-left layouts.
+            if (image == BACK_IMAGE)
             {
                 if (RTLDirection)
                 {

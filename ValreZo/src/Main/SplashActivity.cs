@@ -296,7 +296,7 @@ namespace ValreZo.Main
         private void CreateNotificationChannel()
         {
             // Android lower than 8.0 has no notification channels.
-            if ((int) Build.VERSION.SdkInt < 26)
+            if (Build.VERSION.SdkInt < BuildVersionCodes.O)
                 return;
             
             // Creating a channel that already exists has no effect, so this is safe to repeat on

@@ -122,7 +122,7 @@ namespace ValreZo.Messages
 
             TextView titleText = dialog.FindViewById<TextView>(Resource.Id.couponTitle);
 
-            Button closeButton = dialog.FindViewById<Button>(2131165525);
+            Button closeButton = dialog.FindViewById<Button>(Resource.Id.back);
 
             WebView webView = dialog.FindViewById<WebView>(Resource.Id.webView);
             // FreeText is loaded as HTML into the WebView.

@@ -285,7 +285,7 @@ namespace ValreZo.Messages
 			if (messageSearch != null)
 			{
 				var mInputMethodManager = Activity.GetSystemService(Context.InputMethodService) as Android.Views.InputMethods.InputMethodManager;
-				mInputMethodManager.HideSoftInputFromWindow(messageSearch.WindowToken, 0);
+				mInputMethodManager.HideSoftInputFromWindow(messageSearch.WindowToken, Android.Views.InputMethods.HideSoftInputFlags.None);
 			}
 
 			var anim = AnimationUtils.LoadAnimation(Android.App.Application.Context, Resource.Animation.accountrightanimation);

@@ -96,7 +96,7 @@ namespace ValreZo.Notification
                 Android.App.Notification.Builder builder = null;
 
                 // API 26 and above need a notification channel, or the notification is not shown.
-                if ((int)Android.OS.Build.VERSION.SdkInt >= 26)
+                if (Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O)
                 {
                     builder = new Android.App.Notification.Builder(context)
                       .SetContentIntent(pendingIntent)

@@ -416,7 +416,7 @@ namespace ValreZo.Sales
         void hideKeyboard()
         {
             InputMethodManager imm =  Activity.GetSystemService(Context.InputMethodService) as InputMethodManager;
-            imm.HideSoftInputFromWindow(searchEdit.WindowToken, 0);
+            imm.HideSoftInputFromWindow(searchEdit.WindowToken, HideSoftInputFlags.None);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace ValreZo.Wallet
 
                 // The start bar button goes to the gift cards wallet page instead of plain back
                 // navigation.
-                SetStartBarButton(0, backAction);
+                SetStartBarButton(BACK_IMAGE, backAction);
 
                 // The HasOnClickListeners guards keep a second handler from being attached if this
                 // setup runs again on the same views.

@@ -377,7 +377,7 @@ namespace ValreZo.Wallet
 				private void hideKeyboard()
 				{
 					InputMethodManager imm = Activity.GetSystemService(Context.InputMethodService) as InputMethodManager;
-					imm.HideSoftInputFromWindow(searchEdit.WindowToken, 0);
+					imm.HideSoftInputFromWindow(searchEdit.WindowToken, HideSoftInputFlags.None);
 				}
 
         /// <summary>

@@ -52,7 +52,7 @@ namespace ValreZo.Helpers.AndroidPermissions
             {
                 // Below API 23 permissions are granted at install time, so the action runs at
                 // once.
-                if ((int) Android.OS.Build.VERSION.SdkInt < 23)
+                if (Android.OS.Build.VERSION.SdkInt < Android.OS.BuildVersionCodes.M)
                 {
                     ActionToExecute();
                     return;

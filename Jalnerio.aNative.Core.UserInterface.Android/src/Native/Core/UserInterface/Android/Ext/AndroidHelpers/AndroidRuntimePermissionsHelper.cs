@@ -52,7 +52,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers
             {
                 // Below API 23, permissions are granted at install time, so the action runs
                 // straight away.
-                if ((int)global::Android.OS.Build.VERSION.SdkInt < 23)
+                if (global::Android.OS.Build.VERSION.SdkInt < global::Android.OS.BuildVersionCodes.M)
                 {
                     this.PermissionGrantedAction?.Invoke();
                     return;

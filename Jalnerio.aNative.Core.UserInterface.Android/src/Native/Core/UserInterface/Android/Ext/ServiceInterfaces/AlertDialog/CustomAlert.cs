@@ -215,9 +215,9 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
             Dialog alert = AlertDialog;
             AlertDialog.Window.RequestFeature(WindowFeatures.NoTitle);
             AlertDialog.SetContentView(Resource.Layout.dialog_navigation_text);
-            // A height of -2 is WRAP_CONTENT, so the alert grows with its text while the width
+            // The height wraps the content, so the alert grows with its text while the width
             // stays fixed.
-            AlertDialog.Window.SetLayout(AlertWidth, -2);
+            AlertDialog.Window.SetLayout(AlertWidth, ViewGroup.LayoutParams.WrapContent);
             AlertDialog.SetCancelable(false);
             AlertDialog.Window.SetSoftInputMode(SoftInput.StateAlwaysHidden);
 

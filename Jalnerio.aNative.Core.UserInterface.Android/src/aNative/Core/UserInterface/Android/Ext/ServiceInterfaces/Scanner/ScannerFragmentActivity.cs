@@ -108,7 +108,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scan
             m_Player = MediaPlayer.Create(this, Resource.Raw.beep);
 
             // Set scanner to fullscreen.
-            Window.SetLayout(-1, -1);
+            Window.SetLayout(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
         }
 
 
