@@ -40,7 +40,7 @@ namespace FenraLio.ServiceInterface.MessageContracts
                 // nonzero code has been set.
                 errorCode = value;
 
-                if (errorCode != 0)
+                if (errorCode != ApiErrorCodes.Ok)
                     (JalnerioError ?? (JalnerioError = new JalnerioError())).ErrorSource = JalnerioErrorSourceEnum.Server;
             }
         }

@@ -14,7 +14,7 @@ namespace FenraLio.ServiceInterface.PriorityServiceCallStatus
         /// The default instance holds a new ServiceCallStatus, whose update date is set when it is
         /// constructed.
         /// </summary>
-        public ServiceCallStatusResult() : this(0, new DataContracts.ServiceCallStatus())
+        public ServiceCallStatusResult() : this(ApiErrorCodes.Ok, new DataContracts.ServiceCallStatus())
         {
         }
 

@@ -13,7 +13,7 @@ namespace FenraLio.ServiceInterface.AlternatePickupAddresses.MessageContracts
     public class AlternatePickupAddressResponse : BaseApiResponse
     {
         public AlternatePickupAddressResponse() :
-            this(0, new List<AlternatePickupAddressDetail>())
+            this(ApiErrorCodes.Ok, new List<AlternatePickupAddressDetail>())
         {
         }
 

@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.Branches.MessageContracts
     [DataContract]
     public class BranchDetailsResponse : BaseApiResponse
     {
-        public BranchDetailsResponse() : this(0, new List<BranchDetails>()) { }
+        public BranchDetailsResponse() : this(ApiErrorCodes.Ok, new List<BranchDetails>()) { }
 
         public BranchDetailsResponse(int errorCode, List<BranchDetails> branchDetails)
         {

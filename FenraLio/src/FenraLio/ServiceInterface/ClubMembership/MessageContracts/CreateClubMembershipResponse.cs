@@ -14,7 +14,7 @@ namespace FenraLio.ServiceInterface.ClubMembership.MessageContracts
         /// The default constructor supplies an empty membership object, so ClubMembership starts as
         /// non-null.
         /// </summary>
-        public CreateClubMembershipResponse() : this(0, new WeldaNia.Common.ClubMembership.ClubMembership()) { }
+        public CreateClubMembershipResponse() : this(ApiErrorCodes.Ok, new WeldaNia.Common.ClubMembership.ClubMembership()) { }
 
         public CreateClubMembershipResponse(int errorCode, WeldaNia.Common.ClubMembership.ClubMembership clubMembership)
         {

@@ -13,7 +13,7 @@ namespace FenraLio.ServiceInterface.ContactPerson.MessageContracts
     public class GetContactPersonsResponse : BaseApiResponse
     {
         public GetContactPersonsResponse()
-            : this(0, string.Empty, null)
+            : this(ApiErrorCodes.Ok, string.Empty, null)
         {
         }
 

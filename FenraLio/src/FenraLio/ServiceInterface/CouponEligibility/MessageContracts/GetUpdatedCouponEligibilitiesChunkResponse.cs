@@ -17,7 +17,7 @@ namespace FenraLio.ServiceInterface.CouponEligibility.MessageContracts
 		/// Defaults to error code 0 with an empty list.
 		/// </summary>
 		public GetUpdatedCouponEligibilitiesChunkResponse()
-			: this(0, new List<CouponEligibilityDetails>())
+			: this(ApiErrorCodes.Ok, new List<CouponEligibilityDetails>())
 		{
 
 		}

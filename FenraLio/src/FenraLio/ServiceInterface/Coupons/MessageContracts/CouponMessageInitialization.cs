@@ -63,7 +63,7 @@ namespace FenraLio.ServiceInterface.Coupons.MessageContracts
 	public class ValidateCouponResponse : IBaseApiResponse
 	{
 		public ValidateCouponResponse()
-			: this(0)
+			: this(ApiErrorCodes.Ok)
 		{
 
 		}

@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.Currencies.MessageContracts
 	[DataContract]
 	public class GetCurrenciesResponse : BaseApiResponse
 	{
-		public GetCurrenciesResponse() : this(0, new List<Currency>())
+		public GetCurrenciesResponse() : this(ApiErrorCodes.Ok, new List<Currency>())
 		{
 		}
 

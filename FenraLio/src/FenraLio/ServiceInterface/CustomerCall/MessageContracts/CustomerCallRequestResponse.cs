@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.CustomerCall.MessageContracts
 	public class CustomerCallRequestResponse : BaseApiResponse
 	{
 		public CustomerCallRequestResponse()
-			: this(0)
+			: this(ApiErrorCodes.Ok)
 		{
 
 		}

@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.CustomerCall.MessageContracts
 		/// Defaults to error code 0 and an empty type list.
 		/// </summary>
 		public CustomerCallTypesResponse()
-			: this(0, new List<CustomerCallType>())
+			: this(ApiErrorCodes.Ok, new List<CustomerCallType>())
 		{
 
 		}

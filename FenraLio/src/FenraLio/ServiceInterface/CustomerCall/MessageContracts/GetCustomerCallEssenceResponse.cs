@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.CustomerCall.MessageContracts
 	public class GetCustomerCallEssenceResponse : BaseApiResponse
 	{
 		public GetCustomerCallEssenceResponse()
-			: this(0, string.Empty, null)
+			: this(ApiErrorCodes.Ok, string.Empty, null)
 		{
 
 		}

@@ -7,7 +7,7 @@ namespace FenraLio.ServiceInterface.CustomerCall.MessageContracts
 	public class SaveCustomerCallResponse : BaseApiResponse
 	{
 		public SaveCustomerCallResponse()
-			: this(0, string.Empty, string.Empty, string.Empty)
+			: this(ApiErrorCodes.Ok, string.Empty, string.Empty, string.Empty)
 		{
 
 		}

@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.Employees.MessageContracts
 	/// </summary>
 	public class EmployeeDetailsResponse : BaseApiResponse
 	{
-		public EmployeeDetailsResponse() : this(0, new EmployeeDetails())
+		public EmployeeDetailsResponse() : this(ApiErrorCodes.Ok, new EmployeeDetails())
 		{
 		}
 

@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.ItemColors.MessageContracts
     [DataContract]
     public class ItemColorsResponse : BaseApiResponse
     {
-        public ItemColorsResponse() : this(0, new List<ColorDetails>())
+        public ItemColorsResponse() : this(ApiErrorCodes.Ok, new List<ColorDetails>())
         {
         }
 

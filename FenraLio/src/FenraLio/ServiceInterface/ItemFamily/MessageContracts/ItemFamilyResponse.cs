@@ -11,7 +11,7 @@ namespace FenraLio.ServiceInterface.ItemFamily.MessageContracts
     [DataContract]
     public class ItemFamilyResponse : BaseApiResponse
     {
-        public ItemFamilyResponse() : this(0, new List<ItemFamilyDetails>())
+        public ItemFamilyResponse() : this(ApiErrorCodes.Ok, new List<ItemFamilyDetails>())
         {
 
         }

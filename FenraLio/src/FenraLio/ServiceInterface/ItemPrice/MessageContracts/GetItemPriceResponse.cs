@@ -15,7 +15,7 @@ namespace FenraLio.ServiceInterface.ItemPrice.MessageContracts
     {
         public GetItemPriceResponse()
         {
-            ErrorCode = 0;
+            ErrorCode = ApiErrorCodes.Ok;
             ErrorRequestedSearchValue = string.Empty;
             TransactionNumber = string.Empty;
             ItemPrices = new List<ItemPriceDetail>();

@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.ItemPrice.MessageContracts
     [DataContract]
     public class ItemPriceResponse : BaseApiResponse
     {
-        public ItemPriceResponse() : this(0)
+        public ItemPriceResponse() : this(ApiErrorCodes.Ok)
         {
         }
 

@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.ItemSales.MessageContracts
     [DataContract]
     public class ItemSalesResponse : BaseApiResponse
     {
-        public ItemSalesResponse() : this(0, new List<ItemSale>())
+        public ItemSalesResponse() : this(ApiErrorCodes.Ok, new List<ItemSale>())
         {
         }
 

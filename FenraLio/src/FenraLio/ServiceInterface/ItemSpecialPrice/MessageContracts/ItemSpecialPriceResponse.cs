@@ -14,7 +14,7 @@ namespace FenraLio.ServiceInterface.ItemSpecialPrice.MessageContracts
     [DataContract]
     public class ItemSpecialPriceResponse : BaseApiResponse
     {
-        public ItemSpecialPriceResponse() : this(0)
+        public ItemSpecialPriceResponse() : this(ApiErrorCodes.Ok)
         {
         }
 

@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.ItemSpecs.MessageContracts
     {
         public ItemSpecsResponse()
             :
-            this(errorCode: 0, itemSpecs: new List<WeldaNia.Common.ItemSpecs.ItemSpecs>())
+            this(errorCode: ApiErrorCodes.Ok, itemSpecs: new List<WeldaNia.Common.ItemSpecs.ItemSpecs>())
         {
         }
 

@@ -13,7 +13,7 @@ namespace FenraLio.ServiceInterface.ItemSpecs.MessageContracts
     [DataContract]
     public class SpecValueResponse : BaseApiResponse
     {
-        public SpecValueResponse() : this(0, new List<SpecValue>())
+        public SpecValueResponse() : this(ApiErrorCodes.Ok, new List<SpecValue>())
         {
         }
 

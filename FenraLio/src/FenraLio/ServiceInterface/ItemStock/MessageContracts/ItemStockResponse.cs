@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.ItemStock.MessageContracts
     {
         public ItemStockResponse()
             :
-            this(errorCode: 0, itemStocks: new List<ItemStockData>())
+            this(errorCode: ApiErrorCodes.Ok, itemStocks: new List<ItemStockData>())
         {
         }
 

@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.ItemUsage.MessageContracts
     {
         public ItemUsageResponse()
             :
-            this(errorCode: 0, allItemUsages: new List<DataContracts.ItemUsage>())
+            this(errorCode: ApiErrorCodes.Ok, allItemUsages: new List<DataContracts.ItemUsage>())
         {
         }
 

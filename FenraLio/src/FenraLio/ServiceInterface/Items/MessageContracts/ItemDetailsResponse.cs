@@ -13,7 +13,7 @@ namespace FenraLio.ServiceInterface.Items.MessageContracts
     [DataContract]
     public class ItemDetailsResponse : BaseApiResponse
     {
-        public ItemDetailsResponse() : this(0, new List<ItemDetails>())
+        public ItemDetailsResponse() : this(ApiErrorCodes.Ok, new List<ItemDetails>())
         {
         }
 

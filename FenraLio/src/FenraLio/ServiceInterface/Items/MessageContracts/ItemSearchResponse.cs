@@ -15,7 +15,7 @@ namespace FenraLio.ServiceInterface.Items.MessageContracts
     {
         private List<ItemSearchDetail> itemSearchDetail;
 
-        public ItemSearchResponse() : this(0)
+        public ItemSearchResponse() : this(ApiErrorCodes.Ok)
         {
         }
 

@@ -17,7 +17,7 @@ namespace FenraLio.ServiceInterface.Items.MessageContracts
         private List<ItemSearchDetail> itemSearchDetail;
 
         public ItemSearchResult()
-            : this(0)
+            : this(ApiErrorCodes.Ok)
         {
         }
 

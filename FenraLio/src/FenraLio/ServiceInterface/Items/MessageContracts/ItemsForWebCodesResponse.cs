@@ -11,7 +11,7 @@ namespace FenraLio.ServiceInterface.Items.MessageContracts
     [DataContract]
     public class ItemsForWebCodesResponse : BaseApiResponse
     {
-        public ItemsForWebCodesResponse() : this(0, new List<string>())
+        public ItemsForWebCodesResponse() : this(ApiErrorCodes.Ok, new List<string>())
         {
         }
 

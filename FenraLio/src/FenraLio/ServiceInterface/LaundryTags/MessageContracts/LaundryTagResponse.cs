@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.LaundryTags.MessageContracts
     {
         public LaundryTagResponse()
             :
-            this(errorCode: 0, laundryTags: new List<LaundryTag>())
+            this(errorCode: ApiErrorCodes.Ok, laundryTags: new List<LaundryTag>())
         {
         }
 

@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.MessageContracts
         /// Defaults to error code 0 with an empty message and customer number.
         /// </summary>
         public CreateOrUpdatePOSCustomerResponse()
-            : this(0,string.Empty, string.Empty)
+            : this(ApiErrorCodes.Ok,string.Empty, string.Empty)
         {
         }
 

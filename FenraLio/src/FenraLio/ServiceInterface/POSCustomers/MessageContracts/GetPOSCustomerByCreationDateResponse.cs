@@ -14,7 +14,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.MessageContracts
         /// Starts with an empty list, never null, when default-constructed.
         /// </summary>
         public GetPOSCustomerByCreationDateResponse()
-            :this(0, new List<POSCustomerMembershipDetails>())
+            :this(ApiErrorCodes.Ok, new List<POSCustomerMembershipDetails>())
         {
         }
 

@@ -11,7 +11,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.MessageContracts
     public class GetPOSCustomerResponse : BaseApiResponse
     {
         public GetPOSCustomerResponse()
-            :this(0, new List<POSCustomerMembershipDetails>())
+            :this(ApiErrorCodes.Ok, new List<POSCustomerMembershipDetails>())
         {
         }
 

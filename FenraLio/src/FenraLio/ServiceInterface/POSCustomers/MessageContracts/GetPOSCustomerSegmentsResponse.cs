@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.MessageContracts
         /// Defaults to error code 0 with an empty segment list, so a new response never carries
         /// null.
         /// </summary>
-        public GetPOSCustomerSegmentsResponse():this(0, new List<POSCustomerSegmentsDetails>())
+        public GetPOSCustomerSegmentsResponse():this(ApiErrorCodes.Ok, new List<POSCustomerSegmentsDetails>())
         {
         }
 

@@ -13,7 +13,7 @@ namespace FenraLio.ServiceInterface.PointOfSale.MessageContracts
         /// </summary>
         public PointOfSalesResponse()
             :
-            this(errorCode: 0, pointOfSales: new List<BasicPointOfSaleInfo>())
+            this(errorCode: ApiErrorCodes.Ok, pointOfSales: new List<BasicPointOfSaleInfo>())
         {
         }
 

@@ -39,7 +39,7 @@ namespace FenraLio.ServiceInterface.Points.MessageContracts
         /// <summary>
         /// Defaults to error code 0 and an empty list, so Points is never null after construction.
         /// </summary>
-        public GetUpdatedPointsChunkResponse() : this(0, new List<PointsPerPointsTypeDetails>())
+        public GetUpdatedPointsChunkResponse() : this(ApiErrorCodes.Ok, new List<PointsPerPointsTypeDetails>())
         {
         }
 

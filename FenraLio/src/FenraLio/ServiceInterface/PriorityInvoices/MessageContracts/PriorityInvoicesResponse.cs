@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.PriorityInvoices.MessageContracts
     [DataContract]
     public class PriorityInvoicesResponse : BaseApiResponse
     {
-        public PriorityInvoicesResponse() : this(0, new List<PriorityInvoice>())
+        public PriorityInvoicesResponse() : this(ApiErrorCodes.Ok, new List<PriorityInvoice>())
         {
         }
 

@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.PriorityInvoices.MessageContracts
     [DataContract]
     public class SpecificPriorityInvoiceResponse : BaseApiResponse
     {
-        public SpecificPriorityInvoiceResponse() : this(0, new PriorityInvoice())
+        public SpecificPriorityInvoiceResponse() : this(ApiErrorCodes.Ok, new PriorityInvoice())
         {
         }
 

@@ -10,7 +10,7 @@ namespace FenraLio.ServiceInterface.PriorityOrderStatus.MessageContracts
     [DataContract]
     public class PriorityOrderStatusResponse : BaseApiResponse
     {
-        public PriorityOrderStatusResponse() : this(0, new OrderStatus())
+        public PriorityOrderStatusResponse() : this(ApiErrorCodes.Ok, new OrderStatus())
         {
         }
 

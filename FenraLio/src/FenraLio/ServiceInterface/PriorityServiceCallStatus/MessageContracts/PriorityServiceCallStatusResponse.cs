@@ -11,7 +11,7 @@ namespace FenraLio.ServiceInterface.PriorityServiceCallStatus.MessageContracts
     [DataContract]
     public class PriorityServiceCallStatusResponse : BaseApiResponse
     {
-        public PriorityServiceCallStatusResponse() : this(0, new DataContracts.ServiceCallStatus())
+        public PriorityServiceCallStatusResponse() : this(ApiErrorCodes.Ok, new DataContracts.ServiceCallStatus())
         {
         }
 

@@ -17,7 +17,7 @@ namespace FenraLio.ServiceInterface.Relatives.MessageContracts
         /// Starts with an empty list rather than null, so callers can enumerate the result without
         /// a null check.
         /// </summary>
-        public RelativeTypeResponse() : this(0, new List<RelativeType>())
+        public RelativeTypeResponse() : this(ApiErrorCodes.Ok, new List<RelativeType>())
         {
         }
 

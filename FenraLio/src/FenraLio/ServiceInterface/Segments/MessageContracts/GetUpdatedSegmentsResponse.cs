@@ -18,7 +18,7 @@ namespace FenraLio.ServiceInterface.Segments.MessageContracts
         /// </summary>
         public GetUpdatedSegmentsResponse()
         {
-            this.ErrorCode = 0;
+            this.ErrorCode = ApiErrorCodes.Ok;
             this.SegmentsDetails = new List<SegmentDetails>();
         }
 

@@ -18,7 +18,7 @@ namespace FenraLio.ServiceInterface.SerialNumbers.MessageContracts
         /// response never carries a null SerialNumbers.
         /// </summary>
         public GetUpdatedSerialNumbersChunkResponse()
-            : this(0, new List<SerialNumber>())
+            : this(ApiErrorCodes.Ok, new List<SerialNumber>())
         {
         }
 

@@ -12,7 +12,7 @@ namespace FenraLio.ServiceInterface.Transactions.MessageContracts
   [DataContract]
   public class OpenTransactionResponse : BaseApiResponse
   {
-    public OpenTransactionResponse() : this(0, string.Empty)
+    public OpenTransactionResponse() : this(ApiErrorCodes.Ok, string.Empty)
     {}
 
     public OpenTransactionResponse(int errorCode, string temporaryTransactionNumber)

@@ -14,7 +14,7 @@ namespace FenraLio.ServiceInterface.Transactions.MessageContracts
     /// <summary>
     /// The default is error code zero and an empty transaction number.
     /// </summary>
-    public RegisterFinalOrderResponse() : this(0, string.Empty)
+    public RegisterFinalOrderResponse() : this(ApiErrorCodes.Ok, string.Empty)
     {
     }
 
