@@ -98,7 +98,7 @@ namespace ValreZo
 			{
 				title.SetTextColor(Color.LightGray);
 			}
-            ((View)bottomLine).Visibility = ViewStates.Gone;
+            bottomLine.Visibility = ViewStates.Gone;
 			return view;
 		}
 	}

@@ -362,7 +362,7 @@ namespace Android.App
             Cancelable = cancelable;
         }
 
-        protected Dialog(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : this((Context)null) { }
+        protected Dialog(IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : this(null) { }
 
         public Context Context { get; }
         public Window Window { get; } = new Window();

@@ -203,8 +203,6 @@ namespace ValreZo.About
 
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
-            // Copied into a local used by the closure below.
-            int calcPosition = position;
             SettingsRow settingsRow;
             if (convertView == null)
             {
@@ -230,7 +228,7 @@ namespace ValreZo.About
 
             SafeExecute.Action(() =>
             {
-                var item = ViewModel.Items[calcPosition];
+                var item = ViewModel.Items[position];
                 var key = item.Keys.First();
                 var value = item[key];
                 // Every item must carry an "ImagePath" entry, or the indexer throws; an empty path

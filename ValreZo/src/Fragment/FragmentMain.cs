@@ -574,8 +574,7 @@ namespace ValreZo.Fragment
             {
                 View itemView = LayoutInflater.From(parent.Context).
                             Inflate(Resource.Layout.SalesCellNew, parent, false);
-                var h = new ViewHolder(itemView);
-                return h;
+                return new ViewHolder(itemView);
             }
             public override async void OnBindViewHolder(Android.Support.V7.Widget.RecyclerView.ViewHolder holder, int position)
             {

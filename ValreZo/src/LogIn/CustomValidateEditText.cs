@@ -87,9 +87,9 @@ namespace ValreZo.LogIn
 		private void init()
 		{
 			if(AppShell.RTLDirection)
-			  Inflate(Context, Resource.Layout.CustomEditTextRTL, (ViewGroup)this);
+			  Inflate(Context, Resource.Layout.CustomEditTextRTL, this);
 			else
-				Inflate(Context, Resource.Layout.CustomEditText, (ViewGroup)this);
+				Inflate(Context, Resource.Layout.CustomEditText, this);
 
 			parentRelative = FindViewById<RelativeLayout>(Resource.Id.parentLayout);
 			relative = FindViewById<RelativeLayout>(Resource.Id.rectangleLayout);

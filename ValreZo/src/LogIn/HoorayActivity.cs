@@ -51,10 +51,10 @@ namespace ValreZo.LogIn
 
             SafeExecute.Action(() =>
             {
-                SetStartBarButton(WITHOUT_IMAGE, (Action)(() =>
+                SetStartBarButton(WITHOUT_IMAGE, () =>
                 {
 
-                }));
+                });
                 SetNavigationBarTitle(RegisterViewModel.RegisterTitle.DisplayValue);
                 SetBackAction(BackToMain);
 

@@ -97,8 +97,7 @@ namespace ValreZo.LogIn
 
                         else
                         {
-                            var actionId = args.ActionId;
-                            if (actionId == Android.Views.InputMethods.ImeAction.Done && nextButton.Enabled)
+                            if (args.ActionId == Android.Views.InputMethods.ImeAction.Done && nextButton.Enabled)
                             {
                                 nextButton.CallOnClick();
                             }

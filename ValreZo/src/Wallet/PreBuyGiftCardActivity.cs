@@ -120,7 +120,7 @@ namespace ValreZo.Wallet
                 amount.SetType(CustomValidateEditText.TypeText.NumberDecimal);
                 // Focus order is amount, then phone, then the continue button. The phone's Done
                 // action also clicks continue.
-                amount.SetNextFocus((View)phone.editText);
+                amount.SetNextFocus(phone.editText);
                 amount.AutoScrollToNextElement(this, scrollScreen);
                 amount.AddCustomValidate((string text) =>
                 {
@@ -134,11 +134,11 @@ namespace ValreZo.Wallet
                 amount.editText.SetFilters(new Android.Text.IInputFilter[] { new PriceFilter(1f, 1000f) });
                 phone.maxLenght = 20;
                 phone.SetType(CustomValidateEditText.TypeText.PhoneNumber);
-                phone.SetNextFocus((View)continueButton);
+                phone.SetNextFocus(continueButton);
                 phone.AutoScrollToNextElement(this, scrollScreen);
                 phone.SetDoneAction(() =>
                 {
-                    ((View)continueButton).CallOnClick();
+                    continueButton.CallOnClick();
                 });
                 phone.editText.TextSize = 25;
                 // Any edit to the phone number, including the one OnActivityResult makes, clears
@@ -264,7 +264,7 @@ namespace ValreZo.Wallet
         {
             base.OnActivityResult(requestCode, resultCode, data);
             // Cancelled picks fall through and change nothing.
-            if ((int)resultCode == (int)Android.App.Result.Ok)
+            if (resultCode == Android.App.Result.Ok)
             {
 
                 if (requestCode == 3)

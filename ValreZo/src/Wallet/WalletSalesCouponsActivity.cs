@@ -251,7 +251,7 @@ namespace ValreZo.Wallet
                 // with nothing selected.
                 for (int i = 0; i < ViewModel.ClubResultCategories.Count; i++)
                 {
-                    ((FilterCategoryViewModel)ViewModel.ClubResultCategories[i]).IsShow = false;
+                    ViewModel.ClubResultCategories[i].IsShow = false;
                 }
             }
 					
@@ -507,13 +507,13 @@ namespace ValreZo.Wallet
                 barcode.Symbology = BarcodeSymbolType.Code39;
                 // Converts 10 dp to whole pixels, rounding half up; at density 2.0 this is
                 // 10*2+0.5=20.5, cast to 20.
-                barcode.TextSize = (float)(int)((10 * context.Resources.DisplayMetrics.Density) + 0.5f);
+                barcode.TextSize = (int)((10 * context.Resources.DisplayMetrics.Density) + 0.5f);
 
                 // The bar height is converted the same way: 35 dp at density 3.0 gives 105.5, cast
                 // to 105 px.
                 setting = new Code39Settings
                 {
-                    BarHeight = (float)(int)((35 * context.Resources.DisplayMetrics.Density) + 0.5f),
+                    BarHeight = (int)((35 * context.Resources.DisplayMetrics.Density) + 0.5f),
                     NarrowBarWidth = 1
                 };
                 barcode.SymbologySettings = setting;
@@ -586,11 +586,11 @@ namespace ValreZo.Wallet
                                             newBarcode.TextFont = Typeface.Create("helvetica", TypefaceStyle.Bold);
                                             newBarcode.SetBackgroundColor(Color.White);
                                             newBarcode.Symbology = BarcodeSymbolType.Code39;
-                                            newBarcode.TextSize = (float)(int)((10 * context.Resources.DisplayMetrics.Density) + 0.5f);
+                                            newBarcode.TextSize = (int)((10 * context.Resources.DisplayMetrics.Density) + 0.5f);
 
                                             setting = new Code39Settings
                                             {
-                                                BarHeight = (float)(int)((35 * context.Resources.DisplayMetrics.Density) + 0.5f),
+                                                BarHeight = (int)((35 * context.Resources.DisplayMetrics.Density) + 0.5f),
                                                 NarrowBarWidth = 1
                                             };
                                             newBarcode.SymbologySettings = setting;

@@ -100,9 +100,7 @@ namespace BrideRia.Common.Globals.Helpers
         {
             // Only None is rejected; any other value, including a number outside the defined
             // members, counts as valid.
-            var isValid = gender != GenderEnum.None;
-
-            return isValid;
+            return gender != GenderEnum.None;
         }
 
         #endregion

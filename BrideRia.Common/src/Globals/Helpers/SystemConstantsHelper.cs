@@ -41,8 +41,8 @@ namespace BrideRia.Common.Globals.Helpers
                 systemConstantsModel = new SystemConstantsModel()
                 {
                     Code = constantCode,
-                    Value = (int)defaultIntValue,
-                    DefaultValue = (int)defaultIntValue,
+                    Value = defaultIntValue,
+                    DefaultValue = defaultIntValue,
                     TextValue = defaultStringValue
                 };
             }

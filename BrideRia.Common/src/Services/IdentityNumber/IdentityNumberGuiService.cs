@@ -43,7 +43,7 @@ namespace BrideRia.Common.Services.IdentityNumber
 
                 if (mobileUser != null && mobileUser.IdentityNumber.Equals(userId))
                 {
-                    AppCache.CurrentMobileUser = (BrideRiaUser)mobileUser;
+                    AppCache.CurrentMobileUser = mobileUser;
                     AppCache.HideIdentityNumberDialog();
 
                     if(viewModel.SuccessAction != null)

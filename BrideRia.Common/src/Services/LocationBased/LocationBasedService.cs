@@ -12,8 +12,7 @@ namespace BrideRia.Common.Services.LocationBased
         {
 			try
             {
-				var result = (bool)await HttpClient.PostAsync(apiAddress, "LocationBased", "UpdateBeaconLocations", null, beaconsLocationModel, typeof(bool));
-				return result;
+				return (bool)await HttpClient.PostAsync(apiAddress, "LocationBased", "UpdateBeaconLocations", null, beaconsLocationModel, typeof(bool));
             }
 			catch (System.Exception ex)
 			{
@@ -25,8 +24,7 @@ namespace BrideRia.Common.Services.LocationBased
 		{
 			try
 			{
-				var result = (LocationSettingsModel)await HttpClient.GetAsync(apiAddress, "LocationBased", "GetLocationSettings", null, typeof(LocationSettingsModel));
-				return result;
+				return (LocationSettingsModel)await HttpClient.GetAsync(apiAddress, "LocationBased", "GetLocationSettings", null, typeof(LocationSettingsModel));
 			}
 			catch (System.Exception ex)
 			{

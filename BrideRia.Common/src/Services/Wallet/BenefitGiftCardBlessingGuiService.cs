@@ -77,9 +77,7 @@ namespace BrideRia.Common.Services.Wallet
 
 			try {
 
-				// The receiver must be an AuthenticationUser; any other type makes the cast throw,
-				// which is logged and reported through Failed.
-				var userName = await MobileUserService.MobileUserNameByCellularNumber(Global.ApiAddress, ((AuthenticationUser)viewModel.PendingBenefits.Receiver).CellularNumber);
+				var userName = await MobileUserService.MobileUserNameByCellularNumber(Global.ApiAddress, viewModel.PendingBenefits.Receiver.CellularNumber);
 
 				AlertDialog.Current.HideProgress ();
 

@@ -58,7 +58,7 @@ namespace WeldaNia.Common.Transactions
         /// </summary>
         public static implicit operator RegisterCalculatedOrderResult(RegisterFinalOrderResult registerFinalOrderResult)
         {
-            RegisterCalculatedOrderResult registerCalculatedOrderResult = new RegisterCalculatedOrderResult(registerFinalOrderResult.ErrorCode, null,
+            return new RegisterCalculatedOrderResult(registerFinalOrderResult.ErrorCode, null,
                 registerFinalOrderResult.TransactionNumber, string.Empty)
             {
                 CreateOrUpdatePOSCustomerErrorCode = registerFinalOrderResult.CreateOrUpdatePOSCustomerErrorCode,
@@ -68,8 +68,6 @@ namespace WeldaNia.Common.Transactions
                 TransactionItemErrorCode = registerFinalOrderResult.TransactionItemErrorCode,
                 TransactionItemErrorLine = registerFinalOrderResult.TransactionItemErrorLine
             };
-
-            return registerCalculatedOrderResult;
         }
     }
 }

@@ -210,8 +210,7 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
                 {
                     // The CVV is masked keeping its length, so the log shows how many digits were
                     // sent.
-                    var cvvEmptyValue = new string('*', cvvValue.Length);
-                    cvvValue = cvvEmptyValue;
+                    cvvValue = new string('*', cvvValue.Length);
                 }
 
                 resultRequestParse.Append("U");
@@ -226,8 +225,7 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
             // keeping its length.
             if (hideCreditCardNumber && creditCardValidUntil != null)
             {
-                var creditCardValidUntilEmptyValue = new string('*', creditCardValidUntil.Length);
-                creditCardValidUntil = creditCardValidUntilEmptyValue;
+                creditCardValidUntil = new string('*', creditCardValidUntil.Length);
             }
             
             // Expiry is sent only with a typed card number; track data already contains it.

@@ -48,11 +48,11 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers
                 if ((originalSize.Width / inFrame.Width) >=
                      (originalSize.Height / inFrame.Height))
                 {
-                    size = (float)(originalSize.Width / inFrame.Width);
+                    size = originalSize.Width / inFrame.Width;
                 }
                 else
                 {
-                    size = (float)(originalSize.Height / inFrame.Height);
+                    size = originalSize.Height / inFrame.Height;
                 }
             }
             else
@@ -60,11 +60,11 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers
                 if ((originalSize.Width / inFrame.Width) >=
                     (originalSize.Height / inFrame.Height))
                 {
-                    size = (float)(originalSize.Width / inFrame.Width);
+                    size = originalSize.Width / inFrame.Width;
                 }
                 else
                 {
-                    size = (float)(originalSize.Height / inFrame.Height);
+                    size = originalSize.Height / inFrame.Height;
                 }
             }
 

@@ -97,8 +97,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
         {
             get
             {
-                var bluetoothEnabled = true;
-                return bluetoothEnabled;
+                return true;
             }
         }
 

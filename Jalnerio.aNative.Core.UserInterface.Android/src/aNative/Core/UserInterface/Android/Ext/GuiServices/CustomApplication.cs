@@ -129,7 +129,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices
         {
             ServicesProvider.ServiceProvider.GetService<ILog>().LogInfo("GetCurrentView, Current = " + BaseActivity.CurrentActivity.GetType().FullName);
 
-            return (IView)BaseActivity.CurrentActivity;
+            return BaseActivity.CurrentActivity;
         }
 
         public string GetCurrentViewName()

@@ -197,8 +197,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Alert
         private int ConvertPixelsToDp(float pixelValue)
         {
             var context = (Context)ServiceProvider.GetService<IAppShell>().GetCurrrentView();
-            int dp = (int)(pixelValue / context.Resources.DisplayMetrics.Density);
-            return dp;
+            return (int)(pixelValue / context.Resources.DisplayMetrics.Density);
         }
 
         /// <summary>

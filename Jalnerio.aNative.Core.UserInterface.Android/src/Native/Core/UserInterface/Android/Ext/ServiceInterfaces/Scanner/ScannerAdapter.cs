@@ -27,8 +27,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Scann
         {
             View itemView = LayoutInflater.From(parent.Context).Inflate(Resource.Layout.adpater_scan_item, parent, false);
 
-            ScanItemViewHolder vh = new ScanItemViewHolder(itemView, OnClick);
-            return vh;
+            return new ScanItemViewHolder(itemView, OnClick);
         }
 
         // Fill in the contents of the view holder (invoked by layout manager)

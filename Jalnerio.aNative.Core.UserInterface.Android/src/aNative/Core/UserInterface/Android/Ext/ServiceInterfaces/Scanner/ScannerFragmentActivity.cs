@@ -293,7 +293,7 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scan
             m_ScannerCustomOverlay.LayoutParameters = layoutParams;
 
             // Set CustomOverlay To Scan View
-            m_ScanFragment.CustomOverlayView = (View)m_ScannerCustomOverlay;
+            m_ScanFragment.CustomOverlayView = m_ScannerCustomOverlay;
 
             // Set layoutParams
             m_ScanFragment.CustomOverlayView.LayoutParameters = layoutParams;
