@@ -111,17 +111,17 @@ namespace ValreZo
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             ViewHolder holder = null;
-            var i = (LayoutInflater)context.GetSystemService("layout_inflater");
+            var inflater = (LayoutInflater)context.GetSystemService("layout_inflater");
 
             // Both row layouts must contain the same view ids, because the holder binds them
             // without checking direction.
             if (AppShell.RTLDirection)
             {
-                convertView = i.Inflate(Resource.Layout.CreditCardListRow_RTL, parent, false);
+                convertView = inflater.Inflate(Resource.Layout.CreditCardListRow_RTL, parent, false);
             }
             else
             {
-                convertView = i.Inflate(Resource.Layout.CreditCardListRow_LTR, parent, false);
+                convertView = inflater.Inflate(Resource.Layout.CreditCardListRow_LTR, parent, false);
             }
 
 

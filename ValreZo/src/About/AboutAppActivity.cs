@@ -80,8 +80,8 @@ namespace ValreZo.About
             {
                 // Position indexes ViewModel.Items directly, so the adapter must show the items in
                 // the same order with no header rows.
-                var item = e.Position;
-                var selectedItem = ViewModel.Items[item];
+                var position = e.Position;
+                var selectedItem = ViewModel.Items[position];
                 // Each item is a dictionary whose first key is the row label and decides the
                 // action; the match is by prefix against localized display values.
                 var key = selectedItem.Keys.First();
@@ -112,9 +112,9 @@ namespace ValreZo.About
 
                         // This authority must match the FileProvider authority declared in the
                         // manifest, or GetUriForFile throws.
-                        string APPLICATION_ID = "il.co.jalnerio.brideria.fileprovider";
-                        Uri screenshotUri = Android.Support.V4.Content.FileProvider.GetUriForFile(this, APPLICATION_ID, file);
-                        emailIntent.PutExtra(Intent.ExtraStream, screenshotUri);
+                        string fileProviderAuthority = "il.co.jalnerio.brideria.fileprovider";
+                        Uri logFileUri = Android.Support.V4.Content.FileProvider.GetUriForFile(this, fileProviderAuthority, file);
+                        emailIntent.PutExtra(Intent.ExtraStream, logFileUri);
                     }
 
                     // The RFC 822 type narrows the chooser toward mail clients.

@@ -760,22 +760,22 @@ namespace ValreZo.Clubs
         {
             SafeExecute.Action(() =>
              {
-                 List<string> firstNames = new List<string>();
-                 List<string> secondNames = new List<string>();
+                 List<string> genderDescriptionList = new List<string>();
+                 List<string> genderCodeList = new List<string>();
 
                  // Codes and descriptions are collected in the same order, so the dialog's
                  // selected index maps to the matching code in the other array.
                  for (int i = 0; i < viewModel.genders.Count; i++)
                  {
-                     secondNames.Add(viewModel.genders[i].GenderCode);
+                     genderCodeList.Add(viewModel.genders[i].GenderCode);
                  }
                  for (int i = 0; i < viewModel.genders.Count; i++)
                  {
-                     firstNames.Add(viewModel.genders[i].GenderDescription);
+                     genderDescriptionList.Add(viewModel.genders[i].GenderDescription);
                  }
 
-                 string[] genderCode = secondNames.ToArray();
-                 string[] genderDescription = firstNames.ToArray();
+                 string[] genderCode = genderCodeList.ToArray();
+                 string[] genderDescription = genderDescriptionList.ToArray();
                  var alert = new Android.App.AlertDialog.Builder(this);
                  alert.SetTitle(AddClubDetailsViewModel.ChooseGender.DisplayValue);
                  alert.SetItems(genderDescription, (sender, args) =>
@@ -1050,13 +1050,13 @@ namespace ValreZo.Clubs
                     // dateBirth.Text holds either the BirthDate written in OnCreate or a date
                     // picked in OnDateSet, both formatted with Global.DateFormatDMY. It is read
                     // back here with the same format.
-                    DateTime now = DateTime.ParseExact(dateBirth.Text, Global.DateFormatDMY, null);
+                    DateTime birthDate = DateTime.ParseExact(dateBirth.Text, Global.DateFormatDMY, null);
                     // A birth date equal to today's date is treated as "not entered" and is not
                     // copied to the transaction. For example, opening the picker and confirming
                     // today leaves BirthDate unchanged.
-                    if (!now.Equals(DateTime.Now.Date))
+                    if (!birthDate.Equals(DateTime.Now.Date))
                     {
-                        viewModel.Transaction.POSCustomerDetails.BirthDate = now;
+                        viewModel.Transaction.POSCustomerDetails.BirthDate = birthDate;
                     }
                     viewModel.Transaction.POSCustomerDetails.Parameter1 = characteristic.editText.Text;
                     viewModel.Transaction.POSCustomerDetails.FavoriteBranchCode = myStore.editText.Text;
@@ -1230,7 +1230,7 @@ namespace ValreZo.Clubs
         /// The flag passed in is requiredGender. False means the gender button still needs a valid
         /// selection.
         /// </summary>
-        bool ScrollToRequiredButton(Button view, bool button)
+        bool ScrollToRequiredButton(Button view, bool genderSelected)
         {
             return SafeExecute.Execute<bool>(() =>
             {
@@ -1238,7 +1238,7 @@ namespace ValreZo.Clubs
 
                 // False means the gender is required and not yet chosen, so this button takes
                 // focus.
-                if (button == false)
+                if (genderSelected == false)
                 {
                     view.RequestFocus();
                     GlobalStatic.ScrollToShowNextRelative(this, view, scrollScreen, true);

@@ -341,11 +341,11 @@ namespace ValreZo.Clubs
 		/// </summary>
 		public void FilterAllOrMyClubs(List<ClubCategoryViewModel> selectedCategories, BrideRia.Models.MobileUserClubs.MobileUserClubModel clubModel)
 		{
-			foreach (var i in clubModel.ClubCategories.Categories)
+			foreach (var clubCategory in clubModel.ClubCategories.Categories)
 			{
-				foreach (var s in selectedCategories)
+				foreach (var selectedCategory in selectedCategories)
 				{
-					if (s.CategoryModel.CategoryCode == i.CategoryCode && !ViewModel.ClubsListSearch.MobileUserClubs.Contains(clubModel))
+					if (selectedCategory.CategoryModel.CategoryCode == clubCategory.CategoryCode && !ViewModel.ClubsListSearch.MobileUserClubs.Contains(clubModel))
 					{
 						ViewModel.ClubsListSearch.MobileUserClubs.Add(clubModel);
 						// Leaves only the inner loop; the outer loop goes on over the remaining

@@ -233,12 +233,12 @@ public ClubViewModel viewModel;
 		{
 			try
 			{
-				float topRightCorner = AndroidGraphicsHelper.ConvertDpToPx(5, this);
-				float bottomRightCorner = AndroidGraphicsHelper.ConvertDpToPx(5, this);
+				float dashGap = AndroidGraphicsHelper.ConvertDpToPx(5, this);
+				float dashWidth = AndroidGraphicsHelper.ConvertDpToPx(5, this);
 				int strokeWidth = (int)AndroidGraphicsHelper.ConvertDpToPx(1, this);
 				Color strokeColor = Color.ParseColor(viewModel.Club.ClubColor);
 				clubColorImage.SetBackgroundResource(Resource.Drawable.cylinderAdvertising);
-				((GradientDrawable)clubColorImage.Background).SetStroke(strokeWidth, strokeColor, bottomRightCorner, topRightCorner);
+				((GradientDrawable)clubColorImage.Background).SetStroke(strokeWidth, strokeColor, dashWidth, dashGap);
 			}
 			catch
 			{

@@ -203,7 +203,7 @@ namespace ValreZo.FCM
             return StartCommandResult.Sticky;
         }
 
-        async void NavigateToTarget(string targetEnum)
+        async void NavigateToTarget(string pageKey)
         {
             await SafeExecute.Execute(async () =>
             {
@@ -234,7 +234,7 @@ namespace ValreZo.FCM
 
                 if (!SplashActivity.inSplash)
                 {
-                    NavigateToMain(targetEnum);
+                    NavigateToMain(pageKey);
                     if(!SplashActivity.inSplash)
                         NavigateToActivity();
                 }
@@ -245,13 +245,13 @@ namespace ValreZo.FCM
                     if (MainActivity.FinishSplash)
                     {
                         await AppShell.WaitUntil(() => !MainActivity.FinishSplash, 10000);
-                        NavigateToMain(targetEnum);
+                        NavigateToMain(pageKey);
                         NavigateToActivity();
                     }
                     else
                     {
                         await AppShell.WaitUntil(() => MainActivity.FinishSplash, 10000);
-                        NavigateToMain(targetEnum);
+                        NavigateToMain(pageKey);
                         NavigateToActivity();
                     }
                 }
@@ -282,7 +282,7 @@ namespace ValreZo.FCM
             });
         }
 
-        public async Task<Page> NavigateToMain(string targetEnum)
+        public async Task<Page> NavigateToMain(string pageKey)
         {
             await SafeExecute.Execute(async () =>
             {
@@ -290,7 +290,7 @@ namespace ValreZo.FCM
                 currentPage = activity.Pager.Pages[activity.Pager.PagerView.GetCurrentPage()];
                 // When the target page is already showing, its view model is rebuilt and refreshed
                 // in place; otherwise the pager switches and waits up to 10 s for the page view.
-                if (currentPage.Key.Equals(targetEnum))
+                if (currentPage.Key.Equals(pageKey))
                 {
                     BaseViewModel viewModel = await currentPage.BaseGuiService.PrepareViewModel();
                     currentPage.View.SetViewModel(viewModel);
@@ -298,7 +298,7 @@ namespace ValreZo.FCM
                 }
                 else
                 {
-                    activity.Pager.SetCurrentPage(targetEnum, false);
+                    activity.Pager.SetCurrentPage(pageKey, false);
                     currentPage = activity.Pager.Pages[activity.Pager.PagerView.GetCurrentPage()];
                     await AppShell.WaitUntil(() => currentPage.View != null, 10000);
                 }

@@ -114,12 +114,12 @@ namespace ValreZo.Fragment
                 if (launcherClassName != null)
                 {
                     // Badge update broadcast; launchers that do not handle this action ignore it.
-                    Intent i = new Intent("android.intent.action.BADGE_COUNT_UPDATE");
-                    i.PutExtra("badge_count", number);
-                    i.PutExtra("badge_count_package_name", context.PackageName);
-                    i.PutExtra("badge_count_class_name", launcherClassName);
+                    Intent badgeIntent = new Intent("android.intent.action.BADGE_COUNT_UPDATE");
+                    badgeIntent.PutExtra("badge_count", number);
+                    badgeIntent.PutExtra("badge_count_package_name", context.PackageName);
+                    badgeIntent.PutExtra("badge_count_class_name", launcherClassName);
                     //If the package name and launcher class name are wrong, no app icon badge will be displayed.
-                    context.SendBroadcast(i);
+                    context.SendBroadcast(badgeIntent);
                 }
             });
         }
@@ -180,7 +180,7 @@ namespace ValreZo.Fragment
         /// <summary>
         /// The string passed in must match a page key known to the main pager.
         /// </summary>
-        public async void NavigateToMain(string targetEnum)
+        public async void NavigateToMain(string pageKey)
         {
             await SafeExecute.Execute(async () =>
             {
@@ -195,7 +195,7 @@ namespace ValreZo.Fragment
                 var activity = (MainActivity)AppShell.Current.GetCurrrentView();
                 // Stores the page shown before switching; it is only written here.
                 currentPage = activity.Pager.Pages[activity.Pager.PagerView.GetCurrentPage()];
-                activity.Pager.SetCurrentPage(targetEnum, false);
+                activity.Pager.SetCurrentPage(pageKey, false);
             });
         }
     }

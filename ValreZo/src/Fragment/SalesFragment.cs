@@ -836,9 +836,9 @@ namespace ValreZo.Fragment
 
                 holder.position = position;
 
-                GenericActionView view = Data.Views[holder.position];
+                GenericActionView itemData = Data.Views[holder.position];
 
-                GenericViewHelper.SetActionView(convertView, view, holder.imageView, holder.textView, true);
+                GenericViewHelper.SetActionView(convertView, itemData, holder.imageView, holder.textView, true);
             });
 
             return convertView;

@@ -231,12 +231,12 @@ namespace ValreZo.Generic
                     break;
                 case GenericSizeType.Percent:
                     {
-                        value = ConvertPercentToDp(size);
+                        value = ConvertPercentToPixels(size);
                     }
                     break;
                 case GenericSizeType.Auto:
                     {
-                        value = ConvertPercentToDp(size);
+                        value = ConvertPercentToPixels(size);
                     }
                     break;
                 case GenericSizeType.Pixels:
@@ -447,7 +447,7 @@ namespace ValreZo.Generic
         /// and Auto against the screen width. For example, 50 percent of a 1920 px height with a
         /// 120 px bar is 900 px.
         /// </summary>
-        public static int ConvertPercentToDp(GenericSize size)
+        public static int ConvertPercentToPixels(GenericSize size)
         {
             // When there is no action bar or it has no custom view, its size counts as zero.
             int actionbarSize = ((Android.App.Activity)AppShell.Current.GetCurrrentView()).ActionBar?.CustomView?.Height ?? 0;
@@ -477,7 +477,7 @@ namespace ValreZo.Generic
 
             alertDialog.ConfigureAlert(alertViewConfiguration.TitleTextSize,
                 alertViewConfiguration.SubTitleTextSize,
-                ConvertPercentToDp(alertViewConfiguration.Frame.Width),
+                ConvertPercentToPixels(alertViewConfiguration.Frame.Width),
                 alertViewConfiguration.Background.Color,
                 alertViewConfiguration.TextColor,
                 alertViewConfiguration.BtnCancelColor,

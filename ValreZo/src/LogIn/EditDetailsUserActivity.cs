@@ -45,7 +45,7 @@ namespace ValreZo.LogIn
             nextButton = FindViewById<Button>(Resource.Id.nextButton);
             returnButton = FindViewById<Button>(Resource.Id.returnButton);
 
-            Action loginAction = delegate
+            Action loadViewAction = delegate
             {
                 SetNavigationBarTitle(EditUserDetailsViewModel.MainTitle.DisplayValue);
                 
@@ -137,7 +137,7 @@ namespace ValreZo.LogIn
                     });
                 }
             };
-            SafeExecute.Action(loginAction);
+            SafeExecute.Action(loadViewAction);
         }
 
         private void ReturnButtonOnClick(object sender, EventArgs eventArgs)

@@ -43,7 +43,7 @@ namespace ValreZo.LogIn
 
             // Wrapped so that any failure while loading the view model or wiring views goes
             // through SafeExecute instead of escaping OnCreate.
-            Action loginAction = delegate
+            Action loadViewAction = delegate
             {
                 SetNavigationBarTitle(RestorePincodeViewModel.NewPincodeTitle.DisplayValue);
                 
@@ -126,7 +126,7 @@ namespace ValreZo.LogIn
 
                 }
             };
-            SafeExecute.Action(loginAction);
+            SafeExecute.Action(loadViewAction);
         }
 
 

@@ -26,11 +26,11 @@ namespace ValreZo.LogIn
         private TextView firstQuestion;
         private TextView titleQuestion;
         private TextView detailsQuestion;
-        private ArrayAdapter arraySpinner;
+        private ArrayAdapter questionAdapter;
         public int positionSpinner;
         public int numberQuestion;
         public bool isClickBack;
-        private ImageView lavelsImage;
+        private ImageView logoImage;
         private bool isOnCreate;
 
         protected override void OnCreate(Android.OS.Bundle bundle)
@@ -59,7 +59,7 @@ namespace ValreZo.LogIn
                 firstAnswer = FindViewById<CustomValidateEditText>(Resource.Id.first_answer);
 
                 nextButton = FindViewById<Button>(Resource.Id.Ok_next);
-                lavelsImage = FindViewById<ImageView>(Resource.Id.km_login_logo_image);
+                logoImage = FindViewById<ImageView>(Resource.Id.km_login_logo_image);
                 // Without a view model the screen stays with its layout text and no handlers
                 // attached.
                 if (viewModel == null) return;
@@ -68,7 +68,7 @@ namespace ValreZo.LogIn
                 firstAnswer.editText.ClearFocus();
                 // Focus moves to the logo image so the answer field does not take focus and open
                 // the keyboard on entry.
-                lavelsImage.RequestFocus();
+                logoImage.RequestFocus();
                 firstAnswer.isLimitedLenght = true;
                 // Answers are limited to 100 characters at input time.
                 firstAnswer.editText.SetFilters(new Android.Text.IInputFilter[] { new Android.Text.InputFilterLengthFilter(100) });
@@ -158,7 +158,7 @@ namespace ValreZo.LogIn
                     questionList.Remove(firstQuestion.Text);
                 // A new adapter is built each time; an open dialog keeps its old adapter until
                 // reopened.
-                arraySpinner = new ArrayAdapter(this, Resource.Layout.SpinnerItemDown, questionList);
+                questionAdapter = new ArrayAdapter(this, Resource.Layout.SpinnerItemDown, questionList);
             });
         }
 
@@ -172,7 +172,7 @@ namespace ValreZo.LogIn
                 dialog.SetContentView(Resource.Layout.ListElementsDialog);
                 dialog.SetCancelable(true);
                 ListView listView = dialog.FindViewById<ListView>(Resource.Id.listView_Options);
-                listView.Adapter = arraySpinner;
+                listView.Adapter = questionAdapter;
                 listView.ItemClick += async (sender, args) =>
                 {
                     await SafeExecute.Execute<Task>(async () =>
@@ -180,7 +180,7 @@ namespace ValreZo.LogIn
                         // The position indexes the current adapter, which already excludes the
                         // earlier choice.
                         numberQuestion = args.Position;
-                        textView.Text = arraySpinner.GetItem(numberQuestion).ToString();
+                        textView.Text = questionAdapter.GetItem(numberQuestion).ToString();
                         dialog.Dismiss();
                         // Picking a question clears the old answer and refocuses the answer field,
                         // then clicks it after 500 ms to bring up input.

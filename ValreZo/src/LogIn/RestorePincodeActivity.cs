@@ -132,7 +132,7 @@ namespace ValreZo.LogIn
 
         private void NextButtonOnClick(object sender, EventArgs eventArgs)
         {
-            Action loginAction = delegate
+            Action navigateToNewPincodeAction = delegate
             {
                 // The single answer is copied into all three answer slots, so one answer serves
                 // for every slot the request sends.
@@ -145,7 +145,7 @@ namespace ValreZo.LogIn
 
                 AppShell.Navigate(service, typeof(NewPincodeActivity).ToString());
             };
-            SafeExecute.Action(loginAction);
+            SafeExecute.Action(navigateToNewPincodeAction);
         }
 
     }

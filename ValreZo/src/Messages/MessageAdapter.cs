@@ -73,7 +73,7 @@ namespace ValreZo.Messages
         /// Runs when the fade-out ends. FillAfter keeps the bar faded until this point, and only
         /// then is it removed from layout.
         /// </summary>
-        private void hideDeleteLayout(object Object, Animation.AnimationEndEventArgs args)
+        private void hideDeleteLayout(object sender, Animation.AnimationEndEventArgs args)
         {
             messageDeleteRelative.Visibility = ViewStates.Gone;
         }
@@ -590,7 +590,7 @@ namespace ValreZo.Messages
                             couponFlipper.Tag = "1";
 
                             animSerial = AnimationUtils.LoadAnimation(Application.Context, Resource.Animation.bounce2_out);
-                            animSerial.AnimationEnd += (v, aq) =>
+                            animSerial.AnimationEnd += (sender, args) =>
                             {
                                 flipLayout.FindViewById<TextView>(Resource.Id.flipDescription).Text = MessagesViewModel.ShowInformation.DisplayValue;
                                 flipLayout.FindViewById<ImageView>(Resource.Id.flipImage).SetImageResource(Resource.Drawable.information_pressed);
@@ -677,7 +677,7 @@ namespace ValreZo.Messages
         /// to the main menu and waits until MainActivity is current before changing the pager page,
         /// because the cast below needs that activity.
         /// </summary>
-        public async void NavigateToWallet(string targetEnum)
+        public async void NavigateToWallet(string pageKey)
         {
             await SafeExecute.Execute(async () =>
             {
@@ -687,7 +687,7 @@ namespace ValreZo.Messages
                     await AppShell.WaitUntil(() => { return AppShell.Current.GetCurrrentView().GetType().Equals(typeof(MainActivity)); });
                 }
 
-                ((MainActivity)AppShell.Current.GetCurrrentView()).Pager.SetCurrentPage(targetEnum, false);
+                ((MainActivity)AppShell.Current.GetCurrrentView()).Pager.SetCurrentPage(pageKey, false);
             });
         }
 

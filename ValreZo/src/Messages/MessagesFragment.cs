@@ -145,21 +145,21 @@ namespace ValreZo.Messages
 					var itemsList = new List<MobileUserMailingViewModel>();
 					foreach (var item in ViewModel.MessageViewModelListSearch)
 					{
-						string item2;
+						string searchableText;
 						if (!string.IsNullOrEmpty(item.MobileUserMailingModel.MailingExtendedData))
 						{
-							item2 = item.MobileUserMailingModel.MailingExtendedData;
+							searchableText = item.MobileUserMailingModel.MailingExtendedData;
 						}
 						else
 						{
-							item2 = item.MobileUserMailingModel.MailingDetails;
+							searchableText = item.MobileUserMailingModel.MailingDetails;
 						}
 
 						// Case-insensitive substring match. An empty search text matches every
 						// item, so clearing the box restores the full list. A null MailingDetails
 						// on an item with no extended data throws here, and SafeExecute ends the
 						// whole search.
-						if (item2.ToLower().IndexOf(searchText.ToLower()) >= 0)
+						if (searchableText.ToLower().IndexOf(searchText.ToLower()) >= 0)
 							itemsList.Add(item);
 					}
 					ViewModel.MessageViewModelList = itemsList;
@@ -297,7 +297,7 @@ namespace ValreZo.Messages
 			base.WillExit();
 		}
 
-		private void hideDeleteLayout(object Object, Animation.AnimationEndEventArgs args)
+		private void hideDeleteLayout(object sender, Animation.AnimationEndEventArgs args)
 		{
 			messageDeleteRelative.Visibility = ViewStates.Gone;
 		}

@@ -139,7 +139,7 @@ namespace ValreZo.Notification
                 // The sound is played here directly, not through the notification or channel.
                 if (!string.IsNullOrEmpty(alarmSound))
                 {
-                    var ringtoneManager = RingtoneManager.GetRingtone(context, Android.Net.Uri.Parse(alarmSound)); ringtoneManager.Play();
+                    var ringtone = RingtoneManager.GetRingtone(context, Android.Net.Uri.Parse(alarmSound)); ringtone.Play();
                 }
 
                 var notification = builder.Build();

@@ -80,7 +80,7 @@ namespace ValreZo.OrderNow
                     // the full list stays intact for the next query.
                     viewModel.RetailChainsSearch = new RetailChainsModel();
 
-                    List<RetailChainModel> l = new List<RetailChainModel>();
+                    List<RetailChainModel> matchingChains = new List<RetailChainModel>();
 
                     foreach (var chain in viewModel.RetailChains.Chains)
                     {
@@ -88,11 +88,11 @@ namespace ValreZo.OrderNow
                         // chain because IndexOf("") is 0.
                         if (chain.ChainName.ToLower().IndexOf(searchText.ToLower()) >= 0)
                         {
-                            l.Add(chain);
+                            matchingChains.Add(chain);
                         }
                     }
 
-                    viewModel.RetailChainsSearch.Chains = l;
+                    viewModel.RetailChainsSearch.Chains = matchingChains;
                     // The adapter reads RetailChainsSearch through the view model, so the new
                     // result object takes effect only on the refresh below.
                     chainsAdapter.viewModel = viewModel;

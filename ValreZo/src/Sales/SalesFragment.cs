@@ -370,15 +370,15 @@ namespace ValreZo.Sales
                 }
                 else
                 {
-                    foreach (var itemViewModel in viewModel.SalesList.Sales)
+                    foreach (var sale in viewModel.SalesList.Sales)
                     {
-                        foreach (MobileUserClubModel club in itemViewModel.SaleClubs.MobileUserClubs)
+                        foreach (MobileUserClubModel club in sale.SaleClubs.MobileUserClubs)
                         {
                             if ((club.ClubName.ToLower().IndexOf(searchText.ToLower()) >= 0) || (club.ChainName.ToLower().IndexOf(searchText.ToLower()) >= 0))
                             {
-                                if (!viewModel.SaleListSearch.Sales.Contains(itemViewModel))
+                                if (!viewModel.SaleListSearch.Sales.Contains(sale))
                                 {
-                                    viewModel.SaleListSearch.Sales.Add(itemViewModel);
+                                    viewModel.SaleListSearch.Sales.Add(sale);
                                 }
                             }
                             else
@@ -387,9 +387,9 @@ namespace ValreZo.Sales
                                 {
                                     if (category.CategoryDescription.ToLower().IndexOf(searchText.ToLower()) >= 0)
                                     {
-                                        if (!viewModel.SaleListSearch.Sales.Contains(itemViewModel))
+                                        if (!viewModel.SaleListSearch.Sales.Contains(sale))
                                         {
-                                            viewModel.SaleListSearch.Sales.Add(itemViewModel);
+                                            viewModel.SaleListSearch.Sales.Add(sale);
                                         }
                                         // Once one category matches, the rest of that club's
                                         // categories are skipped; the next club is still checked.

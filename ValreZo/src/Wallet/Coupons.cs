@@ -230,7 +230,7 @@ namespace ValreZo.Wallet
 
                         builder.SetView(anotherLayout);
                         Dialog dialog = builder.Create();
-                        dialog.DismissEvent += (object seender, EventArgs fda) =>
+                        dialog.DismissEvent += (object sender, EventArgs args) =>
                         {
                             // Frees the barcode from the dialog layout on dismiss, so it no
                             // longer has a parent there.
@@ -238,7 +238,7 @@ namespace ValreZo.Wallet
                         };
                         // On dismiss, a new small barcode is built with the same row settings
                         // and put back into the row container.
-                        dialog.DismissEvent += (object seender, EventArgs fda) =>
+                        dialog.DismissEvent += (object sender, EventArgs args) =>
                         {
                             SafeExecute.Action(() =>
                             {

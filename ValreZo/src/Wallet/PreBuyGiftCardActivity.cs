@@ -256,7 +256,7 @@ namespace ValreZo.Wallet
                 forFriendLayout.StartAnimation(animation);
             }
         }
-        private void hideForFriendsLayout(object Object, Android.Views.Animations.Animation.AnimationEndEventArgs args)
+        private void hideForFriendsLayout(object sender, Android.Views.Animations.Animation.AnimationEndEventArgs args)
         {
             forFriendLayout.Visibility = Android.Views.ViewStates.Gone;
         }

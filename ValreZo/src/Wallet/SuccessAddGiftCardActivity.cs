@@ -127,7 +127,7 @@ namespace ValreZo.Wallet
         /// async void: a caller cannot await this method. SafeExecute.Execute handles exceptions
         /// from inside it.
         /// </summary>
-        public async void NavigateToWallet(string targetEnum)
+        public async void NavigateToWallet(string pageKey)
         {
             await SafeExecute.Execute(async () =>
             {
@@ -141,7 +141,7 @@ namespace ValreZo.Wallet
                     await GuiServices.AppShell.WaitUntil(() => GuiServices.AppShell.Current.GetCurrrentView().GetType().Equals(typeof(MainActivity)), 10000);
 
                 }
-                ((MainActivity)GuiServices.AppShell.Current.GetCurrrentView()).Pager.SetCurrentPage(targetEnum);
+                ((MainActivity)GuiServices.AppShell.Current.GetCurrrentView()).Pager.SetCurrentPage(pageKey);
             });
         }
     }

@@ -172,8 +172,8 @@ namespace ValreZo.Wallet
         {
             SafeExecute.Action(() =>
             {
-                var addGiftCard = new AddGiftCardsBranchesGuiService { ViewModel = new WalletGiftCardsViewModel { isExist = true } };
-                AppShell.Navigate(addGiftCard, typeof(AddGiftCardBranchesActivity).ToString());
+                var branchesService = new AddGiftCardsBranchesGuiService { ViewModel = new WalletGiftCardsViewModel { isExist = true } };
+                AppShell.Navigate(branchesService, typeof(AddGiftCardBranchesActivity).ToString());
             });
         }
         public override void SetViewModel(BaseViewModel viewModel)
