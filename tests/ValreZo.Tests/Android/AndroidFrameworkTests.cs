@@ -45,7 +45,7 @@ namespace ValreZo.Tests.Android
     }
 
     /// <summary>
-    /// The app's side of 014's CustomApplication, as MainApplication is: short view names mapped to its activities.
+    /// The app's side of Jalnerio.aNative.Core.UserInterface.Android's CustomApplication, as MainApplication is: short view names mapped to its activities.
     /// </summary>
     public class TestApplication : CustomApplication
     {
@@ -61,8 +61,8 @@ namespace ValreZo.Tests.Android
     }
 
     /// <summary>
-    /// 011's and 014's framework run on the device: navigation between activities, the back stack, the dialog
-    /// providers, files, the log and the key store.
+    /// The Android framework (Jalnerio.aNative.Core.Android and Jalnerio.aNative.Core.UserInterface.Android) runs on the
+    /// device: navigation between activities, the back stack, the dialog providers, files, the log and the key store.
     /// </summary>
     [Collection("ServiceProvider")]
     public class AndroidFrameworkTests

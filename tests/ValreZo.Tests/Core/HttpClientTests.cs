@@ -16,7 +16,7 @@ using HttpClient = Jalnerio.aNative.Core.Http.HttpClient;
 namespace ValreZo.Tests.Core
 {
     /// <summary>
-    /// The core's HttpClient, mostly through 012's AuthenticationService, against a loopback server.
+    /// The core's HttpClient, mostly through Jalnerio.aNative.Core.Authentication's AuthenticationService, against a loopback server.
     /// </summary>
     [Collection("ServiceProvider")]
     public class HttpClientTests : IDisposable

@@ -26,7 +26,7 @@ namespace ValreZo.Tests.Core
     }
 
     /// <summary>
-    /// 013's navigation: BaseGuiService, AppShell and the attributed pages, with the platform faked.
+    /// Jalnerio.aNative.Core.UserInterface's navigation: BaseGuiService, AppShell and the attributed pages, with the platform faked.
     /// </summary>
     [Collection("ServiceProvider")]
     public class NavigationTests
