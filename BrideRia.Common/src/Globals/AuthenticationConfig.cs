@@ -91,11 +91,11 @@ namespace BrideRia.Common.Globals
 
         private void RestorePincodeAction()
         {
-            var currentView = AppShell.Current.GetCurrentViewName();
+            var currentViewName = AppShell.Current.GetCurrentViewName();
 
             var navigationGuiService = new RestorePincodeGuiService();
             navigationGuiService.currentViewModel = new RestorePincodeViewModel();
-            navigationGuiService.currentViewModel.StartView = currentView;
+            navigationGuiService.currentViewModel.StartView = currentViewName;
             AppShell.Navigate(navigationGuiService, "RestorePincode");
 
         }

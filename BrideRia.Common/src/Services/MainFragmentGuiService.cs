@@ -41,15 +41,15 @@ namespace BrideRia.Common.Services
             await AdvertisingManager.RefreshList();
 
             viewModel.AdvertisingItems = AdvertisingManager.GetCurrentCollectionAdvertising();
-            AdvertisingItemDTO aii = new AdvertisingItemDTO();
-            aii.Name = SalesCategoryViewModel.GiftCardTitleMenu.DisplayValue;
-            aii.FilePath = giftCardImage;
+            AdvertisingItemDTO giftCardItem = new AdvertisingItemDTO();
+            giftCardItem.Name = SalesCategoryViewModel.GiftCardTitleMenu.DisplayValue;
+            giftCardItem.FilePath = giftCardImage;
             // This link path is a route name that has to match the gift card branch screen's
             // registration.
-            aii.LinkPath = "AddGiftCardBranches";
+            giftCardItem.LinkPath = "AddGiftCardBranches";
             // The gift card shortcut is inserted at index 0 each time, so it always comes first.
             // This relies on the returned collection being safe to modify.
-            viewModel.AdvertisingItems.Insert(0, aii);
+            viewModel.AdvertisingItems.Insert(0, giftCardItem);
 
             return viewModel;
         }

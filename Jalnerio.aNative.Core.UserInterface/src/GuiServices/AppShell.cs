@@ -112,12 +112,12 @@ namespace Jalnerio.aNative.Core.UserInterface.GuiServices
         /// </summary>
         public static void BackToView(IView view, string viewName, bool animation = true)
         {
-            var tempViewName = viewName;
-            Current.FixViewName(ref tempViewName);
+            var fixedViewName = viewName;
+            Current.FixViewName(ref fixedViewName);
             
-            Log.Current.LogInfo("BackToView, From: " + Current.GetClassType(view) + ", To: " + tempViewName);
+            Log.Current.LogInfo("BackToView, From: " + Current.GetClassType(view) + ", To: " + fixedViewName);
 
-            if (Current.GetClassType(view).ToString().Contains(tempViewName))
+            if (Current.GetClassType(view).ToString().Contains(fixedViewName))
             {
                 Log.Current.LogInfo("Back to current view!");
                 return;

@@ -218,7 +218,7 @@ namespace BrideRia.Common.Globals.Helpers
         /// <returns>substring if input is valid, empty string if input is not valid</returns>
         public static string SubStringByPositions(int startPosition, int endPosition, string text)
         {
-            var startIndex = string.Empty;
+            var substring = string.Empty;
 
             // Out-of-range positions give an empty string rather than throwing, for example (2, 5,
             // "abcdef") gives "cde"; null text throws.
@@ -230,11 +230,11 @@ namespace BrideRia.Common.Globals.Helpers
                 // substring.
                 if (text.Length - startPosition >= length)
                 {
-                    startIndex = text.Substring(startPosition, length);
+                    substring = text.Substring(startPosition, length);
                 }
 
             }
-            return startIndex;
+            return substring;
         }
 
 

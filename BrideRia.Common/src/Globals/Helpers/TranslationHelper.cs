@@ -25,8 +25,8 @@ namespace BrideRia.Common.Globals.Helpers
                 var trimmedValue = RemoveLineBreak(kvp.Value); 
                 if (!merge.ContainsKey(kvp.Key))
                 {
-                    var i = new MergedTranslation(trimmedValue, string.Empty);
-                    merge.Add(kvp.Key, i);
+                    var translation = new MergedTranslation(trimmedValue, string.Empty);
+                    merge.Add(kvp.Key, translation);
                 }
                 else
                 {
@@ -40,8 +40,8 @@ namespace BrideRia.Common.Globals.Helpers
                 var trimmedValue = RemoveLineBreak(kvp.Value);
                 if (!merge.ContainsKey(kvp.Key))
                 {
-                    var i = new MergedTranslation(string.Empty, trimmedValue);
-                    merge.Add(kvp.Key, i);
+                    var translation = new MergedTranslation(string.Empty, trimmedValue);
+                    merge.Add(kvp.Key, translation);
                 }
                 else
                 {

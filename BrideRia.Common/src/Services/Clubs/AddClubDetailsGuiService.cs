@@ -166,9 +166,9 @@ namespace BrideRia.Common.Services.Clubs
             // One hint is added per card field in list order, so hints line up with
             // POSCustomerCards by index; calling this twice on the same view model appends a
             // second set.
-            foreach (POSCustomerCardFieldsDetails posCustomerCardFieldsDetails2 in viewModel.POSCustomerCards)
+            foreach (POSCustomerCardFieldsDetails cardField in viewModel.POSCustomerCards)
             {
-                viewModel.HintPosCustomer.Add(new LocaleString(posCustomerCardFieldsDetails2.FieldTitle).DisplayValue);
+                viewModel.HintPosCustomer.Add(new LocaleString(cardField.FieldTitle).DisplayValue);
             }
         }
 

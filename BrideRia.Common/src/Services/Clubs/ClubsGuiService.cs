@@ -89,10 +89,10 @@ namespace BrideRia.Common.Services.Clubs
 			viewModel.ClubsList = mobileUserClubsList;
 			viewModel.ClubCategoryViewModels = new List<ClubCategoryViewModel>();
 
-			foreach (var categories in viewModel.ClubsList.ClubsCategories.Categories)
+			foreach (var category in viewModel.ClubsList.ClubsCategories.Categories)
 			{
 				var clubCategoryViewModel = new ClubCategoryViewModel();
-				clubCategoryViewModel.CategoryModel = categories;
+				clubCategoryViewModel.CategoryModel = category;
 				if (count < isShow.Count)
 				{
 					clubCategoryViewModel.IsShow = isShow[count];

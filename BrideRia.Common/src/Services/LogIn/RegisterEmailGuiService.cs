@@ -48,25 +48,25 @@ namespace BrideRia.Common.Services.LogIn
 				}
                 else
                 {
-                    var exElememt = RegisterViewModel.MobileUserExistsError.DisplayValue;
+                    var errorMessage = RegisterViewModel.MobileUserExistsError.DisplayValue;
 				
 					foreach(var error in registrationResult.AuthenticationUserRegistrationErrors) 
 					{
 					
 						switch (error) {
 							case AuthenticationUserRegistrationErrorEnum.UserIdExists:
-								exElememt += RegisterViewModel.UserIdExistsError.DisplayValue + ". ";
+								errorMessage += RegisterViewModel.UserIdExistsError.DisplayValue + ". ";
 							break;
 							case AuthenticationUserRegistrationErrorEnum.CellularNumberExists:
-								exElememt += RegisterViewModel.CellularNumberExistsError.DisplayValue + ". ";
+								errorMessage += RegisterViewModel.CellularNumberExistsError.DisplayValue + ". ";
 							break;
 							case AuthenticationUserRegistrationErrorEnum.EmailExists:
-								exElememt += RegisterViewModel.EmailExistsError.DisplayValue + ". ";
+								errorMessage += RegisterViewModel.EmailExistsError.DisplayValue + ". ";
 							break;
 						}
 					} 
-                    AlertDialog.Current.Failed(exElememt, 6000);
-                    Log.Current.LogError(exElememt);
+                    AlertDialog.Current.Failed(errorMessage, 6000);
+                    Log.Current.LogError(errorMessage);
                 }
 			}
 			catch (Exception ex)
@@ -93,7 +93,7 @@ namespace BrideRia.Common.Services.LogIn
 			var idCoefficients = new[] { 1, 2, 1, 2, 1, 2, 1, 2, 1 };
 
 			var total = new int[9];
-			var temp = new int[9];
+			var digitSums = new int[9];
 			for (var i = 0; i < 9; i++)
 			{
 				total[i] = Convert.ToInt32(idChars[i].ToString()) * idCoefficients[i];
@@ -101,13 +101,13 @@ namespace BrideRia.Common.Services.LogIn
 
 			for (int i = 0; i < 9; i++)
 			{
-				temp[i] = (total[i] / 10) + (total[i] % 10);
+				digitSums[i] = (total[i] / 10) + (total[i] % 10);
 			}
 
 			var sum = 0;
 			for (int i = 0; i < 9; i++)
 			{
-				sum += temp[i];
+				sum += digitSums[i];
 			}
 
 			if (sum % 10 == 0) return true;

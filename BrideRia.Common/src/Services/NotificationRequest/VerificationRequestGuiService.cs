@@ -225,27 +225,27 @@ namespace BrideRia.Common.Services.NotificationRequest
 			await Task.Delay(500);
 
 			this.OnStart();
-			BrideRiaTransactionResult cancelTransactionResult = null;
+			BrideRiaTransactionResult paymentResult = null;
 
 			try
 			{
 				// The selected card's CreditCardCode is sent as paymentTypeCode, always with the
 				// CreditCard payment type.
-				cancelTransactionResult = await VerificationRequestService.VerifyPayment(Global.ApiAddress, MobileUserPaymentTypeEnum.CreditCard, creditCard.CreditCardCode, notificationRequest);
+				paymentResult = await VerificationRequestService.VerifyPayment(Global.ApiAddress, MobileUserPaymentTypeEnum.CreditCard, creditCard.CreditCardCode, notificationRequest);
 
-				if (cancelTransactionResult.IsSuccess)
+				if (paymentResult.IsSuccess)
 				{
 					AlertDialog.Current.Succeeded(SelectCardsViewModel.PaySuccess.DisplayValue, 2000);
 				}
 				else
 				{
-					string paymentDesc = new LocaleString(cancelTransactionResult.Status.ToString()).DisplayValue;
+					string paymentDesc = new LocaleString(paymentResult.Status.ToString()).DisplayValue;
 					// Only a failed card charge adds the payment processor's status description in
 					// brackets, e.g. "<status text> (<processor text>)". This is why the failure
 					// dialog stays open 4000 ms instead of 2000 ms.
-					if (cancelTransactionResult.Status == BrideRiaTransactionResultEnum.CanNotCreatePaymentChargeCreditCard)
+					if (paymentResult.Status == BrideRiaTransactionResultEnum.CanNotCreatePaymentChargeCreditCard)
 					{
-						paymentDesc = paymentDesc + " (" + new LocaleString(cancelTransactionResult.RestPaymentResponse.PelecardStatusDescription).DisplayValue + ")";
+						paymentDesc = paymentDesc + " (" + new LocaleString(paymentResult.RestPaymentResponse.PelecardStatusDescription).DisplayValue + ")";
 					}
 
 					AlertDialog.Current.Failed(paymentDesc, 4000);

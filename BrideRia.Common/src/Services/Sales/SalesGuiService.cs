@@ -49,23 +49,23 @@ namespace BrideRia.Common.Services.Sales
         /// </summary>
         private async Task InitialiseMenuItems(SalesViewModel viewModel)
         {
-            int n = 0;
+            int categoryIndex = 0;
             OnStart();
             try
             {
-                var mobiles = await MobileUserSalesService.GetSales(Global.ApiAddress);
-                viewModel.SalesList = mobiles;
+                var sales = await MobileUserSalesService.GetSales(Global.ApiAddress);
+                viewModel.SalesList = sales;
                 viewModel.SaleCategoryViewModels = new List<SalesCategoryViewModel>();
                 foreach (var cat in viewModel.SalesList.ClubsCategories.Categories)
                 {
-                    SalesCategoryViewModel temp = new SalesCategoryViewModel();
-                    temp.CategoryModel = cat;
-                    if (isShow.Count > n)
+                    SalesCategoryViewModel categoryViewModel = new SalesCategoryViewModel();
+                    categoryViewModel.CategoryModel = cat;
+                    if (isShow.Count > categoryIndex)
                     {
-                        temp.IsShow = isShow[n];
+                        categoryViewModel.IsShow = isShow[categoryIndex];
                     }
-                    viewModel.SaleCategoryViewModels.Add(temp);
-                    n++;
+                    viewModel.SaleCategoryViewModels.Add(categoryViewModel);
+                    categoryIndex++;
                 }
             }
             catch (Exception e)

@@ -55,8 +55,8 @@ namespace BrideRia.Common.Services.Wallet
 					// reloads as the message disappears.
 					AlertDialog.Current.Succeeded (string.Format ("{0} {1}", PreBuyGiftCardViewModel.GiftMovedTo.DisplayValue, pendingBenefit.To), 3000);
 					await AppShell.Delay (() => {
-						var gc = new WalletGiftCardsGuiService ();
-						gc.ShowAndRefreshGiftCards ();
+						var walletGiftCardsGuiService = new WalletGiftCardsGuiService ();
+						walletGiftCardsGuiService.ShowAndRefreshGiftCards ();
 					}, 3000);
 
 				}
@@ -81,16 +81,16 @@ namespace BrideRia.Common.Services.Wallet
 
 				AlertDialog.Current.HideProgress ();
 
-				string isExists = PreBuyGiftCardViewModel.TheRecipientNotRegistered.DisplayValue;
+				string alertText = PreBuyGiftCardViewModel.TheRecipientNotRegistered.DisplayValue;
 
 				// A null name means no registered user; the user can still continue, so gifts to
 				// unregistered numbers are allowed.
 				if(userName != null)
 				{
-					isExists = string.Format("{0} {1}",PreBuyGiftCardViewModel.GiftCardSendTo.DisplayValue,userName);
+					alertText = string.Format("{0} {1}",PreBuyGiftCardViewModel.GiftCardSendTo.DisplayValue,userName);
 				}
 
-				AlertDialog.Current.ShowAlert(PreBuyGiftCardViewModel.SendGift.DisplayValue, isExists, PreBuyGiftCardViewModel.Continue.DisplayValue, PreBuyGiftCardViewModel.Cancel.DisplayValue, () => {
+				AlertDialog.Current.ShowAlert(PreBuyGiftCardViewModel.SendGift.DisplayValue, alertText, PreBuyGiftCardViewModel.Continue.DisplayValue, PreBuyGiftCardViewModel.Cancel.DisplayValue, () => {
 					ShowBlessingBenefitsView (viewModel);
 				}, null, false);
 
@@ -104,11 +104,11 @@ namespace BrideRia.Common.Services.Wallet
 
 		private static void ShowBlessingBenefitsView(PreBuyGiftCardViewModel viewModel)
 		{
-			var m = new BuyGiftCardBlessingGuiService ();
-			m.ViewModel = viewModel;
+			var buyGiftCardBlessingGuiService = new BuyGiftCardBlessingGuiService ();
+			buyGiftCardBlessingGuiService.ViewModel = viewModel;
 			// Opens a BuyGiftCardBlessingGuiService, not this class, with the same view model, so
 			// the values already entered carry over.
-			AppShell.Navigate( m, "BenefitGiftCardBlessing");
+			AppShell.Navigate( buyGiftCardBlessingGuiService, "BenefitGiftCardBlessing");
 		}	
 
 	}

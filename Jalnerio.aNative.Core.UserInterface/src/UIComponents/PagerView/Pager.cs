@@ -159,15 +159,15 @@ namespace Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView
         }
 
         /// <summary>
-        /// Takes a physical index. positionReal is the logical index sent to the container and the
+        /// Takes a physical index. logicalPosition is the logical index sent to the container and the
         /// indicator. Being async void, callers cannot await it.
         /// </summary>
         public async void ReloadPageWithContent(int position) // position not contains RTL => like click, xml, ...
         {
-            int positionReal = position;
+            int logicalPosition = position;
             if (RTLDirection)
             {
-                positionReal = Pages.Count - 1 - positionReal;
+                logicalPosition = Pages.Count - 1 - logicalPosition;
             }
 
             //inform lase content the it will exit
@@ -200,11 +200,11 @@ namespace Jalnerio.aNative.Core.UserInterface.UIComponents.PagerView
             // page as the one exiting.
             this.lastPosition = position;
             //Inform to reload content
-            Container.WillReloadPage(positionReal);
+            Container.WillReloadPage(logicalPosition);
 
             if (this.PageIndicator != null)
             {
-                this.PageIndicator.SetCurrentPage(positionReal);
+                this.PageIndicator.SetCurrentPage(logicalPosition);
             }
 
             // Navigate gets the physical index because Pages is stored in physical order.

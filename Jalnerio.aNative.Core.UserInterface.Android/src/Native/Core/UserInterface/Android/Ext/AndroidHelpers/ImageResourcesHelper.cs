@@ -40,7 +40,7 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers
         /// </summary>
         public static SizeF ResizeInFrame(SizeF originalSize, SizeF inFrame)
         {
-            float size = 1;
+            float ratio = 1;
 
             if ((originalSize.Width) > inFrame.Width ||
                 (originalSize.Height) > inFrame.Height)
@@ -48,11 +48,11 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers
                 if ((originalSize.Width / inFrame.Width) >=
                      (originalSize.Height / inFrame.Height))
                 {
-                    size = originalSize.Width / inFrame.Width;
+                    ratio = originalSize.Width / inFrame.Width;
                 }
                 else
                 {
-                    size = originalSize.Height / inFrame.Height;
+                    ratio = originalSize.Height / inFrame.Height;
                 }
             }
             else
@@ -60,16 +60,16 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.AndroidHelpers
                 if ((originalSize.Width / inFrame.Width) >=
                     (originalSize.Height / inFrame.Height))
                 {
-                    size = originalSize.Width / inFrame.Width;
+                    ratio = originalSize.Width / inFrame.Width;
                 }
                 else
                 {
-                    size = originalSize.Height / inFrame.Height;
+                    ratio = originalSize.Height / inFrame.Height;
                 }
             }
 
 
-            return new SizeF(originalSize.Width / size, originalSize.Height / size);
+            return new SizeF(originalSize.Width / ratio, originalSize.Height / ratio);
         }
 
         public static Bitmap ResizeImage(Bitmap originalImage, SizeF newSize)

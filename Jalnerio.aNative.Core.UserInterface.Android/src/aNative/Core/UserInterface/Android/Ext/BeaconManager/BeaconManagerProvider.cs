@@ -194,9 +194,9 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
             return System.Math.Pow(10, accuracity);
         }
 
-        public static async Task OnRegionEnter(Beacon enteredRegion)
+        public static async Task OnRegionEnter(Beacon beacon)
         {
-            var region = SimpleRegion.FromEstimoteRegion(enteredRegion);
+            var region = SimpleRegion.FromEstimoteRegion(beacon);
 
             // This text is the key in both regionsInProgress and visitedRegions. Changing
             // SimpleRegion.ToString orphans the saved visits.
@@ -221,12 +221,12 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
                     // re-entry after 90 s runs the callback.
                     if ((long)(DateTime.Now - visitDate).TotalMilliseconds > ServerUpdatePeriod)
                     {
-                        await callEnterRegionCallback(enteredRegion, visitDate, jsonRegion);
+                        await callEnterRegionCallback(beacon, visitDate, jsonRegion);
                     }
                 }
                 else
                 {
-                    await callEnterRegionCallback(enteredRegion, DateTime.Now, jsonRegion);
+                    await callEnterRegionCallback(beacon, DateTime.Now, jsonRegion);
                 }
             }
             catch (Exception e)
@@ -241,13 +241,13 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
             }
         }
 
-        public static async Task callEnterRegionCallback(Beacon enteredRegion, DateTime lastVisited, string jsonRegion)
+        public static async Task callEnterRegionCallback(Beacon beacon, DateTime lastVisited, string jsonRegion)
         {
             if (EnterRegion != null)
             {
                 // The visit is recorded and saved only when the callback returns true. On false,
                 // the next enter event tries again.
-                if (await EnterRegion.Invoke(enteredRegion, lastVisited))
+                if (await EnterRegion.Invoke(beacon, lastVisited))
                 {
                     // Remove followed by Add replaces the entry. Add alone throws for an existing
                     // key.

@@ -49,12 +49,12 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.BeaconManager
             return new Region(Uuid, UUID.FromString(Uuid), major, minor);
         }
 
-        public static SimpleRegion FromEstimoteRegion(EstimoteSdk.Beacon region)
+        public static SimpleRegion FromEstimoteRegion(EstimoteSdk.Beacon beacon)
         {
             // Uses the beacon's own major and minor, so the result names one specific beacon.
-            var uuid = region.ProximityUUID.ToString();
-            var major = region.Major;
-            var minor = region.Minor;
+            var uuid = beacon.ProximityUUID.ToString();
+            var major = beacon.Major;
+            var minor = beacon.Minor;
 
             return new SimpleRegion(uuid, major, minor);
         }

@@ -15,10 +15,10 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Scann
 	/// </summary>
 	public class ImageLoadingCallback : Java.Lang.Object, ICallback 
 	{
-		ScanItemViewHolder m_ViewModel;
-		public ImageLoadingCallback (ScanItemViewHolder scanItemViewModel)
+		ScanItemViewHolder m_ViewHolder;
+		public ImageLoadingCallback (ScanItemViewHolder scanItemViewHolder)
 		{
-			m_ViewModel = scanItemViewModel;
+			m_ViewHolder = scanItemViewHolder;
 		}
 
 		#region ICallback implementation
@@ -32,8 +32,8 @@ namespace Jalnerio.Native.Core.UserInterface.Android.Ext.ServiceInterfaces.Scann
 
 		public void OnSuccess ()
 		{
-			m_ViewModel.ProgressBar.Visibility = ViewStates.Gone;
-			m_ViewModel.Image.Visibility = ViewStates.Visible;
+			m_ViewHolder.ProgressBar.Visibility = ViewStates.Gone;
+			m_ViewHolder.Image.Visibility = ViewStates.Visible;
 		}
 
 		#endregion

@@ -56,18 +56,18 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scan
         {
 
             // Create View
-            var scannerView = new Jalnerio.eNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scanner.ScannerGuiService();
+            var scannerGuiService = new Jalnerio.eNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scanner.ScannerGuiService();
 
             // SetView Model
-            scannerView.ViewModel = new ScannerViewModel();
-            scannerView.ViewModel.OnScanContinuouslyResult = onScanContinuosResult;
-            scannerView.ViewModel.ScannerCriteria = scannerCriteria;
-            scannerView.ViewModel.OnComplete = onComplete;
-            scannerView.ViewModel.SetCloseAction = setCloseAction;
+            scannerGuiService.ViewModel = new ScannerViewModel();
+            scannerGuiService.ViewModel.OnScanContinuouslyResult = onScanContinuosResult;
+            scannerGuiService.ViewModel.ScannerCriteria = scannerCriteria;
+            scannerGuiService.ViewModel.OnComplete = onComplete;
+            scannerGuiService.ViewModel.SetCloseAction = setCloseAction;
 
             // The activity is looked up by its full type name string, so renaming or moving the
             // class changes the navigation key.
-            AppShell.Navigate(scannerView, typeof(ScannerFragmentActivity).ToString());
+            AppShell.Navigate(scannerGuiService, typeof(ScannerFragmentActivity).ToString());
         }
 
     }
