@@ -204,8 +204,8 @@ namespace Logging
         /// </summary>
         public static void LogDictionary<T, K>(string logSectionTitle, Dictionary<T, K> dictionary, LogSources logSource)
         {
-            var l = ServiceProvider.GetService<ILog>();
-            l.LogDictionary(logSectionTitle, dictionary, logSource.ToString());
+            var log = ServiceProvider.GetService<ILog>();
+            log.LogDictionary(logSectionTitle, dictionary, logSource.ToString());
         }
 
         /// <summary>

@@ -37,14 +37,14 @@ namespace ObjectManipulation
 
             // Properties are copied after the fields, so a property setter has the final say over
             // a value already copied through its backing field.
-            foreach (var fieldInfo in typeof(T).GetRuntimeProperties())
+            foreach (var propertyInfo in typeof(T).GetRuntimeProperties())
             {
-                if (fieldInfo.SetMethod != null)
+                if (propertyInfo.SetMethod != null)
                 {
                     var copyAllowed = true;
                     // The ignore delegate applies only to properties; fields declared on T are
                     // copied whatever it returns.
-                    if (shouldIgnoreInDuplicateDelegate != null && shouldIgnoreInDuplicateDelegate(fieldInfo))
+                    if (shouldIgnoreInDuplicateDelegate != null && shouldIgnoreInDuplicateDelegate(propertyInfo))
                     {
                         copyAllowed = false;
                     }
@@ -52,9 +52,9 @@ namespace ObjectManipulation
                     {
                         // Properties with no getter are skipped, because there is no value to read
                         // from the source.
-                        if (fieldInfo.GetMethod != null && fieldInfo.SetMethod != null)
+                        if (propertyInfo.GetMethod != null && propertyInfo.SetMethod != null)
                         {
-                            fieldInfo.SetValue(returnObject, fieldInfo.GetValue(objectToDuplicate, null), null);
+                            propertyInfo.SetValue(returnObject, propertyInfo.GetValue(objectToDuplicate, null), null);
                         }
                     }
                 }
@@ -268,33 +268,33 @@ namespace ObjectManipulation
                 {
                     // Properties are read from the original's runtime type and then from the
                     // modifier as well, so the modifier must have the same or a derived type.
-                    foreach (var fieldInfo in originalValue.GetType().GetRuntimeProperties())
+                    foreach (var propertyInfo in originalValue.GetType().GetRuntimeProperties())
                     {
-                        var setMethod = fieldInfo.SetMethod != null;
+                        var hasSetMethod = propertyInfo.SetMethod != null;
                         var allowedToProcess = true;
                         if (shouldIgnoreInMerge != null)
                         {
-                            if (shouldIgnoreInMerge(fieldInfo))
+                            if (shouldIgnoreInMerge(propertyInfo))
                             {
                                 allowedToProcess = false;
                             }
                         }
-                        if (setMethod && allowedToProcess)
+                        if (hasSetMethod && allowedToProcess)
                         {
-                            var modifierInnerValue = fieldInfo.GetValue(modifierValue, null);
-                            var originalInnerValue = fieldInfo.GetValue(originalValue, null);
+                            var modifierInnerValue = propertyInfo.GetValue(modifierValue, null);
+                            var originalInnerValue = propertyInfo.GetValue(originalValue, null);
 
-                            MergeObjects(fieldInfo, originalInnerValue, modifierInnerValue, originalValue, overrideObjectToMergeToWithEmptyValuesFromObjectToMergeWith, objectInListShouldBeMerged, shouldIgnoreInMerge);
+                            MergeObjects(propertyInfo, originalInnerValue, modifierInnerValue, originalValue, overrideObjectToMergeToWithEmptyValuesFromObjectToMergeWith, objectInListShouldBeMerged, shouldIgnoreInMerge);
                         }
                     }
                 }
             }
         }
 
-        private static bool OriginalValueShouldBeOverriden(object modifierValue, bool overrideObjectToMergeWithEmptyValuesFromObjectToMergeWith)
+        private static bool OriginalValueShouldBeOverriden(object modifierValue, bool overrideObjectToMergeToWithEmptyValuesFromObjectToMergeWith)
         {
             var returnValue = false;
-            if (overrideObjectToMergeWithEmptyValuesFromObjectToMergeWith)
+            if (overrideObjectToMergeToWithEmptyValuesFromObjectToMergeWith)
             {
                 returnValue = true;
             }

@@ -59,12 +59,12 @@ namespace SoltaLix.Helpers
        }
 
        public delegate K ArrayConversionDelegate<T,K>(T t, int pos);
-       public static K[] ForEach<T, K>(T[] arrayToUse, ArrayConversionDelegate<T, K> predicate)
+       public static K[] ForEach<T, K>(T[] arrayToUse, ArrayConversionDelegate<T, K> converter)
        {
            K[] returnedArray = new K[arrayToUse.Length];
            for (int i = 0; i <= arrayToUse.Length - 1; i++)
            {
-               returnedArray[i] = predicate.Invoke(arrayToUse[i], i);
+               returnedArray[i] = converter.Invoke(arrayToUse[i], i);
            }
            return returnedArray;
        }
@@ -74,12 +74,12 @@ namespace SoltaLix.Helpers
        /// receives its own index, so the output matches ForEach unless the delegate has side
        /// effects.
        /// </summary>
-       public static K[] ForEachReverse<T, K>(T[] arrayToUse, ArrayConversionDelegate<T, K> predicate)
+       public static K[] ForEachReverse<T, K>(T[] arrayToUse, ArrayConversionDelegate<T, K> converter)
        {
            K[] returnedArray = new K[arrayToUse.Length];
            for (int i = arrayToUse.Length - 1; i >= 0; i--)
            {
-               returnedArray[i] = predicate.Invoke(arrayToUse[i], i);
+               returnedArray[i] = converter.Invoke(arrayToUse[i], i);
            }
            return returnedArray;
        }
@@ -88,28 +88,28 @@ namespace SoltaLix.Helpers
        /// The position passed runs from 1 for the last element up to Length for the first; e.g.
        /// with 3 items, index 2 gets 1 and index 0 gets 3.
        /// </summary>
-       public static K[] ForEachReversePosition<T, K>(T[] arrayToUse, ArrayConversionDelegate<T, K> predicate)
+       public static K[] ForEachReversePosition<T, K>(T[] arrayToUse, ArrayConversionDelegate<T, K> converter)
        {
            K[] returnedArray = new K[arrayToUse.Length];
            for (int i = arrayToUse.Length - 1; i >= 0; i--)
            {
-               returnedArray[i] = predicate.Invoke(arrayToUse[i], arrayToUse.Length - i);
+               returnedArray[i] = converter.Invoke(arrayToUse[i], arrayToUse.Length - i);
            }
            return returnedArray;
        }
 
        public delegate void ArrayOperationDelegate<T>(T t, int pos);
-       public static void ForEach<T>(T[] arrayToUse, ArrayOperationDelegate<T> predicate)
+       public static void ForEach<T>(T[] arrayToUse, ArrayOperationDelegate<T> action)
        {
            for (int i = 0; i <= arrayToUse.Length - 1; i++)
            {
-               predicate.Invoke(arrayToUse[i], i);
+               action.Invoke(arrayToUse[i], i);
            }
        }
 
-       public static void ForEach(string stringToUseAsCharArray, ArrayOperationDelegate<Char> predicate)
+       public static void ForEach(string stringToUseAsCharArray, ArrayOperationDelegate<Char> action)
        {
-           ForEach(stringToUseAsCharArray.ToCharArray(), predicate);
+           ForEach(stringToUseAsCharArray.ToCharArray(), action);
        }
     }
 }

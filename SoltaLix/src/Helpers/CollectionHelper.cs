@@ -402,7 +402,7 @@ namespace SoltaLix.Helpers
         /// </summary>
         public static string JoinString<T>(this IEnumerable<T> entities, string joinTextBetweenItems)
         {
-            StringBuilder st = new StringBuilder();
+            StringBuilder builder = new StringBuilder();
             if (string.IsNullOrEmpty(joinTextBetweenItems) == true)
             {
                 joinTextBetweenItems = ",";
@@ -410,14 +410,14 @@ namespace SoltaLix.Helpers
             foreach (T item in entities)
             {
                 // ToString is called on each item, so a null item throws NullReferenceException.
-                st.AppendFormat("{0}{1}", item.ToString(), joinTextBetweenItems);
+                builder.AppendFormat("{0}{1}", item.ToString(), joinTextBetweenItems);
             }
 
-            if (st.Length > 0)
+            if (builder.Length > 0)
             {
-                st = st.Remove(st.Length - joinTextBetweenItems.Length, joinTextBetweenItems.Length);
+                builder = builder.Remove(builder.Length - joinTextBetweenItems.Length, joinTextBetweenItems.Length);
             }
-            return st.ToString();
+            return builder.ToString();
         }
 
         public static string JoinString<T>(this IEnumerable<T> entities)

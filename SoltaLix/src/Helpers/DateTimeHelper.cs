@@ -173,11 +173,11 @@ using System.Globalization;
 
         public static DateTime? TryParseDate(string date, string datePattern)
         {
-            DateTime parsedTime;
+            DateTime parsedDate;
 
-            if (DateTime.TryParseExact(date, datePattern, DateTimeFormatInfo.CurrentInfo, DateTimeStyles.AssumeLocal, out parsedTime) == true)
+            if (DateTime.TryParseExact(date, datePattern, DateTimeFormatInfo.CurrentInfo, DateTimeStyles.AssumeLocal, out parsedDate) == true)
             {
-                return parsedTime;
+                return parsedDate;
             }
             return null;
         }

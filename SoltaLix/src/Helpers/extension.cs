@@ -551,10 +551,10 @@ namespace SoltaLix.Helpers
             }
             else if (value is string)
             {
-                decimal? parsedDecimal = TryParseInteger((string)value);
-                if (parsedDecimal != null)
+                decimal? parsedInteger = TryParseInteger((string)value);
+                if (parsedInteger != null)
                 {
-                    normalizedValue = (int)parsedDecimal;
+                    normalizedValue = (int)parsedInteger;
                 }
             }
             else

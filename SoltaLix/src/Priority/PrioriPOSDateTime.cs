@@ -38,9 +38,9 @@ namespace SoltaLix.Priority
         /// <summary>
         /// Example: 1440 gives 2 January 1988 00:00.
         /// </summary>
-        public static DateTime ConvertToDateValue(int dateTime)
+        public static DateTime ConvertToDateValue(int internalValue)
         {
-            return InitialDateTime.AddMinutes(dateTime);
+            return InitialDateTime.AddMinutes(internalValue);
         }
 
         public static int ConvertToInternalValue(DateTime dateTime)

@@ -37,9 +37,9 @@ namespace SoltaLix.Serialization
         {
             // The writers are flushed but not disposed, so the caller's stream stays open after
             // writing.
-            JsonTextWriter jw = new JsonTextWriter(new StreamWriter(stream));
-            serializer.Serialize(jw, inputEntity,typeof(T));
-            jw.Flush();
+            JsonTextWriter jsonWriter = new JsonTextWriter(new StreamWriter(stream));
+            serializer.Serialize(jsonWriter, inputEntity,typeof(T));
+            jsonWriter.Flush();
         }
 
         public object ReadObject(Stream stream)
@@ -49,9 +49,9 @@ namespace SoltaLix.Serialization
             // reading.
             using (StreamReader sr = new StreamReader(stream))
             {
-                using (JsonTextReader read = new JsonTextReader(sr))
+                using (JsonTextReader jsonReader = new JsonTextReader(sr))
                 {
-                    res = serializer.Deserialize(read, typeof(T));
+                    res = serializer.Deserialize(jsonReader, typeof(T));
                 }
             }
             return res;

@@ -29,9 +29,9 @@ namespace SoltaLix.ThirdPartyPayments
         /// <summary>
         /// A null instance converted to int throws NullReferenceException.
         /// </summary>
-        public static implicit operator int(ThirdPartyPaymentOperationType pointsTypeSource)
+        public static implicit operator int(ThirdPartyPaymentOperationType operationType)
         {
-            return pointsTypeSource.InternalValue;
+            return operationType.InternalValue;
         }
 
         private int InternalValue 
@@ -74,9 +74,9 @@ namespace SoltaLix.ThirdPartyPayments
         /// <summary>
         /// A null source converted to int throws NullReferenceException.
         /// </summary>
-        public static implicit operator int(ThirdPartyPaymentSource pointsTypeSource)
+        public static implicit operator int(ThirdPartyPaymentSource paymentSource)
         {
-            return pointsTypeSource.InternalValue;
+            return paymentSource.InternalValue;
         }
 
         private int InternalValue

@@ -34,8 +34,8 @@ namespace SoltaLix.WCF
                     // Assemblies are matched by the start of FullName, so the first loaded
                     // assembly whose name begins with this text wins. A name such as
                     // SoltaLixExtras loaded earlier would be taken instead.
-                    var framworkTypes = FindAssemblyByHeader("SoltaLix");
-                    businessEntityTypes.AddRange(CollectKnownTypes(framworkTypes, typeof(DataContractAttribute)));
+                    var frameworkAssembly = FindAssemblyByHeader("SoltaLix");
+                    businessEntityTypes.AddRange(CollectKnownTypes(frameworkAssembly, typeof(DataContractAttribute)));
                     collectedKnownTypes = businessEntityTypes.ToArray();
                 }
             }

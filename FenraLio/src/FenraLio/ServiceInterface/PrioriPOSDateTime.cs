@@ -54,12 +54,12 @@ namespace FenraLio.ServiceInterface
         /// <summary>
         /// Convert a priority value to a date value
         /// </summary>
-        /// <param name="dateTime">dateTime to be converted</param>
+        /// <param name="internalValue">internal value to be converted</param>
         /// <returns>the datetime representation of the value</returns>
-        public static DateTime ConvertToDateValue(int dateTime)
+        public static DateTime ConvertToDateValue(int internalValue)
         {
             // Return the calcualted datetime value
-            return InitialDateTime.AddMinutes(dateTime);
+            return InitialDateTime.AddMinutes(internalValue);
         }
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace FenraLio.ServiceInterface
             // if the length of stringTime is not four we got no valid value to convert
             if (dateTimeToConvertToTime.Length == 4)
             {
-                DateTimeFormatInfo myDTFI = DateTimeFormatInfo.CurrentInfo;
+                DateTimeFormatInfo formatInfo = DateTimeFormatInfo.CurrentInfo;
 
                 // Create a string like "HH:MM"
                 string time = dateTimeToConvertToTime.Substring(0, 2) + ":" + dateTimeToConvertToTime.Substring(2, 2);
@@ -207,7 +207,7 @@ namespace FenraLio.ServiceInterface
                 DateTime result;
                 // The exact match uses the current culture's short time pattern, so "HH:MM" is
                 // accepted only where that pattern agrees.
-                if (DateTime.TryParseExact(time, myDTFI.ShortTimePattern, myDTFI, DateTimeStyles.AssumeLocal, out result) == false)
+                if (DateTime.TryParseExact(time, formatInfo.ShortTimePattern, formatInfo, DateTimeStyles.AssumeLocal, out result) == false)
                 {
                     // Failure returns the current date and time instead of an error.
                     return DateTime.Now;

@@ -84,19 +84,19 @@ namespace SoltaLix.CreditTransactions.Shva
             }
             set
             {
-                int monthValid;
+                int month;
 
                 // A value that does not parse as an integer is ignored and leaves the previous
                 // month in place, without throwing.
-                if (Int32.TryParse(value, out monthValid))
+                if (Int32.TryParse(value, out month))
                 {
-                    if (monthValid <= 0 || monthValid > 12)
+                    if (month <= 0 || month > 12)
                     {
                         throw new CreditTransactionException("CreditCardValidUntilMonthMustBeValid");
                     }
                     // Always stored as two digits, so "3" becomes "03" and the month and year join
                     // to four characters.
-                    creditCardExpireMonth = String.Format("{0:D2}", monthValid);
+                    creditCardExpireMonth = String.Format("{0:D2}", month);
                 }
             }
         }

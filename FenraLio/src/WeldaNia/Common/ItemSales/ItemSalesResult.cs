@@ -13,10 +13,10 @@ namespace WeldaNia.Common.ItemSales
 		/// </summary>
 		public ItemSalesResult() : this(0, new List<ItemSale>()) {}
 
-		public ItemSalesResult(int errorCode, List<ItemSale> itemSpecs)
+		public ItemSalesResult(int errorCode, List<ItemSale> itemSales)
 		{
 			ErrorCode = errorCode;
-			ItemSales = itemSpecs;
+			ItemSales = itemSales;
 		}
 		
 		[DataMember]

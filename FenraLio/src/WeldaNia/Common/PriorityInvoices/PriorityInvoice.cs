@@ -15,7 +15,7 @@ namespace WeldaNia.Common.PriorityInvoices
 
         public PriorityInvoice(string invoiceNumber, string invoiceType, DateTime invoiceDate, 
             string details, decimal priceBeforeDiscount, decimal discountSum, decimal priceAfterDiscount, 
-            decimal vatSum, decimal totalPrice, string customerName, string customerDescription, string customerVatNumber, 
+            decimal vatSum, decimal totalPrice, string customerCode, string customerDescription, string customerVatNumber, 
             PriorityInvoiceItem[] priorityInvoiceItems)
         {
             InvoiceNumber = invoiceNumber;
@@ -27,8 +27,7 @@ namespace WeldaNia.Common.PriorityInvoices
             PriceAfterDiscount = priceAfterDiscount;
             VatSum = vatSum;
             TotalPrice = totalPrice;
-            // The customerName argument is stored in CustomerCode.
-            CustomerCode = customerName;
+            CustomerCode = customerCode;
             CustomerDescription = customerDescription;
             CustomerVatNumber = customerVatNumber;
             PriorityInvoiceItems = priorityInvoiceItems;

@@ -330,12 +330,12 @@ namespace SoltaLix.CreditTransactions.Shva.Parsers
 			var cvvNumberWasValidatedField = responseRawText.Substring(currentLocation, 1);
 			// Unlike most one-character fields, a non-numeric value here does not throw; it falls
 			// back to NoCVVNumber.
-			int? isValid = MathHelper.TryParseInteger(cvvNumberWasValidatedField);
+			int? cvvValidationCode = MathHelper.TryParseInteger(cvvNumberWasValidatedField);
 
-			if (isValid != null)
+			if (cvvValidationCode != null)
 			{
 				response.CvvNumberWasValidated =
-					(ShvaCreditTransactionEnumLists.CVVNumberWasValidatedEnum) isValid;
+					(ShvaCreditTransactionEnumLists.CVVNumberWasValidatedEnum) cvvValidationCode;
 			}
 			else
 			{

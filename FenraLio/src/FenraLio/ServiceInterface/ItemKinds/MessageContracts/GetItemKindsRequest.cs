@@ -11,7 +11,7 @@ namespace FenraLio.ServiceInterface.ItemKinds.MessageContracts
     [DataContract]
     public class GetItemKindsRequest : BaseApiRequest
     {
-        private int fromdate;
+        private int fromDateInternal;
 
         public GetItemKindsRequest(DateTime fromDate)
         {
@@ -24,8 +24,8 @@ namespace FenraLio.ServiceInterface.ItemKinds.MessageContracts
         [DataMember]
         public DateTime FromDate
         {
-            get { return PrioriPOSDateTime.ConvertToDateValue(fromdate); }
-            set { fromdate = PrioriPOSDateTime.ConvertToInternalValue(value); }
+            get { return PrioriPOSDateTime.ConvertToDateValue(fromDateInternal); }
+            set { fromDateInternal = PrioriPOSDateTime.ConvertToInternalValue(value); }
         }
     }
 }

@@ -16,10 +16,10 @@ namespace FenraLio.ServiceInterface.ItemSales.MessageContracts
         {
         }
 
-        public ItemSalesResponse(int errorCode, List<ItemSale> itemSpecs)
+        public ItemSalesResponse(int errorCode, List<ItemSale> itemSales)
         {
             ErrorCode = errorCode;
-            ItemSales = itemSpecs;
+            ItemSales = itemSales;
         }
 
         /// <summary>
