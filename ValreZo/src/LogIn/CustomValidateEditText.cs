@@ -24,7 +24,7 @@ namespace ValreZo.LogIn
 		public enum TypeText { Email, UserId, Name, Number, NumberDecimal, PhoneNumber, Password }
 		public TypeText Type;
 
-		private string EmailPattern = "^[^@\\s]+@[a-zA-Z0-9-]+(\\.[a-zA-Z0-9-]+)+$";
+		private string EmailPattern = BrideRia.Common.Services.LogIn.RegisterEmailGuiService.EmailPattern;
 
 		public RelativeLayout parentRelative;
 		public RelativeLayout relative;
