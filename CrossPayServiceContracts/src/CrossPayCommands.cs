@@ -39,11 +39,10 @@ namespace CrossPayServiceContracts
         public decimal MoneyAllocation { get; set; }
 
         /// <summary>
-        /// This does not override object.ToString because it lacks the override keyword; only a
-        /// call through this static type reaches it, while string interpolation or logging through
-        /// object gets the type name.
+        /// This overrides object.ToString, so string interpolation or logging through object gets
+        /// this text too.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("KitCode: <{0}> PackageNumber: <{1}> ComponentCode: <{2}> QuantityAllocation: <{3}> MoneyAllocation:<{4}>", KitCode, PackageNumber, ComponentCode, QuantityAllocation, MoneyAllocation);
         }
@@ -132,11 +131,11 @@ namespace CrossPayServiceContracts
         public decimal QuantityBalanceAfterTransaction { get; set; }
 
         /// <summary>
-        /// This also hides rather than overrides object.ToString. The before, usage and after
+        /// This also overrides object.ToString. The before, usage and after
         /// figures are printed side by side, so a line can be checked by hand; for example, money
         /// before 100, usage 30 and after 70.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("CardNumber: <{0}> KitCode: <{1}> PackageNumber: <{2}> ComponentCode: <{3}> QuantityBalanceBeforeTransaction: <{4}> MoneyBalanceBeforeTransaction:<{5}> QuantityAllocationUsage: <{6}> MoneyAllocationUsage:<{7}> QuantityBalanceAfterTransaction: <{8}> MoneyBalanceAfterTransaction:<{9}> ",
                 CardNumber, KitCode, PackageNumber, ComponentCode, QuantityBalanceBeforeTransaction, MoneyBalanceBeforeTransaction, QuantityAllocationUsage, MoneyAllocationUsage, QuantityBalanceAfterTransaction, MoneyBalanceAfterTransaction);

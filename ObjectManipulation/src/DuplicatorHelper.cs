@@ -173,6 +173,7 @@ namespace ObjectManipulation
                         // Each incoming item is merged into the first existing item the delegate
                         // pairs it with. The inner break stops it from also merging into later
                         // matches.
+                        var mergedItems = new List<object>();
                         if (objectToMergeTo.Count > 0)
                         {
                             foreach (var itemToMergeFrom in objectToMergeWith)
@@ -182,6 +183,7 @@ namespace ObjectManipulation
                                     if (objectInListShouldBeMerged(itemToMergeFrom, itemToMergeTo))
                                     {
                                         MergeObjects(null, itemToMergeTo, itemToMergeFrom, itemToMergeTo, overrideObjectToMergeToWithEmptyValuesFromObjectToMergeWith, objectInListShouldBeMerged, shouldIgnoreInMerge);
+                                        mergedItems.Add(itemToMergeFrom);
                                         break;
                                     }
                                 }
@@ -206,10 +208,9 @@ namespace ObjectManipulation
                             }
                             foreach (var itemToMergeFrom in objectToMergeWith)
                             {
-                                // Appending adds every incoming item, including the ones already
-                                // merged above, so a matched item can end up both merged and
-                                // present twice.
-                                objectToMergeTo.Add(itemToMergeFrom);
+                                // Appending adds the incoming items that were not merged above.
+                                if (!mergedItems.Contains(itemToMergeFrom))
+                                    objectToMergeTo.Add(itemToMergeFrom);
                             }
                         }
                         else

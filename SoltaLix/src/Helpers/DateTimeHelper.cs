@@ -314,10 +314,9 @@ using System.Globalization;
         public static bool TimeRangeIsOverlapping(DateTime firstEntryTime, DateTime firstExitTime, DateTime secondEntryTime, DateTime secondExitTime)
         {
 
-            // Strict comparisons: ranges that only touch, or are identical, are not overlapping,
-            // and a second range that fully contains the first is not detected.
-            return (secondExitTime > firstEntryTime && secondExitTime < firstExitTime) ||
-                   (secondEntryTime > firstEntryTime && secondEntryTime < firstExitTime);
+            // Strict comparisons: ranges that only touch are not overlapping; identical ranges and
+            // a second range that fully contains the first are.
+            return secondEntryTime < firstExitTime && secondExitTime > firstEntryTime;
         }
 
         public static bool IsEndOfDay(DateTime dateTime)

@@ -54,13 +54,12 @@ namespace SoltaLix.Priority
         }
 
         /// <summary>
-        /// An unparsable string leaves DateTime.MinValue, which gives a large negative minute count
-        /// or overflows the int cast.
+        /// An unparsable string throws FormatException, rather than passing on as DateTime.MinValue.
         /// </summary>
         public static int ConvertToInternalValue(string dateTimeAsString)
         {
             DateTime dateTime;
-            DateTime.TryParse(dateTimeAsString, out dateTime);
+            dateTime = DateTime.Parse(dateTimeAsString);
 
             return ConvertToInternalValue(dateTime);
         }
@@ -145,15 +144,14 @@ namespace SoltaLix.Priority
 
         public static DateTime ConvertSpecialTimeFormatToTime(string dateTimeToConvertToTime)
         {
-            // hhmm is parsed with the culture's short time pattern. Cultures that use another
-            // pattern, for example with AM/PM, fall back to now.
+            // hhmm is parsed with the invariant short time pattern, HH:mm, whatever the culture.
             if (dateTimeToConvertToTime.Length == 4)
             {
                 //hhmm
                 string dateString = dateTimeToConvertToTime.Substring(0, 2) + ":" +
                                     dateTimeToConvertToTime.Substring(2, 2);
                 DateTime dateTime;
-                if (DateTime.TryParseExact(dateString, DateTimeFormatInfo.CurrentInfo.ShortTimePattern, DateTimeFormatInfo.CurrentInfo, DateTimeStyles.AssumeLocal, out dateTime))
+                if (DateTime.TryParseExact(dateString, DateTimeFormatInfo.InvariantInfo.ShortTimePattern, DateTimeFormatInfo.InvariantInfo, DateTimeStyles.AssumeLocal, out dateTime))
                 {
                     return dateTime;
                 }

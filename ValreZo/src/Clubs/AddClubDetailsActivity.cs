@@ -91,11 +91,11 @@ namespace ValreZo.Clubs
 			{
 				// The layout is chosen by AppShell.RTLDirection. Both layouts must declare every
 				// id looked up below, or FindViewById returns null.
-				SetContentView (Resource.Layout.AddClubDetailsLTRPage);
+				SetContentView (Resource.Layout.AddClubDetailsPage);
 			} 
 			else 
 			{
-				SetContentView (Resource.Layout.AddClubDetailsPage);
+				SetContentView (Resource.Layout.AddClubDetailsLTRPage);
 			}
 
 			// Control Init Load

@@ -135,10 +135,11 @@ namespace ValreZo.Main
                 }
             }
 
-            // If loading fails, no animation starts, so the screen never moves past the splash.
+            // The animation starts even if loading fails, so the app goes on with the configuration
+            // it holds, as it does when a white-label code fails to load.
+            ConfigureAnimation();
             if (succeed)
 			{
-	            ConfigureAnimation();
 	            if (AppCache.PointApp)
 	            {
 	                RegisterFcm();

@@ -78,9 +78,9 @@ namespace ValreZo.Wallet
             {
                 var inflater = context.GetSystemService(Context.LayoutInflaterService) as LayoutInflater;
                 if (AppShell.RTLDirection)
-                    convertView = inflater.Inflate(Resource.Layout.walletGiftCardsLine, parent, false);
-                else
                     convertView = inflater.Inflate(Resource.Layout.walletGiftCardsLine_RTL, parent, false);
+                else
+                    convertView = inflater.Inflate(Resource.Layout.walletGiftCardsLine, parent, false);
                 holder = new ViewHolder();
                 holder.frameWalletGiftCards = convertView.FindViewById<FrameLayout>(Resource.Id.frameWalletGiftCards);
                 holder.balence = convertView.FindViewById<TextView>(Resource.Id.balence);

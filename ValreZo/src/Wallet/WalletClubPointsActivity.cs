@@ -47,9 +47,9 @@ namespace ValreZo.Wallet
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
             if (AppShell.RTLDirection)
-                view = inflater.Inflate(Resource.Layout.walletClubPoints, container, false);
-            else
                 view = inflater.Inflate(Resource.Layout.walletClubPoints_RTL, container, false);
+            else
+                view = inflater.Inflate(Resource.Layout.walletClubPoints, container, false);
 
             bottomToolBar = view.FindViewById<BottomToolBar>(Resource.Id.MainBottomLayout);
             listView = view.FindViewById<ListView>(Resource.Id.walletListView);

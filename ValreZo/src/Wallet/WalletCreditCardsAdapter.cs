@@ -64,12 +64,12 @@ namespace ValreZo.Wallet
             var creditCard = viewModel.creditCards[position];
             var inflater = context.GetSystemService(Context.LayoutInflaterService) as LayoutInflater;
 
-            // When RTLDirection is true the layout without the _RTL suffix is inflated, and the
-            // _RTL layout otherwise.
+            // When RTLDirection is true the _RTL layout is inflated, as in the fragment, and the
+            // layout without the suffix otherwise.
             if (AppShell.RTLDirection)
-                convertView = inflater.Inflate(Resource.Layout.WalletCreditCardsLine, parent, false);
-            else
                 convertView = inflater.Inflate(Resource.Layout.WalletCreditCardsLine_RTL, parent, false);
+            else
+                convertView = inflater.Inflate(Resource.Layout.WalletCreditCardsLine, parent, false);
             holder = new ViewHolder();
             holder.rootView = convertView.FindViewById<RelativeLayout>(Resource.Id.creditCardRelative);
             holder.cardNumber = convertView.FindViewById<TextView>(Resource.Id.cardNumber);

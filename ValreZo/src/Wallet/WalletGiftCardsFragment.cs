@@ -58,12 +58,11 @@ namespace ValreZo.Wallet
         /// </summary>
         public override View OnCreateView(LayoutInflater inflater, ViewGroup container, Bundle savedInstanceState)
         {
-            // As elsewhere in these screens, RTLDirection true selects the layout without the _RTL
-            // suffix.
+            // As elsewhere in these screens, RTLDirection true selects the _RTL layout.
             if (AppShell.RTLDirection)
-                view = inflater.Inflate(Resource.Layout.walletGiftCards, container, false);
-            else
                 view = inflater.Inflate(Resource.Layout.walletGiftCards_RTL, container, false);
+            else
+                view = inflater.Inflate(Resource.Layout.walletGiftCards, container, false);
 
             listView = view.FindViewById<ListView>(Resource.Id.walletGiftCardsListView);
             walletGiftCardsText = view.FindViewById<TextView>(Resource.Id.walletGiftCardsText);

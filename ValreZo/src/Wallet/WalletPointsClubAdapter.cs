@@ -60,9 +60,9 @@ namespace ValreZo.Wallet
             {
                 var inflater = context.GetSystemService(Context.LayoutInflaterService) as LayoutInflater;
                 if (AppShell.RTLDirection)
-                    convertView = inflater.Inflate(Resource.Layout.walletClubPointsLine, parent, false);
-                else
                     convertView = inflater.Inflate(Resource.Layout.walletClubPointsLine_RTL, parent, false);
+                else
+                    convertView = inflater.Inflate(Resource.Layout.walletClubPointsLine, parent, false);
 
                 holder = new ViewHolder();
                 holder.clubDescription = convertView.FindViewById<TextView>(Resource.Id.clubFreeChainName);

@@ -16,6 +16,7 @@ using Jalnerio.aNative.Core.UserInterface.Android.Ext.Global;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.KeyStore;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scanner;
+using Jalnerio.aNative.Core.UserInterface.Android.Ext.UIComponents.WebView;
 using Jalnerio.aNative.Core.UserInterface.Android.Ext.ViewFactory;
 using Jalnerio.aNative.Core.UserInterface.GuiServices;
 using Jalnerio.aNative.Core.UserInterface.ViewModels;
@@ -231,6 +232,25 @@ namespace ValreZo.Tests.Android
             Assert.True(new KeyStoreProvider().Save("token", " "));
             Assert.False(new KeyStoreProvider().Exists("token"));
             Assert.False(new KeyStoreProvider().Save(" ", "abc"));
+        }
+
+        [Fact]
+        public void RunJavascript_GivesAStringResult_AndCompletesForAnyOther()
+        {
+            try
+            {
+                Device.JavaScript = (view, script) => script == "document.title" ? "\"Basket\"" : "[1,2]";
+                var webView = Device.Run(() => new CustomWebView(BaseActivity.CurrentActivity));
+
+                Assert.Equal("Basket", Device.Run(() => webView.RunJavascriptAsync("document.title")).Result);
+                var other = Device.Run(() => webView.RunJavascriptAsync("basket.items"));
+                Assert.True(other.Wait(5000));
+                Assert.Null(other.Result);
+            }
+            finally
+            {
+                Device.JavaScript = null;
+            }
         }
     }
 }

@@ -1,8 +1,12 @@
 using System;
+using System.Reflection;
+using System.Threading;
+using BrideRia.Common.Globals;
 using BrideRia.Common.Globals.Helpers;
 using BrideRia.Common.ViewModels.Clubs;
 using BrideRia.Models.MobileUserClubs;
 using Jalnerio.Infrastructure.ServiceInterface.UserManagement;
+using ValreZo.Tests.Core;
 using Xunit;
 
 namespace ValreZo.Tests.Common
@@ -48,6 +52,41 @@ namespace ValreZo.Tests.Common
             Assert.Equal(string.Empty, GenderHelper.TranslateGender(GenderEnum.None));
             Assert.False(GenderHelper.IsGenderValid(GenderEnum.UnSet));
             Assert.True(GenderHelper.IsGenderValid(GenderEnum.Other));
+        }
+
+        /// <summary>The mailing-list licence number in a message's removal text: the default until the constants arrive.</summary>
+        [Fact]
+        public void SystemConstantBeforeTheConstantsArrive_IsTheDefault_ThenTheServers()
+        {
+            var field = typeof(SystemConstantsHelper).GetField("systemConstants", BindingFlags.NonPublic | BindingFlags.Static);
+            var address = Global.ApiAddress;
+            var answer = new ManualResetEventSlim();
+            using (var server = new LoopbackServer())
+            {
+                server.Respond = request =>
+                {
+                    answer.Wait(5000);
+                    return (200, "{\"MAILINGLISTLICENSE\":{\"Code\":\"MAILINGLISTLICENSE\",\"TextValue\":\"12345\"}}");
+                };
+                try
+                {
+                    TestServices.Register();
+                    field.SetValue(null, null);
+                    Global.ApiAddress = server.Address + "/api";
+
+                    Assert.Equal("none", SystemConstantsHelper.GetSystemConstant(SystemConstantsHelper.MailingListLicenseNumber, "none").TextValue);
+                    Assert.DoesNotContain(TestServices.Log.Lines, line => line.StartsWith("Error"));
+                    answer.Set();
+                    Assert.True(SpinWait.SpinUntil(() => field.GetValue(null) != null, 5000));
+                    Assert.Equal("12345", SystemConstantsHelper.GetSystemConstant(SystemConstantsHelper.MailingListLicenseNumber, "none").TextValue);
+                }
+                finally
+                {
+                    answer.Set();
+                    field.SetValue(null, null);
+                    Global.ApiAddress = address;
+                }
+            }
         }
 
         [Theory]

@@ -122,6 +122,7 @@ namespace ValreZo.Tests.Jobs
                 Assert.True(phone.Shows("activity ValreZo.Clubs.ConnectClub"), phone.Screen);
                 Device.Tap("connect");
                 Assert.True(phone.Shows("genderButton Button"), phone.Screen);
+                Assert.Contains("@layout/AddClubDetailsLTRPage\n", phone.Screen);
                 // The form's own checks: required fields (gender, city, the mailing consent) and then the regulations.
                 Device.Tap("payContinueButton");
                 Assert.Contains("toast \"Fill in the missing details\"", phone.Screen);

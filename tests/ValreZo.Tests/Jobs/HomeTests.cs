@@ -269,8 +269,8 @@ namespace ValreZo.Tests.Jobs
 
         /// <summary>
         /// No page or web view of the app adds the scanner as a JavaScript interface, so the test calls it as a page's
-        /// bridge would: each code (scanned or typed) goes to the page's handler, whose answer names or drops it, and the
-        /// list goes back to the page when the user returns.
+        /// bridge would: each code (scanned or typed) goes to the page's handler, whose answer, at once or later, names or
+        /// drops it, and the list goes back to the page when the user returns.
         /// </summary>
         [Fact]
         public void Scanner_HandsEachCodeToThePage_AndTheListBackOnReturn()
@@ -284,7 +284,8 @@ namespace ValreZo.Tests.Jobs
                     async result =>
                     {
                         handled.Add(result.Value);
-                        await Task.Yield(); // the page answers later, as a script does
+                        if (result.Value == "000")
+                            await Task.Yield(); // the page answers later, as a script does; the scanned code at once
                         return new ScanContinuouslyResult { Succeed = result.Value != "000", key = result.Value, Value = "Gift card" };
                     },
                     items => completed = items,

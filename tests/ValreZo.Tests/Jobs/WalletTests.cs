@@ -66,14 +66,20 @@ namespace ValreZo.Tests.Jobs
                 Assert.Equal(new[] { "7290000000009", "7290000000001", "7290000000008" }, Values(phone.Screen, "cardNumber"));
                 Assert.Equal(new[] { "500.0", "150.0", "20.0" }, Values(phone.Screen, "balence"));
                 Assert.Contains("creditCardImage ImageView image http", phone.Screen);
+                // Left to right (English): the pages and their rows take the layouts without the _RTL suffix.
+                Assert.Contains("@layout/walletGiftCards\n", phone.Screen);
+                Assert.Contains("@layout/walletGiftCardsLine\n", phone.Screen);
 
                 Device.Tap("walletClubPointsRelative");
                 Assert.True(phone.Shows("totalPoints TextView \"350\""), phone.Screen);
                 Assert.Contains("clubImageLogo ImageView image http", phone.Screen);
+                Assert.Contains("@layout/walletClubPoints\n", phone.Screen);
+                Assert.Contains("@layout/walletClubPointsLine\n", phone.Screen);
                 Device.Tap("walletSalesCouponsRelative");
                 Assert.True(phone.Shows("@layout/wallet_sales_coupons"), phone.Screen);
                 Device.Tap("wallet_credit_cards_current");
                 Assert.True(phone.Shows("@layout/wallet_creditcards"), phone.Screen);
+                Assert.Contains("@layout/WalletCreditCardsLine\n", phone.Screen);
                 Device.Tap("walletGiftCardsRelative");
                 Assert.True(phone.Shows("@layout/walletGiftCards"), phone.Screen);
             }

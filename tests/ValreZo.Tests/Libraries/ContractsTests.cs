@@ -1,4 +1,5 @@
 using FenraLio.ServiceInterface;
+using FenraLio.ServiceInterface.POSCustomers.DataContracts;
 using FenraLio.ServiceInterface.Transactions.DataContracts;
 using FenraLio.ServiceInterface.Transactions.MessageContracts;
 using WeldaNia.Common.Transactions;
@@ -46,6 +47,27 @@ namespace ValreZo.Tests.Libraries
             };
 
             Assert.Equal(message, ErrorMessageHelper.GetErrorMessage(result));
+        }
+
+        [Fact]
+        public void FinalOrderResultTakenAsACalculatedOneKeepsItsCouponError()
+        {
+            RegisterCalculatedOrderResult result = new RegisterFinalOrderResult
+            {
+                ErrorCode = (int)GeneralTransactionErrorCodesEnum.FailedCreatingCoupon,
+                CreateCouponErrorCode = (int)CouponErrorCodesEnum.UnknownCouponCode,
+                CouponCodeError = "C9"
+            };
+
+            Assert.Equal("Failed Creating Coupon : Unknown CouponCode , Coupon : C9", ErrorMessageHelper.GetErrorMessage(result));
+        }
+
+        [Fact]
+        public void CustomerWrittenAsAnObjectListsItsFields()
+        {
+            object customer = new POSCustomerBasicDetails { POSCustomerNumber = "C17" };
+
+            Assert.StartsWith("POSCustomerNumber: <C17> ", $"{customer}");
         }
     }
 }

@@ -142,6 +142,17 @@ namespace ValreZo.Tests.Libraries
         }
 
         [Fact]
+        public void MergeWithListRuleThatAppendsAddsOnlyTheUnmatchedItems()
+        {
+            var original = new Member { Tags = new List<Tag> { new Tag { Code = "A", Text = "old" } } };
+            var modifier = new Member { Tags = new List<Tag> { new Tag { Code = "A", Text = "new" }, new Tag { Code = "B", Text = "b" } } };
+
+            DuplicatorHelper.Merge(original, modifier, (first, second) => first is IList && second is IList || first is Tag a && second is Tag b && a.Code == b.Code, null);
+
+            Assert.Equal(new[] { "A:new", "B:b" }, original.Tags.Select(tag => tag.Code + ":" + tag.Text));
+        }
+
+        [Fact]
         public void MergeOfMergeableListsUsesTheirOwnMergedList()
         {
             var original = new Member { Tags = new MergeableTags { new Tag { Code = "A" } } };

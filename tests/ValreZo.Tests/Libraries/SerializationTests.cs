@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Runtime.Serialization;
 using BrideRia.Models.Clubs;
@@ -6,6 +7,7 @@ using BrideRia.Models.Payments.Transaction;
 using Jalnerio.aNative.Core.Serialization;
 using SoltaLix.CreditTransactions;
 using SoltaLix.CreditTransactions.Shva;
+using SoltaLix.Helpers;
 using SoltaLix.Priority;
 using SoltaLix.Serialization;
 using SoltaLix.WCF;
@@ -76,6 +78,35 @@ namespace ValreZo.Tests.Libraries
             Assert.Equal(new DateTime(1, 1, 1, 13, 45, 0), PrioriPOSDateTime.ConvertToTimeValue(825));
             Assert.Equal(date, PrioriPOSDateTime.GetDateTimeFromFullStringFormat("20240305134559"));
             Assert.True(PrioriPOSDateTime.IsInitialDateTime(new DateTime(1988, 1, 1, 0, 0, 30)));
+        }
+
+        /// <summary>Both copies of the Priori conversions: hhmm on a 24-hour clock in any culture, and a string that is no date refused.</summary>
+        [Fact]
+        public void PrioriTimeTextIsA24HourClockInAnyCulture_AndANonDateStringIsRefused()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            try
+            {
+                CultureInfo.CurrentCulture = new CultureInfo("en-US");
+                Assert.Equal(new TimeSpan(13, 45, 0), PrioriPOSDateTime.ConvertSpecialTimeFormatToTime("1345").TimeOfDay);
+                Assert.Equal(new TimeSpan(13, 45, 0), FenraLio.ServiceInterface.PrioriPOSDateTime.ConvertSpecialTimeFormatToTime("1345").TimeOfDay);
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
+            Assert.Throws<FormatException>(() => PrioriPOSDateTime.ConvertToInternalValue("no date"));
+            Assert.Throws<FormatException>(() => FenraLio.ServiceInterface.PrioriPOSDateTime.ConvertToInternalValue("no date"));
+        }
+
+        [Theory]
+        [InlineData(9, 12, true)]   // the same range
+        [InlineData(8, 13, true)]   // the second holds the first
+        [InlineData(12, 14, false)] // they only touch
+        public void TimeRangesOverlapWhenTheyShareAMoment(int secondEntry, int secondExit, bool overlapping)
+        {
+            var day = new DateTime(2024, 3, 5);
+            Assert.Equal(overlapping, DateTimeHelper.TimeRangeIsOverlapping(day.AddHours(9), day.AddHours(12), day.AddHours(secondEntry), day.AddHours(secondExit)));
         }
     }
 }

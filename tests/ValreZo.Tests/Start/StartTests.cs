@@ -24,13 +24,15 @@ namespace ValreZo.Tests.Start
             }
         }
 
+        /// <summary>The app configuration cannot load: the app goes on with the one it holds, and a call tells of the failure.</summary>
         [Fact]
-        public void Start_WithTheServerDown_StaysOnTheSplash()
+        public void Start_WithTheServerDown_GoesOnToTheMainScreen()
         {
             using (var phone = new Phone(serverUp: false))
             {
-                Assert.False(phone.Shows("activity ValreZo.MainActivity", 3000));
-                Assert.Contains("activity ValreZo.Main.SplashActivity", phone.Screen);
+                Assert.True(phone.Shows("activity ValreZo.MainActivity"), phone.Screen);
+                Device.Item("ListSlideMenu", 2);
+                Assert.True(phone.Shows("Details11 TextView \"Communication error\""), phone.Screen);
             }
         }
     }

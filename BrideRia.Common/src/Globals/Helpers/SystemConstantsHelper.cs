@@ -27,9 +27,9 @@ namespace BrideRia.Common.Globals.Helpers
             try
             {
                 // InitializeSystemConstants is async void and not awaited, so the first calls
-                // usually find the cache still empty and return the defaults.
+                // usually find the cache not loaded yet and return the defaults.
                 InitializeSystemConstants();
-                res = systemConstants.TryGetValue(constantCode, out systemConstantsModel);
+                res = systemConstants != null && systemConstants.TryGetValue(constantCode, out systemConstantsModel);
             }
             catch (Exception ex)
             {

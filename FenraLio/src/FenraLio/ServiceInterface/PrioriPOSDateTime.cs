@@ -91,13 +91,11 @@ namespace FenraLio.ServiceInterface
         /// <returns>the PrioriPos value</returns>
         public static int ConvertToInternalValue(string dateTimeAsString)
         {
-            // If parsing fails this stays DateTime.MinValue, which lies before the base date and
-            // does not fit in an int minute count.
             DateTime recievedDateTime;
 
-            // The parse result is ignored; a bad string falls through as DateTime.MinValue and the
-            // conversion below throws OverflowException.
-            DateTime.TryParse(dateTimeAsString, out recievedDateTime);
+            // A string that is not a date throws FormatException, rather than passing on as
+            // DateTime.MinValue, about minus one billion minutes.
+            recievedDateTime = DateTime.Parse(dateTimeAsString);
 
             // Return the calcualted datetime value
             return ConvertToInternalValue(recievedDateTime);
@@ -199,14 +197,14 @@ namespace FenraLio.ServiceInterface
             // if the length of stringTime is not four we got no valid value to convert
             if (dateTimeToConvertToTime.Length == 4)
             {
-                DateTimeFormatInfo formatInfo = DateTimeFormatInfo.CurrentInfo;
+                DateTimeFormatInfo formatInfo = DateTimeFormatInfo.InvariantInfo;
 
                 // Create a string like "HH:MM"
                 string time = dateTimeToConvertToTime.Substring(0, 2) + ":" + dateTimeToConvertToTime.Substring(2, 2);
 
                 DateTime result;
-                // The exact match uses the current culture's short time pattern, so "HH:MM" is
-                // accepted only where that pattern agrees.
+                // The exact match uses the invariant short time pattern, "HH:mm", whatever the
+                // current culture.
                 if (DateTime.TryParseExact(time, formatInfo.ShortTimePattern, formatInfo, DateTimeStyles.AssumeLocal, out result) == false)
                 {
                     // Failure returns the current date and time instead of an error.

@@ -84,7 +84,7 @@ namespace WeldaNia.Common
         /// The diagnostic text leaves out UniqueIdentifier. Null branch and POS numbers appear as
         /// empty.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("Branch: {0} POSNumber: {1} ChannelCode: {2} VendorCode: {3}",
                 BranchNumber ?? string.Empty, POSNumber ?? string.Empty, ChannelCode, VendorCode);

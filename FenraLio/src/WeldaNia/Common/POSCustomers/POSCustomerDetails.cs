@@ -353,12 +353,11 @@ namespace WeldaNia.Common.POSCustomers
         #endregion
 
         /// <summary>
-        /// Declared without override, so it hides Object.ToString. It is only used when called
-        /// through a POSCustomerDetails reference; string formatting of an object uses the base
-        /// method. Only the foreign-language and cross-sale fields are guarded with ??, although
+        /// Overrides Object.ToString, so string formatting of the object uses it too. Only the
+        /// foreign-language and cross-sale fields are guarded with ??, although
         /// concatenating a null string yields empty anyway. ClubMemberships is not included.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             StringBuilder returnString = new StringBuilder();
             returnString.Append("POSCustomerNumber: <" + POSCustomerNumber + "> ");

@@ -27,7 +27,7 @@ namespace WeldaNia.Common.Transactions
         {
         }
 
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("PaymentSum: <{0}> PaymentCurrency: <{1}>",
                 PaymentSum, PaymentCurrency);

@@ -104,7 +104,7 @@ namespace WeldaNia.Common.Transactions
         /// The format indexes run from 0 to 20 and must stay in step with the argument list. Adding
         /// a field means appending both the placeholder and the argument at the same position.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("CardNumber: <{0}> VoucherNumber: <{1}> IDNumber: <{2}> CardIssuerCode: <{3}> CardClearingCode: <{4}>" +
                 " Token: <{5}> PaymentSum: <{6}> CreditType: <{7}> NumberOfPayments: <{8}> FirstPaymentSum: <{9}> ExpirationDate: <{10}>" +

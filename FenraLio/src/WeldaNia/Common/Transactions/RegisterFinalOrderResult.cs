@@ -52,9 +52,8 @@ namespace WeldaNia.Common.Transactions
 
         /// <summary>
         /// Converts to the calculated-order result so both flows can return one type. The result
-        /// has a null Transaction and an empty TemporaryTransactionNumber. Only the customer,
-        /// shipment, credit card and item error fields are copied. The coupon error code and text
-        /// keep the target's defaults, 0 and an empty string.
+        /// has a null Transaction and an empty TemporaryTransactionNumber. The customer, shipment,
+        /// credit card, item and coupon error fields are copied.
         /// </summary>
         public static implicit operator RegisterCalculatedOrderResult(RegisterFinalOrderResult registerFinalOrderResult)
         {
@@ -66,7 +65,9 @@ namespace WeldaNia.Common.Transactions
                 CreditCardErrorCode = registerFinalOrderResult.CreditCardErrorCode,
                 CreditCardErrorLine = registerFinalOrderResult.CreditCardErrorLine,
                 TransactionItemErrorCode = registerFinalOrderResult.TransactionItemErrorCode,
-                TransactionItemErrorLine = registerFinalOrderResult.TransactionItemErrorLine
+                TransactionItemErrorLine = registerFinalOrderResult.TransactionItemErrorLine,
+                CreateCouponErrorCode = registerFinalOrderResult.CreateCouponErrorCode,
+                CouponCodeError = registerFinalOrderResult.CouponCodeError
             };
         }
     }

@@ -128,7 +128,7 @@ namespace WeldaNia.Common.Transactions
         /// ForeignLanguageCity is index 17 but appears second in the text, so the placeholders are
         /// not in argument order. Check indexes, not positions, when editing.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("City: <{0}> ForeignLanguageCity: <{17} Address: <{1}> HouseNumber: <{2}> ApartmentNumber:<{3}> ZipCode:<{4}> ContactPersonName:<{5} Mail:<{6}>"+
                 " Fax:<{7}> SupplyDate:<{8}>FromSupplyHour:<{9} ToSupplyHour:<{10}> Remark:<{11}> FirstPhoneNumber:<{12}> SecondPhoneNumber:<{13}>"+

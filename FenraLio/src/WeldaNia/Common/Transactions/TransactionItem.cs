@@ -195,7 +195,7 @@ namespace WeldaNia.Common.Transactions
         /// each index matched to its argument, or string.Format throws FormatException when an
         /// index passes the end of the list.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format(
                 "ItemCode: {0} Barcode  {13} ItemQuantity: {1} PricePerItem: {2} VAT Percent: {10} ManualDiscountPercent: {3} DiscountPercent: {4} " + 

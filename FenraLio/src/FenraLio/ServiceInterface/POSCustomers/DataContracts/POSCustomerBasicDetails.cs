@@ -444,7 +444,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.DataContracts
         /// Lists every DataMember in a fixed order for logging. It includes personal data such as
         /// names, phone numbers, ID and birth date.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             StringBuilder result = new StringBuilder();
 

@@ -87,7 +87,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.DataContracts
         /// <summary>
         /// ToString()
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             // IsActive is left out of this text.
             return string.Format("POSCustomerNumber: {0}, POSCustomerExists: {1}", posCustomerNumber, posCustomerExists);

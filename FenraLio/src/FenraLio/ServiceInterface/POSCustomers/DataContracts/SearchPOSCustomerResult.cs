@@ -483,7 +483,7 @@ namespace FenraLio.ServiceInterface.POSCustomers.DataContracts
         /// <summary>
         /// ToString()
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             StringBuilder builder = new StringBuilder();
 

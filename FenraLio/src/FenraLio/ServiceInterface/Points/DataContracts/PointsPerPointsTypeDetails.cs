@@ -105,10 +105,10 @@ namespace FenraLio.ServiceInterface.Points.DataContracts
         public string POSCustomerNumber { get; set; }
 
         /// <summary>
-        /// This declaration hides object.ToString instead of overriding it, so a caller holding the
-        /// value typed as object still gets the default text.
+        /// This overrides object.ToString, so a caller holding the value typed as object gets this
+        /// text too.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return String.Format("TransactionNumber: {0}, LineID: {1}, TotalPoints: {2}, PointsChangeDate: {3}",
                 TransactionNumber, LineID, TotalPoints, PointsChangeDate);

@@ -21,10 +21,9 @@ namespace FenraLio.ServiceInterface.Transactions.DataContracts
         public decimal ExchangeRate { get; set; }
 
         /// <summary>
-        /// This is not marked override, so it hides object.ToString and runs only when the static
-        /// type is TransactionCurrencyDetails.
+        /// This overrides object.ToString, so it runs whatever the static type.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("ExternalCurrencyCode: <{0}> ExchangeRate: <{1}>",
               ExternalCurrencyCode, ExchangeRate);

@@ -34,10 +34,9 @@ namespace FenraLio.ServiceInterface.Transactions.DataContracts
         public string SecondCustomerRemark { get; set; }
 
         /// <summary>
-        /// This is not marked override, so it hides object.ToString, and any null field is shown as
-        /// empty inside the angle brackets.
+        /// Any null field is shown as empty inside the angle brackets.
         /// </summary>
-        public string ToString()
+        public override string ToString()
         {
             return string.Format("CustomerName: <{0}> CustomerIDNumber: <{1}> CustomerPhone: <{2}> " + 
               "CustomerAddress: <{3}> CustomerCity: <{4}> CustomerZipCode: <{5}> FirstCustomerRemark: <{6}> " + 

@@ -426,9 +426,6 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scan
             var item = ConvertToResult(result);
             // Ok Sound
             m_Player.Start();
-            // Not awaited: the item is inserted below before the callback finishes, so the key
-            // lookup in ReceiveResult finds it.
-            ReceiveResult(item);
 
             // Update Items
             m_Adapter.ViewModel.ListItems.Insert(0, new ScanItem()
@@ -437,6 +434,10 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.ServiceInterfaces.Scan
                 ItemName = item.Value
 
             });
+
+            // Not awaited, and called after the insert, so the key lookup in ReceiveResult finds
+            // the item even when the callback answers at once.
+            ReceiveResult(item);
 
             RunOnUiThread(() =>
             {

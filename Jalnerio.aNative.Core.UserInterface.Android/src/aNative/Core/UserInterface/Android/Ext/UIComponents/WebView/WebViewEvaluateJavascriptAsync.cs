@@ -53,11 +53,11 @@ namespace Jalnerio.aNative.Core.UserInterface.Android.Ext.UIComponents.WebView
 
 
 									}
-
-									// Runs inside SafeExecute, so if parsing throws, this line is
-									// skipped and the awaiting task never completes.
-									jsCompletionSource.SetResult(true);
 								});
+
+			// Runs outside SafeExecute, so the awaiting task completes even when parsing throws (a
+			// result that is not a JSON string), leaving Result unset.
+			jsCompletionSource.SetResult(true);
 		}
 	}
 }
