@@ -58,8 +58,7 @@ namespace SoltaLix.Priority
         /// </summary>
         public static int ConvertToInternalValue(string dateTimeAsString)
         {
-            DateTime dateTime;
-            dateTime = DateTime.Parse(dateTimeAsString);
+            DateTime dateTime = DateTime.Parse(dateTimeAsString);
 
             return ConvertToInternalValue(dateTime);
         }

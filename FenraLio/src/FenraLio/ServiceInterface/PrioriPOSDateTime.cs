@@ -91,11 +91,9 @@ namespace FenraLio.ServiceInterface
         /// <returns>the PrioriPos value</returns>
         public static int ConvertToInternalValue(string dateTimeAsString)
         {
-            DateTime recievedDateTime;
-
             // A string that is not a date throws FormatException, rather than passing on as
             // DateTime.MinValue, about minus one billion minutes.
-            recievedDateTime = DateTime.Parse(dateTimeAsString);
+            DateTime recievedDateTime = DateTime.Parse(dateTimeAsString);
 
             // Return the calcualted datetime value
             return ConvertToInternalValue(recievedDateTime);
